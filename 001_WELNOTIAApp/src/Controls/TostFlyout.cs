@@ -1,0 +1,28 @@
+using Coding4Fun.Toolkit.Controls;
+using Windows.UI;
+using Windows.UI.Xaml.Controls;
+
+namespace WELNOTIA.App.Controls
+{
+    /// <summary>
+    /// Shows short toast messages through the Coding4Fun ToastPrompt.
+    /// </summary>
+    public static class TostFlyout
+    { 
+        private static Flyout _tostFlyout;
+        /// <summary>
+        /// A new ToastPrompt is created on every call, so rapid calls each show their own toast.
+        /// </summary>
+        public static void ShowTostFlyout(string title, string content)
+        {
+            ToastPrompt toast = new ToastPrompt();
+            toast.Message = content;
+            toast.Title = title;
+            toast.Show();
+        }
+
+        private static TextBlock _titleTextBlock = null;
+
+        private static TextBlock _contentTextBlock = null;
+    }
+}
