@@ -61,6 +61,10 @@ namespace WELNOTIA
                 {
                     cate = new SportCategory(location);
                 }
+                else if(location.Segments[3] == "viptv")
+                {
+                    cate = new VIPCategory(location);
+                }
                 else
                 {
                     cate = new VodCategory(location);

@@ -338,7 +338,7 @@ namespace WELNOTIA
             try
             {
                 this.IsAccountChanging = true;
-                PPTVDESCryptor cryptor = Context.Current.GenerateWELNOTIACryptor();
+                TripleDESCryptor cryptor = Context.Current.GenerateWELNOTIACryptor();
                 TokenInfo tokenInfo = await Context.Current.NetDataProvider.Reg(username, password, loginType, cryptor, cryptor.KeyIndex, cancellationToken);
 
                 if (tokenInfo.ErrorCode != FunResult.Success)
@@ -414,13 +414,13 @@ namespace WELNOTIA
             throw new ArgumentOutOfRangeException();
         }
 
-        public PPTVDESCryptor GenerateWELNOTIACryptor()
+        public TripleDESCryptor GenerateWELNOTIACryptor()
         {
             Random random = new Random();
 
             int index = random.Next(1, this.SecurityConfig.KeySet.Length);
 
-            return new PPTVDESCryptor(this.SecurityConfig.KeySet[index - 1], this.SecurityConfig.IV, index);
+            return new TripleDESCryptor(this.SecurityConfig.KeySet[index - 1], this.SecurityConfig.IV, index);
         }
     }
 }

@@ -63,7 +63,10 @@ namespace WELNOTIA
         {
             NotStarted,
             Live,
-            LiveEnd
+            LiveEnd,
+            Pending = NotStarted,
+            OnPlay = Live,
+            End = LiveEnd
         }
 
         internal LiveEvent(PE.LiveSection data)

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using WELNOTIA.Data.Entity;
-using WELNOTIA.Services;
 
 namespace WELNOTIA
 {

@@ -1,6 +1,4 @@
 using WELNOTIA.Data.Entity;
-using WELNOTIA.History;
-using WELNOTIA.Services;
 using System;
 using System.Collections.Generic;
 using System.Linq;
