@@ -21,6 +21,10 @@ using HttpRequestException = WELNOTIA.Data.Net.HttpRequestException;
 
 namespace WELNOTIA.Device.WINRT
 {
+    using EPGChannel = WELNOTIA.Data.Entity.EPGChannel;
+    using SearchResult = WELNOTIA.Data.Entity.SearchResult;
+    using PlayInfo = WELNOTIA.Data.Entity.PlayInfo;
+    using SyncItem = WELNOTIA.Data.Entity.SyncItem;
     /// <summary>
     /// 数据API访问者
     /// </summary>

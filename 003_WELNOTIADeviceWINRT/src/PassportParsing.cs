@@ -192,7 +192,7 @@ namespace WELNOTIA.Device.WINRT
                 return vipStatus;
             }
             // Any other message, including an error reply, means no membership.
-            vipStatus.Status = VIPStatus.БNotOpen;
+            vipStatus.Status = VIPStatus.NOT_VIP;
 
             return vipStatus;
         }

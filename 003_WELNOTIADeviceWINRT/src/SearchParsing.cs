@@ -7,6 +7,7 @@ using Windows.Data.Json;
 
 namespace WELNOTIA.Device.WINRT
 {
+    using SearchResult = WELNOTIA.Data.Entity.SearchResult;
     /// <summary>
     /// 解析搜索类的API
     /// </summary>

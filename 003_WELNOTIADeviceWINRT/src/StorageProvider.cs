@@ -8,6 +8,7 @@ using WELNOTIA.Data.Entity;
 
 namespace WELNOTIA.Device.WINRT
 {
+    using SyncItem = WELNOTIA.Data.Entity.SyncItem;
     /// <summary>
     /// Stores each kind of app data as one XML file. Account, search history, favourites and recent
     /// items live in LocalCacheFolder; categories, recommendations and premium channel data live in
@@ -194,8 +195,11 @@ namespace WELNOTIA.Device.WINRT
             var inputStream = await file.OpenSequentialReadAsync();
             try
             {
-                using (var stream = inputStream.AsStreamForRead())
+                using (var stream = new MemoryStream())
                 {
+                    // The sequential stream cannot seek, so the file is copied into memory first.
+                    await inputStream.AsStreamForRead().CopyToAsync(stream);
+                    stream.Position = 0;
                     // An empty file, or one just created by OpenIfExists, returns null and not an
                     // empty array.
                     if (stream.Length == 0)
@@ -324,10 +328,10 @@ namespace WELNOTIA.Device.WINRT
 
         public async Task SaveRecommend(string location, CMSRecommendGroup[] data)
         {
-            // The file name comes from the location's hash code, so "-12345" gives "-12345.data".
+            // The file name is the MD5 of the location's UTF-8 bytes, so it is the same in every run.
             // GetRecommend must build the name the same way, or it will not find what was saved
             // here.
-            var file = await ApplicationData.Current.TemporaryFolder.CreateFileAsync(location.GetHashCode() + ".data", CreationCollisionOption.ReplaceExisting);
+            var file = await ApplicationData.Current.TemporaryFolder.CreateFileAsync(Security.Hash.MD5.GetHashString(System.Text.Encoding.UTF8.GetBytes(location)) + ".data", CreationCollisionOption.ReplaceExisting);
             var transaction = await file.OpenTransactedWriteAsync();
             try
             {
@@ -349,7 +353,7 @@ namespace WELNOTIA.Device.WINRT
         {
             // This must match the name built in SaveRecommend. A location that was never saved
             // gets a new empty file and the method returns null.
-            var file = await ApplicationData.Current.TemporaryFolder.CreateFileAsync(location.GetHashCode()+".data", CreationCollisionOption.OpenIfExists);
+            var file = await ApplicationData.Current.TemporaryFolder.CreateFileAsync(Security.Hash.MD5.GetHashString(System.Text.Encoding.UTF8.GetBytes(location))+".data", CreationCollisionOption.OpenIfExists);
             var stream = await file.OpenStreamForReadAsync();
             try
             {

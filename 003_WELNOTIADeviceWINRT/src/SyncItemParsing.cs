@@ -5,6 +5,7 @@ using WELNOTIA.Data.Entity;
 
 namespace WELNOTIA.Device.WINRT
 {
+    using SyncItem = WELNOTIA.Data.Entity.SyncItem;
     public static class SyncItemParsing
     {
         public static SyncItem[] GetSyncItemArray(string jsonStr)
