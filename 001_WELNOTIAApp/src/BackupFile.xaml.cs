@@ -8,7 +8,6 @@ using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Navigation;
 using WELNOTIA.App.Common;
-using WELNOTIA.Core.SystemData;
 
 namespace WELNOTIA.App
 {

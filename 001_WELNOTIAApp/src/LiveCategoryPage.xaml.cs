@@ -1,10 +1,8 @@
 using WELNOTIA.App.Common;
 using WELNOTIA.App.Controls;
 using WELNOTIA.App.ViewModel;
-using WELNOTIA.Core.Service;
 using System;
 using System.Linq;
-using System.Runtime.InteropServices.WindowsRuntime;
 using Windows.Foundation;
 using Windows.Foundation.Collections;
 using Windows.UI;

@@ -1,11 +1,8 @@
 using Microsoft.Xaml.Interactivity;
 using WELNOTIA.App.Common;
 using WELNOTIA.App.ViewModel;
-using WELNOTIA.Core.Common;
 using WELNOTIA.Device;
-using WELNOTIA.Device.SyncPlayHistory;
 using System;
-using System.Runtime.InteropServices.WindowsRuntime;
 using Windows.ApplicationModel.Background;
 using Windows.Foundation;
 using Windows.Foundation.Collections;

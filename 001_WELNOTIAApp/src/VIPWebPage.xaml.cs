@@ -3,7 +3,6 @@ using Windows.Foundation;
 using Windows.Foundation.Collections;
 using Windows.ApplicationModel.Activation;
 using WELNOTIA.App.Common;
-using WELNOTIA.Device.Http;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Controls.Primitives;

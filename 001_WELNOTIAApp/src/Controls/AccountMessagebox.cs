@@ -1,4 +1,3 @@
-using WELNOTIA.Data.Async;
 using System;
 using System.Threading.Tasks;
 using Windows.UI.Popups;
@@ -54,6 +53,18 @@ namespace WELNOTIA.App.Controls
                 md.Commands.Add(new UICommand("朕知道了", command => { }));
                 await md.ShowAsync();
             }
+        }
+        /// <summary>
+        /// Dialog with no link command: an account error keeps its code (and code 1 gets the
+        /// re-login command); any other exception shows -500.
+        /// </summary>
+        public static void Show(string title, Exception ex)
+        {
+            var accountEx = ex as AccountException;
+            if (accountEx != null)
+                Show(title, accountEx, null, null);
+            else
+                Show(title, ex, null, null);
         }
         /// <summary>
         /// Same dialog for exceptions that carry no error code; -500 is always shown in its place.

@@ -21,6 +21,14 @@ namespace WELNOTIA.App.Controls
             toast.Show();
         }
 
+        /// <summary>
+        /// The frame is not needed to place a toast; the call is the same as without it.
+        /// </summary>
+        public static void ShowTostFlyout(Frame frame, string title, string content)
+        {
+            ShowTostFlyout(title, content);
+        }
+
         private static TextBlock _titleTextBlock = null;
 
         private static TextBlock _contentTextBlock = null;

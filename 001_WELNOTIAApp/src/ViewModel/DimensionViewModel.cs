@@ -10,16 +10,16 @@ namespace WELNOTIA.App.ViewModel
     /// </summary>
     public class DimensionViewModel : BindableBase
     {
-        private WELNOTIA.Data.Filter.Dimension _dimension;
-        private WELNOTIA.Data.Filter.Tag _tag;
+        private WELNOTIA.Filter.Dimension _dimension;
+        private WELNOTIA.Filter.Tag _tag;
 
-        public WELNOTIA.Data.Filter.Dimension Dimesnsion
+        public WELNOTIA.Filter.Dimension Dimesnsion
         {
             get { return _dimension; }
             private set { this.Setproperty(ref _dimension, value); }
         }
 
-        public WELNOTIA.Data.Filter.Tag SelectedTag
+        public WELNOTIA.Filter.Tag SelectedTag
         {
             get { return _tag; }
             set
@@ -47,17 +47,17 @@ namespace WELNOTIA.App.ViewModel
 
         public class SelectedTagChangeArgs : EventArgs
         {
-            public WELNOTIA.Data.Filter.Tag OldTag { get; private set; }
-            public WELNOTIA.Data.Filter.Tag NewTag { get; private set; }
+            public WELNOTIA.Filter.Tag OldTag { get; private set; }
+            public WELNOTIA.Filter.Tag NewTag { get; private set; }
 
-            public SelectedTagChangeArgs(WELNOTIA.Data.Filter.Tag oldTag, WELNOTIA.Data.Filter.Tag newTag)
+            public SelectedTagChangeArgs(WELNOTIA.Filter.Tag oldTag, WELNOTIA.Filter.Tag newTag)
             {
                 OldTag = oldTag;
                 NewTag = newTag;
             }
         }
 
-        private void OnSelectionChanged(WELNOTIA.Data.Filter.Tag oldTag, WELNOTIA.Data.Filter.Tag newTag)
+        private void OnSelectionChanged(WELNOTIA.Filter.Tag oldTag, WELNOTIA.Filter.Tag newTag)
         {
             if (SelectionChanged != null)
             {
@@ -65,7 +65,7 @@ namespace WELNOTIA.App.ViewModel
             }
         }
 
-        public DimensionViewModel(WELNOTIA.Data.Filter.Dimension dimension)
+        public DimensionViewModel(WELNOTIA.Filter.Dimension dimension)
         {
             _dimension = dimension;
             // Goes through the setter, so the dimension's own selected tag must be in its tag list

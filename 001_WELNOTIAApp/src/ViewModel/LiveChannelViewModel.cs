@@ -70,7 +70,7 @@ namespace WELNOTIA.App.ViewModel
             }
         }
 
-        public LiveChannelViewModel(WELNOTIA.Data.LiveData.LiveChannel channel)
+        public LiveChannelViewModel(WELNOTIA.LiveChannel channel)
         {
             // The channel ID is stored but not exposed or used by the command.
             this._channelID = channel.ID;

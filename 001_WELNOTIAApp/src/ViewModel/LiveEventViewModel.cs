@@ -1,7 +1,6 @@
 namespace WELNOTIA.App.ViewModel
 {
     using WELNOTIA.App.Common;
-    using WELNOTIA.Data.LiveData;
     using System;
     using System.Windows.Input;
     using Windows.UI.Popups;
@@ -77,7 +76,7 @@ namespace WELNOTIA.App.ViewModel
             }
         }
 
-        public LiveEventViewModel(WELNOTIA.Data.LiveData.LiveEvent liveEvent)
+        public LiveEventViewModel(WELNOTIA.LiveEvent liveEvent)
         {
             this._liveChannelID = liveEvent.LiveChannelID;
             Icon = liveEvent.Icon;

@@ -1,7 +1,6 @@
 namespace WELNOTIA.App.ViewModel
 {
     using WELNOTIA.App.Common;
-    using WELNOTIA.Data.LiveData;
     using System;
     using System.Windows.Input;
 

@@ -15,6 +15,14 @@ namespace WELNOTIA.App.ViewModel
 	public class SearchResultCollection : ValidateBindableCollectio<VodChannelItemViewModel>, ISupportIncrementalLoading
 	{
 		const int PAGE_SIZE = 12;
+		/// <summary>
+		/// Searches all types.
+		/// </summary>
+		public SearchResultCollection(bool isPositiveFilm, string keyword)
+			: this(isPositiveFilm, keyword, EPGType.AllType())
+		{
+		}
+
 		public SearchResultCollection(bool isPositiveFilm, string keyword, EPGType type)
 		{
 			_isPositiveFilm = isPositiveFilm;

@@ -1,7 +1,6 @@
 using WELNOTIA.App.Common;
 using WELNOTIA.Data;
 using WELNOTIA.Data.Net;
-using WELNOTIA.Model;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;

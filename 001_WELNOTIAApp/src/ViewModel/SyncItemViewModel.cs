@@ -1,5 +1,4 @@
 using WELNOTIA.App.Common;
-using WELNOTIA.Model;
 using System;
 using System.Windows.Input;
 using Windows.UI.Xaml;

@@ -1,5 +1,4 @@
 using WELNOTIA.App.Common;
-using WELNOTIA.App.View;
 using WELNOTIA.Data;
 using System;
 using System.Collections.ObjectModel;
@@ -417,7 +416,7 @@ namespace WELNOTIA.App.ViewModel
                 {
                     // The category is built from the address only once. On a retry after a failed
                     // build it is built again, and a successful build is reused by later loads.
-                    this._category = await WELNOTIA.Data.Category.BuildCategory(_location) as VodCategory;
+                    this._category = await WELNOTIA.Category.BuildCategory(_location) as VodCategory;
                     // Binds whatever recommendations the freshly built category already holds, so
                     // the page can fill in before Load below completes. BindRecommend returns
                     // early when there are none.

@@ -1,6 +1,5 @@
 using WELNOTIA.App.Common;
 using WELNOTIA.Data;
-using WELNOTIA.Data.Media;
 using WELNOTIA.Data.Net;
 using System;
 using System.Threading;

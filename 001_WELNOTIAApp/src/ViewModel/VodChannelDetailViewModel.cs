@@ -1,5 +1,4 @@
 using WELNOTIA.App.Common;
-using WELNOTIA.App.Data;
 using WELNOTIA.Data;
 using WELNOTIA.Data.Net;
 using System;

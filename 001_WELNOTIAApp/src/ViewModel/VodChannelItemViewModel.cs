@@ -2,7 +2,6 @@ using System;
 using WELNOTIA.App.Common;
 using System.Windows.Input;
 
-using WELNOTIA.Data.Local;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml;
 

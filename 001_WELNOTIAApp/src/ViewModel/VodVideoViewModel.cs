@@ -6,7 +6,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
 using System.Linq.Expressions;
-using WELNOTIA.Data.Local;
 using WELNOTIA.Data;
 using WELNOTIA.Data.Net;
 using Windows.Storage;

@@ -1,0 +1,28 @@
+// The XAML compiler's part of WebPage, in the shape it has on the phone: a field for each x:Name in
+// WebPage.xaml and InitializeComponent, which loads the XAML and then looks each name up.
+namespace WELNOTIA.App
+{
+    partial class WebPage : global::Windows.UI.Xaml.Controls.Page
+    {
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::Windows.UI.Xaml.Controls.AppBarButton RefreshBtn;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::Windows.UI.Xaml.Controls.WebView WebView;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private bool _contentLoaded;
+
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+                return;
+
+            _contentLoaded = true;
+            global::Windows.UI.Xaml.Application.LoadComponent(this, new global::System.Uri("ms-appx:///WebPage.xaml"), global::Windows.UI.Xaml.Controls.Primitives.ComponentResourceLocation.Application);
+
+            RefreshBtn = (global::Windows.UI.Xaml.Controls.AppBarButton)this.FindName("RefreshBtn");
+            WebView = (global::Windows.UI.Xaml.Controls.WebView)this.FindName("WebView");
+        }
+    }
+}
