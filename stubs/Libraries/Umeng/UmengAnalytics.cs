@@ -7,6 +7,16 @@ namespace UmengSDK
 {
     public static class UmengAnalytics
     {
+        public static void StartTrack(string appKey)
+        {
+            Debug.WriteLine("umeng: session start " + appKey);
+        }
+
+        public static void EndTrack()
+        {
+            Debug.WriteLine("umeng: session end");
+        }
+
         public static void TrackPageStart(string pageName)
         {
             Debug.WriteLine("umeng: page start " + pageName);
