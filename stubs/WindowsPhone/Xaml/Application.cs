@@ -1,13 +1,14 @@
 // Stand-in for the Windows Runtime XAML framework: Application and Window. The phone's own part of a start (create
 // the app, launch or activate it, suspend it) is done by the stand-in host through Application.Start and the
 // Launch/Activate/Suspend hooks below, which make the calls the phone makes. Application.LoadComponent hands the
-// page to Application.ComponentLoader, which the XAML loader fills in. Not the phone's code.
+// page to Application.ComponentLoader, the stand-in's XAML loader unless a host sets another. Not the phone's code.
 using System;
 using System.Threading.Tasks;
 using Windows.ApplicationModel;
 using Windows.ApplicationModel.Activation;
 using Windows.UI.Core;
 using Windows.UI.Xaml.Controls.Primitives;
+using Windows.UI.Xaml.Markup;
 
 namespace Windows.UI.Xaml
 {
@@ -35,9 +36,10 @@ namespace Windows.UI.Xaml
 
         /// <summary>
         /// Stand-in hook: reads a component's XAML (the page or control given to LoadComponent, and the .xaml's
-        /// ms-appx:/// address) and builds its elements. Unset, LoadComponent does nothing.
+        /// ms-appx:/// address) and builds its elements: the stand-in's XAML loader by default. Null, LoadComponent
+        /// does nothing.
         /// </summary>
-        public static Action<object, Uri> ComponentLoader { get; set; }
+        public static Action<object, Uri> ComponentLoader { get; set; } = XamlLoader.LoadComponent;
 
         public ResourceDictionary Resources
         {
