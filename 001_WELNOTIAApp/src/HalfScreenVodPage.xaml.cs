@@ -38,7 +38,17 @@ namespace WELNOTIA.App
         {
             this.InitializeComponent();
 
-            ExitFullScreenOrGoBack();
+            _navigationHelper = new WELNOTIA.App.Common.NavigationHelper(this);
+            // Back first leaves full screen and multi-select mode; only then does it leave the page.
+            _navigationHelper.GoBackCommand = new WELNOTIA.App.Common.RelayCommand(ExitFullScreenOrGoBack);
+            _orientationSensor = SimpleOrientationSensor.GetDefault();
+
+            var vm = DataContext as VodChannelDetailViewModel;
+            if (vm != null)
+            {
+                VideoGroupSource.Source = vm.Groups;
+                vm.CurrentVideoChanged += HalfScreenVodPage_CurrentVideoChanged;
+            }
         }
 
         protected async override void OnNavigatedTo(NavigationEventArgs e)
@@ -47,6 +57,8 @@ namespace WELNOTIA.App
             _navigationHelper.OnNavigatedTo(e);
             _orientationSensor.OrientationChanged +=
                     orientationSensor_OrientationChanged;
+            DisplayInformation.GetForCurrentView().OrientationChanged += HalfScreenVodPage_OrientationChanged;
+            NetworkInformation.NetworkStatusChanged += NetworkInformation_NetworkStatusChanged;
 
             var vm = DataContext as VodChannelDetailViewModel;
             if (vm == null) return;
@@ -124,6 +136,10 @@ namespace WELNOTIA.App
                 
             }
 
+            // Loads the channel and its episodes; the episode it picks becomes CurrentVideo.
+            if (vm.LoadCommand.CanExecute(null))
+                vm.LoadCommand.Execute(null);
+
             UmengAnalytics.TrackPageStart("HalfScreenVodPage");
         }
 
@@ -132,6 +148,8 @@ namespace WELNOTIA.App
             _navigationHelper.OnNavigatedFrom(e);
             _orientationSensor.OrientationChanged -=
                     orientationSensor_OrientationChanged;
+            DisplayInformation.GetForCurrentView().OrientationChanged -= HalfScreenVodPage_OrientationChanged;
+            NetworkInformation.NetworkStatusChanged -= NetworkInformation_NetworkStatusChanged;
 
             // After a back navigation the page should not be kept in the frame cache, so it is
             // released instead of reused.
@@ -387,6 +405,55 @@ namespace WELNOTIA.App
             {
                 DownloadButton.Visibility = Visibility.Visible;
             }
+        }
+
+        /// <summary>
+        /// The new current video becomes the player's DataContext and its qualities fill the list.
+        /// Its play info is then loaded, and the quality it picks gives the player its source.
+        /// </summary>
+        void HalfScreenVodPage_CurrentVideoChanged(object sender, EventArgs e)
+        {
+            var oldVideo = PlayerContainer.DataContext as VodVideoViewModel;
+            if (oldVideo != null)
+                oldVideo.PropertyChanged -= CurrentVideo_PropertyChanged;
+
+            var video = (sender as VodChannelDetailViewModel).CurrentVideo;
+            PlayerContainer.DataContext = video;
+            PlayInfoList.ItemsSource = video == null ? null : video.PlayInfos;
+            // Nothing is chosen yet, so the player stops and the first source set resumes from the
+            // video's saved position.
+            SetSource();
+            if (video == null)
+                return;
+            VIPAlertContainer.Visibility = video.AllowPlay ? Visibility.Collapsed : Visibility.Visible;
+            video.PropertyChanged += CurrentVideo_PropertyChanged;
+            if (video.LoadCommand.CanExecute(null))
+                video.LoadCommand.Execute(null);
+        }
+
+        /// <summary>
+        /// The quality the video picks is selected in the list, and a video the account may not
+        /// play shows the VIP alert.
+        /// </summary>
+        void CurrentVideo_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            var video = sender as VodVideoViewModel;
+            if (e.PropertyName == "CurrentPlayerInfo")
+                PlayInfoList.SelectedItem = video.CurrentPlayerInfo;
+            else if (e.PropertyName == "AllowPlay")
+                VIPAlertContainer.Visibility = video.AllowPlay ? Visibility.Collapsed : Visibility.Visible;
+        }
+
+        private void PlayInfoList_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            SetSource();
+        }
+
+        private void AddFavButton_Click(object sender, RoutedEventArgs e)
+        {
+            var vm = DataContext as VodChannelDetailViewModel;
+            if (vm != null && vm.AddFavoriteCommand.CanExecute(null))
+                vm.AddFavoriteCommand.Execute(null);
         }
 
         public async void SetSource()

@@ -34,6 +34,11 @@ namespace WELNOTIA.App
         protected override void OnNavigatedTo(NavigationEventArgs e)
         {
             _navigationHelper.OnNavigatedTo(e);
+            // Runs on every arrival because the page is cached; CanExecute lets the view model
+            // skip a reload.
+            var vm = this.DataContext as LiveCategoryViewModel;
+            if (vm != null && vm.AutoLoadCommand.CanExecute(null))
+                vm.AutoLoadCommand.Execute(null);
             // Page start and end are logged under the same name so analytics can pair them into
             // one visit.
             UmengSDK.UmengAnalytics.TrackPageStart("LiveCategoryPage");

@@ -98,6 +98,12 @@ namespace WELNOTIA.App
              {
                if(hpvm.AutoLoadCommand.CanExecute(null)) hpvm.AutoLoadCommand.Execute(null);
              }
+             // The latest history and favourites are read again on every arrival, since a video
+             // watched or added meanwhile changes them.
+             if (PreviewSyncContainer.DataContext is PreviewSyncViewModel psvm)
+             {
+               if(psvm.LoadCommand.CanExecute(null)) psvm.LoadCommand.Execute(null);
+             }
              UmengSDK.UmengAnalytics.TrackPageStart("MainPage");
         }
 
@@ -152,6 +158,17 @@ namespace WELNOTIA.App
         {
             if (Context.Current.CurrentAccount.IsOnline)
                 this.Frame.Navigate(typeof(VIPWebPage));
+        }
+
+        /// <summary>
+        /// The menu item sits in the account Grid's flyout, so its DataContext is the Grid's
+        /// AccountViewModel.
+        /// </summary>
+        private void LogOffMenuItem_Click(object sender, RoutedEventArgs e)
+        {
+            var avm = (sender as FrameworkElement).DataContext as AccountViewModel;
+            if (avm != null && avm.LogOffCommand.CanExecute(null))
+                avm.LogOffCommand.Execute(null);
         }
 
         private void RecentHeader_Tapped(object sender, TappedRoutedEventArgs e)

@@ -11,6 +11,8 @@ namespace WELNOTIA.App
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::Windows.UI.Xaml.Controls.AppBarButton AboutUsBtn;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
+        private global::Windows.UI.Xaml.Controls.StackPanel PreviewSyncContainer;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::Windows.UI.Xaml.Controls.Primitives.Popup ExitPopup;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private bool _contentLoaded;
@@ -28,6 +30,7 @@ namespace WELNOTIA.App
             page = (global::Windows.UI.Xaml.Controls.Page)this.FindName("page");
             searchBtn = (global::Windows.UI.Xaml.Controls.AppBarButton)this.FindName("searchBtn");
             AboutUsBtn = (global::Windows.UI.Xaml.Controls.AppBarButton)this.FindName("AboutUsBtn");
+            PreviewSyncContainer = (global::Windows.UI.Xaml.Controls.StackPanel)this.FindName("PreviewSyncContainer");
             ExitPopup = (global::Windows.UI.Xaml.Controls.Primitives.Popup)this.FindName("ExitPopup");
         }
     }

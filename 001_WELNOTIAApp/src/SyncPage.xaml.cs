@@ -75,6 +75,14 @@ namespace WELNOTIA.App
             else if (e.Parameter as String == "Favorite")
                 this.MainPivot.SelectedIndex = 0;
 
+            // Both tabs load on arrival; the refresh button reloads them the same way.
+            foreach (var pivotItem in new[] { this.FavoritePivotItem, this.RecentPivotItem })
+            {
+                var vModel = pivotItem.DataContext as SyncViewModel;
+                if (vModel != null && vModel.LoadCommand.CanExecute(null))
+                    vModel.LoadCommand.Execute(null);
+            }
+
             UmengSDK.UmengAnalytics.TrackPageStart("SyncPage");
         }
 

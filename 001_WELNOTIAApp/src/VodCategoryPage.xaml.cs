@@ -78,6 +78,9 @@ namespace WELNOTIA.App
             var vm = this.DataContext as VodCategoryViewModel;
             if (vm != null)
                 vm.Initial(navigateUri);
+            // Loads the category on arrival; CanExecute skips a reload of what is already shown.
+            if (vm != null && vm.AutoLoadCommand.CanExecute(null))
+                vm.AutoLoadCommand.Execute(null);
             await Task.Delay(1000);
             if (MainPivot.SelectedIndex == 1)
             {

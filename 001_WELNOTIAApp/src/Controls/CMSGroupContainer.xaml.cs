@@ -15,6 +15,30 @@ namespace WELNOTIA.App.Controls
     {
         private Windows.UI.Xaml.Controls.GridView itemsControl;
 
+        public CMSGroupContainer()
+        {
+            this.DefaultStyleKey = typeof(CMSGroupContainer);
+            this.Loaded += CMSGroupContainer_Loaded;
+        }
+
+        /// <summary>
+        /// The template (the default style in App.xaml) supplies the tappable "header" and the
+        /// GridView "itemsControl" that shows the items.
+        /// </summary>
+        protected override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+            var header = GetTemplateChild("header") as UIElement;
+            if (header != null)
+                header.Tapped += header_Tapped;
+            itemsControl = GetTemplateChild("itemsControl") as Windows.UI.Xaml.Controls.GridView;
+            if (itemsControl != null)
+            {
+                itemsControl.ItemClick += itemsControl_ItemClick;
+                itemsControl.SizeChanged += itemsControl_SizeChanged;
+            }
+        }
+
         public string HeaderText
         {
             get { return GetValue(HeaderTextProperty) as string; }
