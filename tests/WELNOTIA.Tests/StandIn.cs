@@ -1,13 +1,11 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Text.Json;
-using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using StandIn;
-using WELNOTIA.Device.WINRT;
+using Windows.ApplicationModel.Activation;
+using Windows.UI.Xaml;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -15,7 +13,8 @@ namespace WELNOTIA.Tests
 {
     /// <summary>
     /// Starts the stand-in server once per test run, points HttpClient at it as the proxy, gives the
-    /// run its own app data folder, and initialises the one Context of the process.
+    /// run its own app data folder, and launches the app as the phone does, which initialises the
+    /// one Context of the process.
     /// SSL_CERT_FILE must name the certificate path before the test process starts.
     /// </summary>
     internal static class StandIn
@@ -43,15 +42,8 @@ namespace WELNOTIA.Tests
                 _server = StandInServer.Start(DataFile, certificate);
                 HttpClient.DefaultProxy = new WebProxy(_server.ProxyUri);
 
-                JsonNode keys = JsonNode.Parse(File.ReadAllText(DataFile), null, new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip })["keys"];
-                Context.Initial(
-                    new NetDataProvider("test", Platform.WindowsPhone, 1, "1.0", "welnotia.test"),
-                    new StorageProvider(),
-                    new Config(
-                        keys["keySet"].AsArray().Select(k => Convert.FromBase64String((string)k)).ToArray(),
-                        Convert.FromBase64String((string)keys["iv"]),
-                        (string)keys["hashSalt"],
-                        "test-device"));
+                Application.Start(p => new WELNOTIA.App.App());
+                Application.Current.Launch(new LaunchActivatedEventArgs(string.Empty, ApplicationExecutionState.NotRunning));
             }
         }
 
@@ -65,6 +57,47 @@ namespace WELNOTIA.Tests
         {
             Start();
             await Context.Current.LogOff();
+        }
+
+        /// <summary>
+        /// Registers and signs in a new e-mail account, so a test starts with empty favourites and
+        /// history on the server.
+        /// </summary>
+        public static async Task<string> SignInNewUser()
+        {
+            Start();
+            string mail = "u" + Guid.NewGuid().ToString("N").Substring(0, 12) + "@example.com";
+            await Context.Current.Reg(mail, "secret1", LoginType.Email);
+            return mail;
+        }
+
+        /// <summary>
+        /// Waits (up to 10 s) for what a view model's asynchronous work leads to; throws if it does
+        /// not come. A condition that throws while collections are still changing counts as not yet
+        /// met.
+        /// </summary>
+        public static Task Until(Func<bool> condition, string what)
+        {
+            return Until(() => Task.FromResult(condition()), what);
+        }
+
+        public static async Task Until(Func<Task<bool>> condition, string what)
+        {
+            DateTime deadline = DateTime.UtcNow.AddSeconds(10);
+            while (true)
+            {
+                try
+                {
+                    if (await condition())
+                        return;
+                }
+                catch (Exception) when (DateTime.UtcNow < deadline)
+                {
+                }
+                if (DateTime.UtcNow >= deadline)
+                    throw new TimeoutException("Not reached within 10 s: " + what);
+                await Task.Delay(20);
+            }
         }
     }
 }
