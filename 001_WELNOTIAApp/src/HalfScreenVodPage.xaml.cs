@@ -107,7 +107,7 @@ namespace WELNOTIA.App
                         var playId = 0; //如果未在URL指定要播放的视频点播ID,设为0
                         if (uri.Query != null && !string.IsNullOrEmpty(uri.Query))
                         {
-                            var qs = uri.Query.Split('&');
+                            var qs = uri.Query.TrimStart('?').Split('&');
                             foreach (
                                 var q in
                                     qs.Where(q => q.StartsWith("pid=")))

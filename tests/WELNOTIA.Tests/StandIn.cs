@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using StandIn;
 using Windows.ApplicationModel.Activation;
 using Windows.UI.Xaml;
+using Windows.UI.Xaml.Controls;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -22,6 +23,11 @@ namespace WELNOTIA.Tests
         private static readonly object _lock = new object();
         private static StandInServer _server;
 
+        /// <summary>
+        /// The page the app showed first when it was launched.
+        /// </summary>
+        public static Page FirstPage { get; private set; }
+
         public static string DataFile
         {
             get { return Path.Combine(AppContext.BaseDirectory, "data.json"); }
@@ -34,7 +40,11 @@ namespace WELNOTIA.Tests
                 if (_server != null)
                     return;
 
-                Environment.SetEnvironmentVariable("WP_APPDATA", Path.Combine(Path.GetTempPath(), "welnotia-tests", Guid.NewGuid().ToString("N")));
+                string appData = Path.Combine(Path.GetTempPath(), "welnotia-tests", Guid.NewGuid().ToString("N"));
+                Environment.SetEnvironmentVariable("WP_APPDATA", appData);
+                // A download that the app's older version left behind, for the backup at first start.
+                Directory.CreateDirectory(Path.Combine(appData, "LocalFolder", "Shared", "Transfers"));
+                File.WriteAllText(Path.Combine(appData, "LocalFolder", "Shared", "Transfers", "episode.mp4"), "video");
                 string certificate = Environment.GetEnvironmentVariable("SSL_CERT_FILE");
                 if (string.IsNullOrEmpty(certificate))
                     throw new InvalidOperationException("SSL_CERT_FILE must name the stand-in server's certificate file (see README).");
@@ -44,6 +54,7 @@ namespace WELNOTIA.Tests
 
                 Application.Start(p => new WELNOTIA.App.App());
                 Application.Current.Launch(new LaunchActivatedEventArgs(string.Empty, ApplicationExecutionState.NotRunning));
+                FirstPage = ((Frame)Window.Current.Content).Content as Page;
             }
         }
 
