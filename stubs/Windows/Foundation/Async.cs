@@ -1,8 +1,6 @@
 // Stand-in for the Windows Runtime: Windows.Foundation's async types, backed by Task, and the
 // System bridges (await, AsTask, AsAsyncOperation, AsAsyncAction). Not the phone's code.
-using System;
 using System.Runtime.CompilerServices;
-using System.Threading;
 using System.Threading.Tasks;
 using Windows.Foundation;
 
@@ -13,7 +11,6 @@ namespace Windows.Foundation
     public interface IAsyncInfo
     {
         AsyncStatus Status { get; }
-        void Cancel();
     }
 
     public interface IAsyncAction : IAsyncInfo
@@ -24,17 +21,13 @@ namespace Windows.Foundation
     public interface IAsyncOperation<TResult> : IAsyncInfo
     {
         Task<TResult> Task { get; }
-        TResult GetResults();
     }
 
     internal class TaskAsyncAction : IAsyncAction
     {
-        private readonly CancellationTokenSource _cancel;
-
-        public TaskAsyncAction(Func<CancellationToken, Task> start)
+        public TaskAsyncAction(Task task)
         {
-            this._cancel = new CancellationTokenSource();
-            this.Task = start(this._cancel.Token);
+            this.Task = task;
         }
 
         public Task Task { get; private set; }
@@ -42,11 +35,6 @@ namespace Windows.Foundation
         public AsyncStatus Status
         {
             get { return StatusOf(this.Task); }
-        }
-
-        public void Cancel()
-        {
-            this._cancel.Cancel();
         }
 
         internal static AsyncStatus StatusOf(Task task)
@@ -59,12 +47,9 @@ namespace Windows.Foundation
 
     internal class TaskAsyncOperation<TResult> : IAsyncOperation<TResult>
     {
-        private readonly CancellationTokenSource _cancel;
-
-        public TaskAsyncOperation(Func<CancellationToken, Task<TResult>> start)
+        public TaskAsyncOperation(Task<TResult> task)
         {
-            this._cancel = new CancellationTokenSource();
-            this.Task = start(this._cancel.Token);
+            this.Task = task;
         }
 
         public Task<TResult> Task { get; private set; }
@@ -72,16 +57,6 @@ namespace Windows.Foundation
         public AsyncStatus Status
         {
             get { return TaskAsyncAction.StatusOf(this.Task); }
-        }
-
-        public void Cancel()
-        {
-            this._cancel.Cancel();
-        }
-
-        public TResult GetResults()
-        {
-            return this.Task.GetAwaiter().GetResult();
         }
     }
 }
@@ -112,12 +87,12 @@ namespace System
 
         public static IAsyncAction AsAsyncAction(this Task source)
         {
-            return new TaskAsyncAction(token => source);
+            return new TaskAsyncAction(source);
         }
 
         public static IAsyncOperation<TResult> AsAsyncOperation<TResult>(this Task<TResult> source)
         {
-            return new TaskAsyncOperation<TResult>(token => source);
+            return new TaskAsyncOperation<TResult>(source);
         }
     }
 }

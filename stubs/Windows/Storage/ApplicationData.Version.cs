@@ -1,11 +1,8 @@
 // Stand-in for the Windows Runtime: the app data version of Windows.Storage.ApplicationData (Version,
-// SetVersionAsync with its request and deferral) and ClearAsync. The version is kept in a "Version" file under the
+// SetVersionAsync with its request) and ClearAsync. The version is kept in a "Version" file under the
 // app data root, beside the app's folders; 0 until SetVersionAsync has recorded one. ClearAsync empties the local,
 // local cache and temporary folders. Not the phone's code.
-using System;
 using System.IO;
-using System.Threading;
-using System.Threading.Tasks;
 using Windows.Foundation;
 
 namespace Windows.Storage
@@ -58,46 +55,24 @@ namespace Windows.Storage
         }
 
         /// <summary>
-        /// Lets the handler migrate the data from the current version, then records the desired one once every
-        /// deferral the handler took has completed.
+        /// Lets the handler migrate the data from the current version, then records the desired one.
         /// </summary>
         public IAsyncAction SetVersionAsync(uint desiredVersion, ApplicationDataSetVersionHandler handler)
         {
-            return this.SetVersion(desiredVersion, handler).AsAsyncAction();
-        }
-
-        private async Task SetVersion(uint desiredVersion, ApplicationDataSetVersionHandler handler)
-        {
-            var request = new SetVersionRequest(this.Version, desiredVersion);
-            if (handler != null)
+            return StorageAsync.Run(() =>
             {
-                handler(request);
-            }
-            await request.Completion;
-            File.WriteAllText(VersionFile, desiredVersion.ToString());
-        }
-    }
-
-    public sealed class SetVersionDeferral
-    {
-        private readonly SetVersionRequest _request;
-
-        internal SetVersionDeferral(SetVersionRequest request)
-        {
-            this._request = request;
-        }
-
-        public void Complete()
-        {
-            this._request.CompleteOne();
+                var request = new SetVersionRequest(this.Version, desiredVersion);
+                if (handler != null)
+                {
+                    handler(request);
+                }
+                File.WriteAllText(VersionFile, desiredVersion.ToString());
+            });
         }
     }
 
     public sealed class SetVersionRequest
     {
-        private readonly TaskCompletionSource<bool> _done = new TaskCompletionSource<bool>();
-        private int _pending;
-
         internal SetVersionRequest(uint currentVersion, uint desiredVersion)
         {
             this.CurrentVersion = currentVersion;
@@ -107,31 +82,5 @@ namespace Windows.Storage
         public uint CurrentVersion { get; private set; }
 
         public uint DesiredVersion { get; private set; }
-
-        public SetVersionDeferral GetDeferral()
-        {
-            Interlocked.Increment(ref this._pending);
-            return new SetVersionDeferral(this);
-        }
-
-        internal Task Completion
-        {
-            get
-            {
-                if (Volatile.Read(ref this._pending) == 0)
-                {
-                    this._done.TrySetResult(true);
-                }
-                return this._done.Task;
-            }
-        }
-
-        internal void CompleteOne()
-        {
-            if (Interlocked.Decrement(ref this._pending) == 0)
-            {
-                this._done.TrySetResult(true);
-            }
-        }
     }
 }

@@ -15,11 +15,6 @@ namespace Windows.Storage
             this._path = path;
         }
 
-        public string Name
-        {
-            get { return System.IO.Path.GetFileName(this._path.TrimEnd(System.IO.Path.DirectorySeparatorChar)); }
-        }
-
         public string Path
         {
             get { return this._path; }
@@ -28,18 +23,6 @@ namespace Windows.Storage
         public IAsyncOperation<StorageFile> CreateFileAsync(string desiredName, CreationCollisionOption options)
         {
             return StorageAsync.Run(() => this.CreateFile(desiredName, options));
-        }
-
-        public IAsyncAction DeleteAsync(StorageDeleteOption option)
-        {
-            return StorageAsync.Run(() =>
-            {
-                if (!Directory.Exists(this._path))
-                {
-                    throw new DirectoryNotFoundException("The folder does not exist: " + this._path);
-                }
-                Directory.Delete(this._path, true);
-            });
         }
 
         private StorageFile CreateFile(string desiredName, CreationCollisionOption options)

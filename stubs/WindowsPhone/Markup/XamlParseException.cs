@@ -6,10 +6,6 @@ namespace Windows.UI.Xaml.Markup
 {
     public class XamlParseException : Exception
     {
-        public XamlParseException()
-        {
-        }
-
         public XamlParseException(string message)
             : base(message)
         {

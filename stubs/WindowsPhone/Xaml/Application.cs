@@ -1,12 +1,10 @@
 // Stand-in for the Windows Runtime XAML framework: Application and Window. The phone's own part of a start (create
-// the app, launch or activate it, suspend it) is done by the stand-in host through Application.Start and the
-// Launch/Activate/Suspend hooks below, which make the calls the phone makes. Application.LoadComponent hands the
-// page to Application.ComponentLoader, the stand-in's XAML loader unless a host sets another. Not the phone's code.
+// the app, launch or activate it) is done by the stand-in host through Application.Start and the Launch/Activate
+// hooks below, which make the calls the phone makes. Application.LoadComponent hands the page to
+// Application.ComponentLoader, the stand-in's XAML loader unless a host sets another. Not the phone's code.
 using System;
-using System.Threading.Tasks;
 using Windows.ApplicationModel;
 using Windows.ApplicationModel.Activation;
-using Windows.UI.Core;
 using Windows.UI.Xaml.Controls.Primitives;
 using Windows.UI.Xaml.Markup;
 
@@ -57,8 +55,6 @@ namespace Windows.UI.Xaml
 
         public event SuspendingEventHandler Suspending;
 
-        public event EventHandler<object> Resuming;
-
         /// <summary>Stand-in: raised by Exit(), for the host.</summary>
         public event EventHandler Exited;
 
@@ -67,11 +63,6 @@ namespace Windows.UI.Xaml
             if (callback == null)
                 throw new ArgumentNullException("callback");
             callback(new ApplicationInitializationCallbackParams());
-        }
-
-        public static void LoadComponent(object component, Uri resourceLocator)
-        {
-            LoadComponent(component, resourceLocator, ComponentResourceLocation.Application);
         }
 
         public static void LoadComponent(object component, Uri resourceLocator, ComponentResourceLocation componentResourceLocation)
@@ -105,26 +96,6 @@ namespace Windows.UI.Xaml
         public void Activate(IActivatedEventArgs args)
         {
             this.OnActivated(args);
-        }
-
-        /// <summary>
-        /// Stand-in host hook: the phone suspends the app. The task ends when every deferral taken has completed.
-        /// </summary>
-        public Task Suspend()
-        {
-            var operation = new SuspendingOperation(DateTimeOffset.Now.AddSeconds(10));
-            var handler = this.Suspending;
-            if (handler != null)
-                handler(this, new SuspendingEventArgs(operation));
-            return operation.Completion;
-        }
-
-        /// <summary>Stand-in host hook: the phone resumes the app.</summary>
-        public void Resume()
-        {
-            var handler = this.Resuming;
-            if (handler != null)
-                handler(this, null);
         }
 
         protected virtual void OnLaunched(LaunchActivatedEventArgs args)
@@ -165,11 +136,6 @@ namespace Windows.UI.Xaml
 
         /// <summary>Stand-in: true once Activate() has been called; content is then shown (Loaded raised).</summary>
         public bool Visible { get; private set; }
-
-        public CoreDispatcher Dispatcher
-        {
-            get { return DependencyObject.SharedDispatcher; }
-        }
 
         public UIElement Content
         {

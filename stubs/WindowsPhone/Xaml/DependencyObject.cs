@@ -165,15 +165,6 @@ namespace Windows.UI.Xaml
             this.OnValueChanged(dp, oldValue, value);
         }
 
-        public void ClearValue(DependencyProperty dp)
-        {
-            if (dp == null)
-                throw new ArgumentNullException("dp");
-            var oldValue = this.GetValue(dp);
-            if (this._values.Remove(dp))
-                this.OnValueChanged(dp, oldValue, this.GetValue(dp));
-        }
-
         public object ReadLocalValue(DependencyProperty dp)
         {
             object value;

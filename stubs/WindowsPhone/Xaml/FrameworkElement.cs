@@ -49,13 +49,6 @@ namespace Windows.UI.Xaml
 
         public string Name { get; set; }
 
-        public object Tag { get; set; }
-
-        public DependencyObject Parent
-        {
-            get { return this.InheritanceParent; }
-        }
-
         /// <summary>
         /// The element's own DataContext, or else the nearest one above it.
         /// </summary>

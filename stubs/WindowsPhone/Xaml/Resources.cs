@@ -11,16 +11,10 @@ namespace Windows.UI.Xaml
     public class ResourceDictionary : DependencyObject, IDictionary<object, object>
     {
         private readonly Dictionary<object, object> _items = new Dictionary<object, object>();
-        private readonly List<ResourceDictionary> _merged = new List<ResourceDictionary>();
-
-        public IList<ResourceDictionary> MergedDictionaries
-        {
-            get { return this._merged; }
-        }
 
         public Uri Source { get; set; }
 
-        /// <summary>Reads a key from this dictionary, or else from the merged ones (the last merged first).</summary>
+        /// <summary>Reads a key from this dictionary.</summary>
         public object this[object key]
         {
             get
@@ -71,15 +65,7 @@ namespace Windows.UI.Xaml
 
         public bool TryGetValue(object key, out object value)
         {
-            if (this._items.TryGetValue(key, out value))
-                return true;
-            for (int i = this._merged.Count - 1; i >= 0; i--)
-            {
-                if (this._merged[i].TryGetValue(key, out value))
-                    return true;
-            }
-            value = null;
-            return false;
+            return this._items.TryGetValue(key, out value);
         }
 
         public void Add(KeyValuePair<object, object> item)
@@ -124,25 +110,14 @@ namespace Windows.UI.Xaml
         /// Stand-in hook for the XAML loader: builds a fresh copy of the template's content.
         /// </summary>
         public Func<DependencyObject> ContentFactory { get; set; }
-
-        internal DependencyObject CreateContent()
-        {
-            var factory = this.ContentFactory;
-            return factory == null ? null : factory();
-        }
     }
 
     public sealed class DataTemplate : FrameworkTemplate
     {
-        public DependencyObject LoadContent()
-        {
-            return this.CreateContent();
-        }
     }
 
     public class SetterBase : DependencyObject
     {
-        public bool IsSealed { get; internal set; }
     }
 
     public sealed class Setter : SetterBase
@@ -173,15 +148,7 @@ namespace Windows.UI.Xaml
             this.Setters = new SetterBaseCollection();
         }
 
-        public Style(Type targetType)
-            : this()
-        {
-            this.TargetType = targetType;
-        }
-
         public Type TargetType { get; set; }
-
-        public Style BasedOn { get; set; }
 
         public SetterBaseCollection Setters { get; private set; }
     }

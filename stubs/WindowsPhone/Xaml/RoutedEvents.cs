@@ -17,11 +17,6 @@ namespace Windows.UI.Xaml
 
     public sealed class ExceptionRoutedEventArgs : RoutedEventArgs
     {
-        internal ExceptionRoutedEventArgs(string errorMessage)
-        {
-            this.ErrorMessage = errorMessage;
-        }
-
         public string ErrorMessage { get; private set; }
     }
 
@@ -50,7 +45,5 @@ namespace Windows.UI.Xaml
         }
 
         public object NewValue { get; private set; }
-
-        public bool Handled { get; set; }
     }
 }

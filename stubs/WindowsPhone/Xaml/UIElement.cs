@@ -1,7 +1,5 @@
 // Stand-in for the Windows Runtime XAML framework: UIElement. It holds visibility, transforms and the touch
-// events; nothing is drawn or touched. Input is simulated with the internal Raise* methods, which bubble a routed
-// event up the element tree until a handler marks it handled, as on the phone. Not the phone's code.
-using System;
+// events; nothing is drawn or touched, so the touch events are never raised. Not the phone's code.
 using System.Collections.Generic;
 using Windows.Foundation;
 using Windows.UI.Xaml.Controls.Primitives;
@@ -56,11 +54,7 @@ namespace Windows.UI.Xaml
 
         public event HoldingEventHandler Holding;
 
-        public event PointerEventHandler PointerEntered;
-
         public event PointerEventHandler PointerMoved;
-
-        public event ManipulationStartingEventHandler ManipulationStarting;
 
         public event ManipulationInertiaStartingEventHandler ManipulationInertiaStarting;
 
@@ -97,65 +91,6 @@ namespace Windows.UI.Xaml
         public void ReleasePointerCapture(Pointer value)
         {
             this._capturedPointers.Remove(value);
-        }
-
-        /// <summary>Stand-in: a tap on this element.</summary>
-        internal TappedRoutedEventArgs RaiseTapped()
-        {
-            return this.Bubble(new TappedRoutedEventArgs(), (element, e) => { if (element.Tapped != null) element.Tapped(element, e); });
-        }
-
-        /// <summary>Stand-in: a press and hold on this element.</summary>
-        internal HoldingRoutedEventArgs RaiseHolding()
-        {
-            return this.Bubble(new HoldingRoutedEventArgs(), (element, e) => { if (element.Holding != null) element.Holding(element, e); });
-        }
-
-        /// <summary>Stand-in: a finger entering this element.</summary>
-        internal PointerRoutedEventArgs RaisePointerEntered()
-        {
-            return this.Bubble(new PointerRoutedEventArgs(new Pointer(1)), (element, e) => { if (element.PointerEntered != null) element.PointerEntered(element, e); });
-        }
-
-        /// <summary>Stand-in: a finger moving over this element.</summary>
-        internal PointerRoutedEventArgs RaisePointerMoved()
-        {
-            return this.Bubble(new PointerRoutedEventArgs(new Pointer(1)), (element, e) => { if (element.PointerMoved != null) element.PointerMoved(element, e); });
-        }
-
-        /// <summary>
-        /// Stand-in: a drag on this element, in the given steps: ManipulationStarting, one ManipulationDelta per step,
-        /// ManipulationInertiaStarting, then ManipulationCompleted. Only raised when ManipulationMode allows it.
-        /// </summary>
-        internal void RaiseDrag(params Point[] steps)
-        {
-            if (this.ManipulationMode == ManipulationModes.None || this.ManipulationMode == ManipulationModes.System)
-                return;
-            this.Bubble(new ManipulationStartingRoutedEventArgs { Mode = this.ManipulationMode }, (element, e) => { if (element.ManipulationStarting != null) element.ManipulationStarting(element, e); });
-            var total = new ManipulationDelta { Scale = 1 };
-            foreach (var step in steps)
-            {
-                var delta = new ManipulationDelta { Translation = step, Scale = 1 };
-                total.Translation = new Point(total.Translation.X + step.X, total.Translation.Y + step.Y);
-                this.Bubble(new ManipulationDeltaRoutedEventArgs(delta, total), (element, e) => { if (element.ManipulationDelta != null) element.ManipulationDelta(element, e); });
-            }
-            if ((this.ManipulationMode & ManipulationModes.TranslateInertia) != 0)
-                this.Bubble(new ManipulationInertiaStartingRoutedEventArgs(), (element, e) => { if (element.ManipulationInertiaStarting != null) element.ManipulationInertiaStarting(element, e); });
-            this.Bubble(new ManipulationCompletedRoutedEventArgs(total), (element, e) => { if (element.ManipulationCompleted != null) element.ManipulationCompleted(element, e); });
-        }
-
-        private T Bubble<T>(T e, Action<UIElement, T> invoke) where T : RoutedEventArgs, IHandledRoutedEventArgs
-        {
-            e.OriginalSource = this;
-            // The event climbs through the elements this one hangs under; a flyout's content does not reach the
-            // element the flyout is attached to.
-            for (var element = this; element != null; element = element.InheritanceParent as UIElement)
-            {
-                invoke(element, e);
-                if (e.Handled)
-                    break;
-            }
-            return e;
         }
     }
 }

@@ -28,9 +28,7 @@ namespace Windows.UI.Xaml
 
     public enum TextWrapping
     {
-        NoWrap = 1,
-        Wrap = 2,
-        WrapWholeWords = 3
+        Wrap = 2
     }
 
     public enum GridUnitType
@@ -121,11 +119,6 @@ namespace Windows.UI.Xaml
         public bool HasTimeSpan
         {
             get { return this._type == DurationType.TimeSpan; }
-        }
-
-        public DurationType Type
-        {
-            get { return this._type; }
         }
 
         public TimeSpan TimeSpan

@@ -90,11 +90,6 @@ namespace Windows.Data.Json
             return this._values.TryGetValue(name, out value) ? value.GetString() : defaultValue;
         }
 
-        public double GetNamedNumber(string name)
-        {
-            return this.GetNamedValue(name).GetNumber();
-        }
-
         public double GetNamedNumber(string name, double defaultValue)
         {
             IJsonValue value;

@@ -15,7 +15,6 @@ namespace Windows.Data.Json
     public interface IJsonValue
     {
         JsonValueType ValueType { get; }
-        string Stringify();
         string GetString();
         double GetNumber();
         bool GetBoolean();

@@ -13,10 +13,7 @@ namespace Windows.ApplicationModel.Activation
     public enum ApplicationExecutionState
     {
         NotRunning = 0,
-        Running = 1,
-        Suspended = 2,
-        Terminated = 3,
-        ClosedByUser = 4
+        Running = 1
     }
 
     public interface IActivatedEventArgs
@@ -31,13 +28,10 @@ namespace Windows.ApplicationModel.Activation
         public LaunchActivatedEventArgs(string arguments, ApplicationExecutionState previousExecutionState)
         {
             this.Arguments = arguments ?? string.Empty;
-            this.TileId = "App";
             this.PreviousExecutionState = previousExecutionState;
         }
 
         public string Arguments { get; private set; }
-
-        public string TileId { get; private set; }
 
         public ActivationKind Kind
         {

@@ -11,8 +11,7 @@ namespace Windows.ApplicationModel.Background
     {
         Unspecified = 0,
         AllowedWithAlwaysOnRealTimeConnectivity = 1,
-        AllowedMayUseActiveRealTimeConnectivity = 2,
-        Denied = 3
+        AllowedMayUseActiveRealTimeConnectivity = 2
     }
 
     public static class BackgroundExecutionManager
@@ -44,8 +43,6 @@ namespace Windows.ApplicationModel.Background
 
     public interface IBackgroundTaskRegistration
     {
-        Guid TaskId { get; }
-
         string Name { get; }
 
         void Unregister(bool cancelTask);

@@ -1,6 +1,6 @@
 // Stand-in for the Windows Runtime: the display of the current view. It holds the orientation and the app's
-// rotation preference; the host or a test rotates it with DisplayInformation.GetForCurrentView().Rotate(...),
-// which raises OrientationChanged. Not the phone's code.
+// rotation preference; the display is not turned here, so OrientationChanged is never raised. Not the phone's
+// code.
 using System;
 using Windows.Foundation;
 
@@ -12,8 +12,7 @@ namespace Windows.Graphics.Display
         None = 0,
         Landscape = 1,
         Portrait = 2,
-        LandscapeFlipped = 4,
-        PortraitFlipped = 8
+        LandscapeFlipped = 4
     }
 
     public sealed class DisplayInformation
@@ -34,17 +33,6 @@ namespace Windows.Graphics.Display
         public static DisplayInformation GetForCurrentView()
         {
             return Current;
-        }
-
-        /// <summary>Stand-in hook: the display turns to the given orientation.</summary>
-        public void Rotate(DisplayOrientations orientation)
-        {
-            if (this.CurrentOrientation == orientation)
-                return;
-            this.CurrentOrientation = orientation;
-            var handler = this.OrientationChanged;
-            if (handler != null)
-                handler(this, null);
         }
     }
 }

@@ -9,12 +9,6 @@ namespace Windows.System.Display
     {
         private static int _activeRequests;
 
-        /// <summary>Stand-in: how many requests are active, over all instances.</summary>
-        internal static int ActiveRequests
-        {
-            get { return _activeRequests; }
-        }
-
         public void RequestActive()
         {
             Interlocked.Increment(ref _activeRequests);

@@ -8,10 +8,7 @@ namespace Windows.UI.Core
 {
     public enum CoreDispatcherPriority
     {
-        Idle = -2,
-        Low = -1,
-        Normal = 0,
-        High = 1
+        Normal = 0
     }
 
     public delegate void DispatchedHandler();
@@ -20,11 +17,6 @@ namespace Windows.UI.Core
     {
         internal CoreDispatcher()
         {
-        }
-
-        public bool HasThreadAccess
-        {
-            get { return true; }
         }
 
         public IAsyncAction RunAsync(CoreDispatcherPriority priority, DispatchedHandler agileCallback)

@@ -22,16 +22,10 @@ namespace Windows.UI.Popups
         string Label { get; set; }
 
         UICommandInvokedHandler Invoked { get; set; }
-
-        object Id { get; set; }
     }
 
     public sealed class UICommand : IUICommand
     {
-        public UICommand()
-        {
-        }
-
         public UICommand(string label)
         {
             this.Label = label;
@@ -43,18 +37,9 @@ namespace Windows.UI.Popups
             this.Invoked = action;
         }
 
-        public UICommand(string label, UICommandInvokedHandler action, object commandId)
-        {
-            this.Label = label;
-            this.Invoked = action;
-            this.Id = commandId;
-        }
-
         public string Label { get; set; }
 
         public UICommandInvokedHandler Invoked { get; set; }
-
-        public object Id { get; set; }
     }
 
     public sealed class MessageDialog
@@ -82,10 +67,6 @@ namespace Windows.UI.Popups
         public string Content { get; set; }
 
         public IList<IUICommand> Commands { get; private set; }
-
-        public uint DefaultCommandIndex { get; set; }
-
-        public uint CancelCommandIndex { get; set; }
 
         public MessageDialogOptions Options { get; set; }
 

@@ -21,11 +21,6 @@ namespace Windows.Web.Http
             get { return new HttpMethod("GET"); }
         }
 
-        public static HttpMethod Post
-        {
-            get { return new HttpMethod("POST"); }
-        }
-
         public string Method { get; private set; }
 
         public override string ToString()
@@ -71,8 +66,6 @@ namespace Windows.Web.Http
         public string Value { get; set; }
 
         public bool Secure { get; set; }
-
-        public bool HttpOnly { get; set; }
 
         public DateTimeOffset? Expires { get; set; }
 
@@ -125,17 +118,6 @@ namespace Windows.Web.Http.Filters
                 this._cookies.Add(cookie);
                 return replaced;
             }
-        }
-
-        public bool SetCookie(HttpCookie cookie)
-        {
-            return this.SetCookie(cookie, false);
-        }
-
-        public void DeleteCookie(HttpCookie cookie)
-        {
-            lock (this._cookies)
-                this._cookies.RemoveAll(c => Same(c, cookie));
         }
 
         /// <summary>The stored cookies that a request to the address would carry.</summary>

@@ -1,6 +1,5 @@
 // Stand-in for the Windows Runtime XAML framework: buttons, app bars and their icons. A press is simulated with the
 // internal PerformClick, which raises Click and runs the button's command as the phone does. Not the phone's code.
-using System;
 using System.Collections.Generic;
 using System.Windows.Input;
 using Windows.Foundation.Collections;
@@ -52,7 +51,6 @@ namespace Windows.UI.Xaml.Controls
 
     public sealed class HyperlinkButton : Windows.UI.Xaml.Controls.Primitives.ButtonBase
     {
-        public Uri NavigateUri { get; set; }
     }
 
     public enum Symbol
@@ -75,10 +73,6 @@ namespace Windows.UI.Xaml.Controls
 
     public sealed class SymbolIcon : IconElement
     {
-        public SymbolIcon()
-        {
-        }
-
         public SymbolIcon(Symbol symbol)
         {
             this.Symbol = symbol;
@@ -89,7 +83,6 @@ namespace Windows.UI.Xaml.Controls
 
     public interface ICommandBarElement
     {
-        bool IsCompact { get; set; }
     }
 
     public sealed class AppBarButton : Button, ICommandBarElement
@@ -97,21 +90,16 @@ namespace Windows.UI.Xaml.Controls
         public string Label { get; set; }
 
         public IconElement Icon { get; set; }
-
-        public bool IsCompact { get; set; }
     }
 
     public enum AppBarClosedDisplayMode
     {
         Compact = 0,
-        Minimal = 1,
-        Hidden = 2
+        Minimal = 1
     }
 
     public class AppBar : ContentControl
     {
-        public bool IsOpen { get; set; }
-
         public AppBarClosedDisplayMode ClosedDisplayMode { get; set; }
     }
 

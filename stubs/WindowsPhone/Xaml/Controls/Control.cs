@@ -36,18 +36,6 @@ namespace Windows.UI.Xaml.Controls
             set { this.SetValue(TemplateProperty, value); }
         }
 
-        public HorizontalAlignment HorizontalContentAlignment
-        {
-            get { return (HorizontalAlignment)this.GetValue(HorizontalContentAlignmentProperty); }
-            set { this.SetValue(HorizontalContentAlignmentProperty, value); }
-        }
-
-        public VerticalAlignment VerticalContentAlignment
-        {
-            get { return (VerticalAlignment)this.GetValue(VerticalContentAlignmentProperty); }
-            set { this.SetValue(VerticalContentAlignmentProperty, value); }
-        }
-
         public bool IsEnabled
         {
             get { return (bool)this.GetValue(IsEnabledProperty); }
@@ -55,12 +43,6 @@ namespace Windows.UI.Xaml.Controls
         }
 
         public Brush Background { get; set; }
-
-        public Brush Foreground { get; set; }
-
-        public double FontSize { get; set; }
-
-        public Thickness Padding { get; set; }
 
         protected object DefaultStyleKey { get; set; }
 
@@ -121,8 +103,6 @@ namespace Windows.UI.Xaml.Controls
             get { return this.GetValue(ContentProperty); }
             set { this.SetValue(ContentProperty, value); }
         }
-
-        public DataTemplate ContentTemplate { get; set; }
 
         internal override IEnumerable<DependencyObject> LogicalChildren
         {

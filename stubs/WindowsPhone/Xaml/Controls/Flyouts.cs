@@ -1,6 +1,6 @@
 // Stand-in for the Windows Runtime XAML framework: flyouts and popups (FlyoutBase and its attached flyout, Flyout,
 // MenuFlyout, the phone's ListPickerFlyout and PickerFlyout, Popup). Showing one only marks it open and raises its
-// events; a pick in a list picker is simulated with the internal Pick. Not the phone's code.
+// events. Not the phone's code.
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;
@@ -12,8 +12,7 @@ namespace Windows.UI.Xaml.Controls.Primitives
 {
     public enum ComponentResourceLocation
     {
-        Application = 0,
-        Nested = 1
+        Application = 0
     }
 
     public class FlyoutBase : DependencyObject
@@ -65,20 +64,10 @@ namespace Windows.UI.Xaml.Controls.Primitives
             if (this.Opened != null)
                 this.Opened(this, null);
         }
-
-        public void Hide()
-        {
-            if (!this.IsOpen)
-                return;
-            this.IsOpen = false;
-            if (this.Closed != null)
-                this.Closed(this, null);
-        }
     }
 
     public class PickerFlyoutBase : FlyoutBase
     {
-        public string Title { get; set; }
     }
 
     public sealed class Popup : FrameworkElement
@@ -156,20 +145,6 @@ namespace Windows.UI.Xaml.Controls
         public ICommand Command { get; set; }
 
         public object CommandParameter { get; set; }
-
-        /// <summary>Stand-in: the item is tapped; its flyout closes.</summary>
-        internal void PerformClick()
-        {
-            var handler = this.Click;
-            if (handler != null)
-                handler(this, new RoutedEventArgs { OriginalSource = this });
-            var command = this.Command;
-            if (command != null && command.CanExecute(this.CommandParameter))
-                command.Execute(this.CommandParameter);
-            var flyout = this.InheritanceParent as FlyoutBase;
-            if (flyout != null)
-                flyout.Hide();
-        }
     }
 
     public sealed class MenuFlyout : FlyoutBase
@@ -212,74 +187,19 @@ namespace Windows.UI.Xaml.Controls
         }
     }
 
-    public enum ListPickerFlyoutSelectionMode
-    {
-        Single = 0,
-        Multiple = 1
-    }
-
     public sealed class ItemsPickedEventArgs : DependencyObject
     {
-        internal ItemsPickedEventArgs(IList<object> addedItems, IList<object> removedItems)
-        {
-            this.AddedItems = addedItems;
-            this.RemovedItems = removedItems;
-        }
-
-        public IList<object> AddedItems { get; private set; }
-
-        public IList<object> RemovedItems { get; private set; }
     }
 
     public sealed class ListPickerFlyout : PickerFlyoutBase
     {
-        public ListPickerFlyout()
-        {
-            this.SelectedItems = new List<object>();
-            this.SelectedIndex = -1;
-        }
-
         public event TypedEventHandler<ListPickerFlyout, ItemsPickedEventArgs> ItemsPicked;
 
         public object ItemsSource { get; set; }
 
         public DataTemplate ItemTemplate { get; set; }
 
-        public ListPickerFlyoutSelectionMode SelectionMode { get; set; }
-
         public object SelectedItem { get; set; }
-
-        public int SelectedIndex { get; set; }
-
-        public IList<object> SelectedItems { get; private set; }
-
-        /// <summary>Stand-in: the user picks an item of ItemsSource; ItemsPicked is raised and the picker closes.</summary>
-        internal void Pick(object item)
-        {
-            var removed = this.SelectedItem == null ? new List<object>() : new List<object> { this.SelectedItem };
-            this.SelectedItem = item;
-            this.SelectedIndex = IndexOf(this.ItemsSource as global::System.Collections.IEnumerable, item);
-            this.SelectedItems.Clear();
-            this.SelectedItems.Add(item);
-            var handler = this.ItemsPicked;
-            if (handler != null)
-                handler(this, new ItemsPickedEventArgs(new List<object> { item }, removed));
-            this.Hide();
-        }
-
-        private static int IndexOf(global::System.Collections.IEnumerable items, object item)
-        {
-            if (items == null)
-                return -1;
-            int index = 0;
-            foreach (var candidate in items)
-            {
-                if (object.Equals(candidate, item))
-                    return index;
-                index++;
-            }
-            return -1;
-        }
     }
 
     public sealed class PickerFlyout : PickerFlyoutBase

@@ -1,7 +1,7 @@
 // Stand-in for the Windows Runtime XAML framework: item lists (ItemsControl, Selector, ListView, GridView,
 // ListBox, FlipView, Pivot). Items holds the items, or mirrors ItemsSource (following its collection changes);
-// selection is kept and SelectionChanged raised when it changes; a tap on an item is simulated with the internal
-// RaiseItemClick. Nothing is drawn and no item containers are made. Not the phone's code.
+// selection is kept and SelectionChanged raised when it changes. Nothing is drawn and no item containers are made.
+// Not the phone's code.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -83,8 +83,6 @@ namespace Windows.UI.Xaml.Controls
     public sealed class GroupStyle
     {
         public DataTemplate HeaderTemplate { get; set; }
-
-        public bool HidesIfEmpty { get; set; }
     }
 
     public class ItemsControl : Control
@@ -157,10 +155,6 @@ namespace Windows.UI.Xaml.Controls
 
     public sealed class ItemClickEventArgs : RoutedEventArgs
     {
-        public ItemClickEventArgs()
-        {
-        }
-
         public object ClickedItem { get; internal set; }
     }
 
@@ -170,8 +164,7 @@ namespace Windows.UI.Xaml.Controls
     {
         None = 0,
         Single = 1,
-        Multiple = 2,
-        Extended = 3
+        Multiple = 2
     }
 
     public enum ScrollIntoViewAlignment
@@ -223,30 +216,6 @@ namespace Windows.UI.Xaml.Controls
         public void ScrollIntoView(object item, ScrollIntoViewAlignment alignment)
         {
             this.ScrolledIntoView = item;
-        }
-
-        /// <summary>
-        /// Stand-in: a tap on an item. With IsItemClickEnabled ItemClick is raised; otherwise, or in multiple
-        /// selection, the tap selects the item as the phone does.
-        /// </summary>
-        internal void RaiseItemClick(object item)
-        {
-            if (this.IsItemClickEnabled && this.SelectionMode != ListViewSelectionMode.Multiple)
-            {
-                var handler = this.ItemClick;
-                if (handler != null)
-                    handler(this, new ItemClickEventArgs { ClickedItem = item, OriginalSource = this });
-                return;
-            }
-            if (this.SelectionMode == ListViewSelectionMode.Multiple)
-            {
-                if (!this.SelectedItems.Remove(item))
-                    this.SelectedItems.Add(item);
-            }
-            else if (this.SelectionMode != ListViewSelectionMode.None)
-            {
-                this.SelectedItem = item;
-            }
         }
 
         internal override void OnItemRemoved(object item)
@@ -326,7 +295,6 @@ namespace Windows.UI.Xaml.Controls.Primitives
 {
     public class SelectorItem : ContentControl
     {
-        public bool IsSelected { get; set; }
     }
 
     public class Selector : ItemsControl

@@ -1,7 +1,6 @@
 // Stand-in for the Windows Runtime XAML framework: the media player element. Nothing is downloaded or played: it
 // keeps its source, position and state, and moves through the states (Opening, Playing, Paused, Stopped, Closed)
-// as Play, Pause, Stop and a new Source ask, raising CurrentStateChanged at each change. A failure is simulated
-// with the internal RaiseMediaFailed. Not the phone's code.
+// as Play, Pause, Stop and a new Source ask, raising CurrentStateChanged at each change. Not the phone's code.
 using System;
 using Windows.UI.Xaml.Media;
 
@@ -82,15 +81,6 @@ namespace Windows.UI.Xaml.Controls
                 return;
             this.Position = TimeSpan.Zero;
             this.MoveTo(MediaElementState.Stopped);
-        }
-
-        /// <summary>Stand-in: the media could not be played; the element closes and MediaFailed is raised.</summary>
-        internal void RaiseMediaFailed(string errorMessage)
-        {
-            this.MoveTo(MediaElementState.Closed);
-            var handler = this.MediaFailed;
-            if (handler != null)
-                handler(this, new ExceptionRoutedEventArgs(errorMessage) { OriginalSource = this });
         }
 
         private void MoveTo(MediaElementState state)

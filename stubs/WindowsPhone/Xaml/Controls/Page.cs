@@ -98,20 +98,7 @@ namespace Windows.UI.Xaml.Controls
             get { return this._backStack.Count > 0; }
         }
 
-        public bool CanGoForward
-        {
-            get { return false; }
-        }
-
-        public int CacheSize { get; set; }
-
         public Type CurrentSourcePageType { get; private set; }
-
-        public Type SourcePageType
-        {
-            get { return this.CurrentSourcePageType; }
-            set { this.Navigate(value); }
-        }
 
         public bool Navigate(Type sourcePageType)
         {

@@ -65,21 +65,7 @@ namespace Windows.UI.Xaml.Controls
         public GridLength Height { get; set; }
     }
 
-    public sealed class ColumnDefinition : DependencyObject
-    {
-        public ColumnDefinition()
-        {
-            this.Width = new GridLength(1, GridUnitType.Star);
-        }
-
-        public GridLength Width { get; set; }
-    }
-
     public sealed class RowDefinitionCollection : ObservableVector<RowDefinition>
-    {
-    }
-
-    public sealed class ColumnDefinitionCollection : ObservableVector<ColumnDefinition>
     {
     }
 
@@ -88,18 +74,12 @@ namespace Windows.UI.Xaml.Controls
         public static readonly DependencyProperty RowProperty =
             DependencyProperty.RegisterAttached("Row", typeof(int), typeof(Grid), new PropertyMetadata(0));
 
-        public static readonly DependencyProperty ColumnProperty =
-            DependencyProperty.RegisterAttached("Column", typeof(int), typeof(Grid), new PropertyMetadata(0));
-
         public Grid()
         {
             this.RowDefinitions = new RowDefinitionCollection();
-            this.ColumnDefinitions = new ColumnDefinitionCollection();
         }
 
         public RowDefinitionCollection RowDefinitions { get; private set; }
-
-        public ColumnDefinitionCollection ColumnDefinitions { get; private set; }
 
         public static int GetRow(FrameworkElement element)
         {
@@ -109,16 +89,6 @@ namespace Windows.UI.Xaml.Controls
         public static void SetRow(FrameworkElement element, int value)
         {
             element.SetValue(RowProperty, value);
-        }
-
-        public static int GetColumn(FrameworkElement element)
-        {
-            return (int)element.GetValue(ColumnProperty);
-        }
-
-        public static void SetColumn(FrameworkElement element, int value)
-        {
-            element.SetValue(ColumnProperty, value);
         }
     }
 
@@ -140,8 +110,6 @@ namespace Windows.UI.Xaml.Controls
         public double ItemHeight { get; set; }
 
         public Orientation Orientation { get; set; }
-
-        public int MaximumRowsOrColumns { get; set; }
     }
 
     public sealed class Border : FrameworkElement
@@ -195,8 +163,6 @@ namespace Windows.UI.Xaml.Controls
         public TextWrapping TextWrapping { get; set; }
 
         public double FontSize { get; set; }
-
-        public Brush Foreground { get; set; }
     }
 
     public sealed class ProgressRing : Control

@@ -1,6 +1,6 @@
 // Stand-in for the Windows Runtime XAML framework: the web browser element. Nothing is fetched or drawn: it keeps
-// the address (or the string) it was asked to show and its own back and forward history, and raises
-// NavigationStarting before each navigation (a handler may cancel it). Not the phone's code.
+// the address it was asked to show and its own back and forward history, and raises NavigationStarting before
+// each navigation (a handler may cancel it). Not the phone's code.
 using System;
 using System.Collections.Generic;
 using Windows.Foundation;
@@ -22,8 +22,6 @@ namespace Windows.UI.Xaml.Controls
 
     public sealed class WebView : FrameworkElement
     {
-        private static readonly Uri Blank = new Uri("about:blank");
-
         private readonly Stack<Entry> _back = new Stack<Entry>();
         private readonly Stack<Entry> _forward = new Stack<Entry>();
         private Entry _current;
@@ -46,18 +44,6 @@ namespace Windows.UI.Xaml.Controls
             get { return this._forward.Count > 0; }
         }
 
-        /// <summary>Stand-in: the string given to NavigateToString that is shown now, or null.</summary>
-        internal string DocumentString
-        {
-            get { return this._current == null ? null : this._current.Document; }
-        }
-
-        /// <summary>Stand-in: the request given to NavigateWithHttpRequestMessage that is shown now, or null.</summary>
-        internal HttpRequestMessage Request
-        {
-            get { return this._current == null ? null : this._current.Request; }
-        }
-
         public void Navigate(Uri source)
         {
             if (source == null)
@@ -65,16 +51,11 @@ namespace Windows.UI.Xaml.Controls
             this.Go(new Entry { Uri = source });
         }
 
-        public void NavigateToString(string text)
-        {
-            this.Go(new Entry { Uri = Blank, Document = text ?? string.Empty });
-        }
-
         public void NavigateWithHttpRequestMessage(HttpRequestMessage requestMessage)
         {
             if (requestMessage == null)
                 throw new ArgumentNullException("requestMessage");
-            this.Go(new Entry { Uri = requestMessage.RequestUri, Request = requestMessage });
+            this.Go(new Entry { Uri = requestMessage.RequestUri });
         }
 
         public void Refresh()
@@ -121,8 +102,6 @@ namespace Windows.UI.Xaml.Controls
         private sealed class Entry
         {
             public Uri Uri;
-            public string Document;
-            public HttpRequestMessage Request;
         }
     }
 }

@@ -9,7 +9,6 @@ namespace Windows.UI.Xaml.Media
     public enum Stretch
     {
         None = 0,
-        Fill = 1,
         Uniform = 2,
         UniformToFill = 3
     }

@@ -7,15 +7,10 @@ namespace Windows.UI.Xaml.Media
 {
     public class Brush : DependencyObject
     {
-        public double Opacity { get; set; }
     }
 
     public sealed class SolidColorBrush : Brush
     {
-        public SolidColorBrush()
-        {
-        }
-
         public SolidColorBrush(Windows.UI.Color color)
         {
             this.Color = color;
@@ -38,25 +33,7 @@ namespace Windows.UI.Xaml.Media
 
     public sealed class CompositeTransform : Transform
     {
-        public CompositeTransform()
-        {
-            this.ScaleX = 1;
-            this.ScaleY = 1;
-        }
-
         public double TranslateX { get; set; }
-
-        public double TranslateY { get; set; }
-
-        public double ScaleX { get; set; }
-
-        public double ScaleY { get; set; }
-
-        public double Rotation { get; set; }
-
-        public double CenterX { get; set; }
-
-        public double CenterY { get; set; }
     }
 
     public class Geometry : DependencyObject

@@ -7,9 +7,7 @@ namespace Windows.UI.Xaml.Navigation
     public enum NavigationMode
     {
         New = 0,
-        Back = 1,
-        Forward = 2,
-        Refresh = 3
+        Back = 1
     }
 
     public enum NavigationCacheMode
@@ -36,8 +34,6 @@ namespace Windows.UI.Xaml.Navigation
         public Type SourcePageType { get; private set; }
 
         public NavigationMode NavigationMode { get; private set; }
-
-        public Uri Uri { get; set; }
     }
 
     public delegate void NavigatedEventHandler(object sender, NavigationEventArgs e);

@@ -1,15 +1,8 @@
 // Stand-in for the Windows Runtime XAML framework: Windows.UI.Xaml.Shapes, which a control of the app imports.
 // Not the phone's code.
-using Windows.UI.Xaml.Media;
-
 namespace Windows.UI.Xaml.Shapes
 {
     public class Shape : FrameworkElement
-    {
-        public Brush Fill { get; set; }
-    }
-
-    public sealed class Rectangle : Shape
     {
     }
 }

@@ -35,10 +35,6 @@ namespace Windows.UI.Xaml.Media.Animation
             set { this.SetValue(DurationProperty, value); }
         }
 
-        public TimeSpan? BeginTime { get; set; }
-
-        public bool AutoReverse { get; set; }
-
         public event EventHandler<object> Completed;
 
         /// <summary>Stand-in: the timeline has reached its end.</summary>
@@ -103,12 +99,6 @@ namespace Windows.UI.Xaml.Media.Animation
             timeline.SetValue(TargetObjectProperty, target);
         }
 
-        /// <summary>Stand-in: the object SetTarget gave the timeline.</summary>
-        internal static DependencyObject GetTarget(Timeline timeline)
-        {
-            return (DependencyObject)timeline.GetValue(TargetObjectProperty);
-        }
-
         public static string GetTargetName(Timeline element)
         {
             return (string)element.GetValue(TargetNameProperty);
@@ -153,17 +143,6 @@ namespace Windows.UI.Xaml.Media.Animation
                 this.IsPaused = true;
         }
 
-        public void Resume()
-        {
-            this.IsPaused = false;
-        }
-
-        public void SkipToFill()
-        {
-            if (this._state == ClockState.Active)
-                this.Complete();
-        }
-
         internal override void Complete()
         {
             // The children end first, then the storyboard, which then holds its end values (Filling).
@@ -179,10 +158,6 @@ namespace Windows.UI.Xaml.Media.Animation
         public double? From { get; set; }
 
         public double? To { get; set; }
-
-        public double? By { get; set; }
-
-        public bool EnableDependentAnimation { get; set; }
     }
 
     public abstract class DoubleKeyFrame : DependencyObject
@@ -208,8 +183,6 @@ namespace Windows.UI.Xaml.Media.Animation
         }
 
         public DoubleKeyFrameCollection KeyFrames { get; private set; }
-
-        public bool EnableDependentAnimation { get; set; }
     }
 
     public abstract class ObjectKeyFrame : DependencyObject
@@ -235,7 +208,5 @@ namespace Windows.UI.Xaml.Media.Animation
         }
 
         public ObjectKeyFrameCollection KeyFrames { get; private set; }
-
-        public bool EnableDependentAnimation { get; set; }
     }
 }

@@ -10,10 +10,6 @@ namespace Windows.UI.Xaml.Media.Imaging
 
     public sealed class BitmapImage : BitmapSource
     {
-        public BitmapImage()
-        {
-        }
-
         public BitmapImage(Uri uriSource)
         {
             this.UriSource = uriSource;
