@@ -49,8 +49,18 @@ namespace StandIn
                 }
             }
 
+            StandInServer started;
+            try
+            {
+                started = StandInServer.Start(data, certificate, port);
+            }
+            catch (IOException e)
+            {
+                Console.Error.WriteLine(e.Message);
+                return 1;
+            }
             using (var stopped = new ManualResetEventSlim())
-            using (StandInServer server = StandInServer.Start(data, certificate, port))
+            using (StandInServer server = started)
             {
                 Console.CancelKeyPress += (sender, e) =>
                 {

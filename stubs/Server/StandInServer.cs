@@ -61,7 +61,8 @@ namespace StandIn
         }
 
         /// <summary>
-        /// Loads the data file, writes the certificate (PEM) to certificatePath and starts listening on
+        /// Loads the data file, writes the certificate (PEM) to certificatePath (unless that file holds
+        /// anything else than a stand-in certificate) and starts listening on
         /// 127.0.0.1:port (0 = any free port). One certificate is made per process and shared by every
         /// server started in it, so a client that has already loaded SSL_CERT_FILE keeps trusting it.
         /// </summary>
@@ -73,10 +74,26 @@ namespace StandIn
             lock (CertificateLock)
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(certificatePath)));
-                if (!File.Exists(certificatePath) || File.ReadAllText(certificatePath) != pem)
+                string held = File.Exists(certificatePath) ? File.ReadAllText(certificatePath) : pem;
+                // Only a file that holds nothing or one stand-in certificate is written over (never a CA bundle).
+                if (held.Trim().Length > 0 && !IsStandInCertificate(held))
+                    throw new IOException(certificatePath + " is not the stand-in's own certificate file: use the README's command, which names one.");
+                if (held != pem)
                     File.WriteAllText(certificatePath, pem);
             }
             return new StandInServer(new Router(catalogue), certificate, certificatePath, port);
+        }
+
+        private static bool IsStandInCertificate(string pem)
+        {
+            try
+            {
+                return pem.Split("-----BEGIN").Length == 2 && X509Certificate2.CreateFromPem(pem).Subject == "CN=" + TlsHost;
+            }
+            catch (CryptographicException)
+            {
+                return false;
+            }
         }
 
         private static X509Certificate2 GetCertificate()

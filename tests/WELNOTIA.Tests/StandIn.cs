@@ -49,7 +49,16 @@ namespace WELNOTIA.Tests
                 if (string.IsNullOrEmpty(certificate))
                     throw new InvalidOperationException("SSL_CERT_FILE must name the stand-in server's certificate file (see README).");
 
-                _server = StandInServer.Start(DataFile, certificate);
+                try
+                {
+                    _server = StandInServer.Start(DataFile, certificate);
+                }
+                catch (IOException e)
+                {
+                    // The run stops here rather than writing over a file that is not the stand-in's.
+                    Console.Error.WriteLine(e.Message);
+                    Environment.Exit(1);
+                }
                 HttpClient.DefaultProxy = new WebProxy(_server.ProxyUri);
 
                 Application.Start(p => new WELNOTIA.App.App());
