@@ -449,13 +449,6 @@ namespace WELNOTIA.App
             SetSource();
         }
 
-        private void AddFavButton_Click(object sender, RoutedEventArgs e)
-        {
-            var vm = DataContext as VodChannelDetailViewModel;
-            if (vm != null && vm.AddFavoriteCommand.CanExecute(null))
-                vm.AddFavoriteCommand.Execute(null);
-        }
-
         public async void SetSource()
         {
             

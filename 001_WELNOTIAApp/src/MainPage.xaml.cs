@@ -161,14 +161,26 @@ namespace WELNOTIA.App
         }
 
         /// <summary>
-        /// The menu item sits in the account Grid's flyout, so its DataContext is the Grid's
-        /// AccountViewModel.
+        /// A tapped category tile, recommendation, or latest history or favourite entry opens what
+        /// it links to.
         /// </summary>
-        private void LogOffMenuItem_Click(object sender, RoutedEventArgs e)
+        private void Item_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var avm = (sender as FrameworkElement).DataContext as AccountViewModel;
-            if (avm != null && avm.LogOffCommand.CanExecute(null))
-                avm.LogOffCommand.Execute(null);
+            Router.NavItem(e.ClickedItem);
+        }
+
+        private void Flip_ItemClicked(object sender, Controls.Flip.FlipItemClickArgs e)
+        {
+            Router.NavItem(e.ClikedItem);
+        }
+
+        /// <summary>
+        /// The container's DataContext is its recommendation group, whose header opens the group's
+        /// link.
+        /// </summary>
+        private void RecommendGroup_HeaderTapped(object sender, TappedRoutedEventArgs e)
+        {
+            Router.NavItem((sender as FrameworkElement).DataContext);
         }
 
         private void RecentHeader_Tapped(object sender, TappedRoutedEventArgs e)

@@ -4,6 +4,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Windows.ApplicationModel.Activation;
@@ -202,6 +203,43 @@ namespace WELNOTIA.App
         private void LiveHeader_Tapped(object sender, TappedRoutedEventArgs e)
         {
             this.Frame.Navigate(typeof(LiveCategoryPage));
+        }
+
+        /// <summary>
+        /// A tapped slide, recommendation, live event or channel opens what it links to.
+        /// </summary>
+        private void Item_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            Router.NavItem(e.ClickedItem);
+        }
+
+        private void Slider_ItemClicked(object sender, Controls.Slider.SliderItemClickArgs e)
+        {
+            Router.NavItem(e.ClikedItem);
+        }
+
+        private void RecommendGroup_HeaderTapped(object sender, TappedRoutedEventArgs e)
+        {
+            Router.NavItem((sender as FrameworkElement).DataContext);
+        }
+
+        /// <summary>
+        /// A tag picked in a dimension is held by its DimensionViewModel until the flyout is
+        /// confirmed; a selection that lets go of every tag changes nothing.
+        /// </summary>
+        private void FilterDimension_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var dimension = (sender as Controls.FilterDimensionContainer).Dimension;
+            var tag = e.AddedItems.FirstOrDefault() as Filter.Tag;
+            if (dimension != null && tag != null)
+                dimension.SelectedTag = tag;
+        }
+
+        private void PickerFlyout_Confirmed(PickerFlyout sender, PickerConfirmedEventArgs args)
+        {
+            var vm = this.DataContext as VodCategoryViewModel;
+            if (vm != null && vm.SetFilterCommand.CanExecute(null))
+                vm.SetFilterCommand.Execute(null);
         }
 
         private void PickerFlyout_Closed(object sender, object e)

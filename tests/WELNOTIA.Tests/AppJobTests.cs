@@ -36,25 +36,6 @@ namespace WELNOTIA.Tests
             Assert.False(vm.AutoLoadCommand.CanExecute(null));
         }
 
-        // Job 2
-        [Fact]
-        public async Task CategoryPageShowsSlidesGroupsFiltersAndChannels()
-        {
-            var movies = await LoadCategory("app://wph.welnotia.com/v4/cate/movie?type=1");
-            Assert.Equal("电影", movies.Title);
-            Assert.Equal(new[] { "Iron Valley 2", "Harbor Lights" }, movies.SlideItems.Select(s => s.Title));
-            Assert.Equal(new[] { "动作", "经典" }, movies.RecommendGroups.Select(g => g.Title));
-            Assert.Equal(new[] { "类型", "地区", "年代" }, movies.FilterDimensions.Select(d => d.Dimesnsion.Title));
-            Assert.False(movies.IsShortVideo);
-            Assert.Empty(movies.LiveEvents);
-
-            var sports = await LoadCategory("app://wph.welnotia.com/v4/cate/sports?type=4");
-            Assert.Equal("体育", sports.Title);
-            Assert.True(sports.IsShortVideo);
-            Assert.NotEmpty(sports.LiveEvents);
-            Assert.Equal(new[] { "精彩赛事" }, sports.RecommendGroups.Select(g => g.Title));
-        }
-
         // Job 3
         [Fact]
         public async Task ScrollingACategoryLoadsItsChannels()
@@ -67,31 +48,6 @@ namespace WELNOTIA.Tests
             Assert.Equal(new[] { "Harbor Lights", "Harbor Lights: Making Of", "Iron Valley", "Iron Valley 2", "欢笑花园", "Silent River", "Iron Valley Trailer" },
                 vm.VodChannels.Select(c => c.Title));
             Assert.Equal(string.Empty, vm.VodChannels.Tips);
-        }
-
-        // Job 4
-        [Fact]
-        public async Task FilterTagsNarrowTheChannelsAndResetDropsAPendingChoice()
-        {
-            var vm = await LoadCategory("app://wph.welnotia.com/v4/cate/movie?type=1");
-            var decade = vm.FilterDimensions[2];
-            decade.SelectedTag = decade.Dimesnsion.Tags.Single(t => t.Title == "2010年代");
-            var year = vm.FilterDimensions[3];
-            Assert.Equal("2010年代", year.Dimesnsion.Title);
-            year.SelectedTag = year.Dimesnsion.Tags.Single(t => t.Title == "2015");
-
-            var before = vm.VodChannels;
-            vm.SetFilterCommand.Execute(null);
-            Assert.NotSame(before, vm.VodChannels);
-            await vm.VodChannels.LoadMoreItemsAsync(12);
-            Assert.Equal(new[] { "Iron Valley 2", "Iron Valley Trailer" }, vm.VodChannels.Select(c => c.Title));
-
-            var filtered = vm.VodChannels;
-            vm.FilterDimensions[0].SelectedTag = vm.FilterDimensions[0].Dimesnsion.Tags.Single(t => t.Title == "剧情");
-            vm.ResetFilterCommand.Execute(null);
-            Assert.Equal("全部", vm.FilterDimensions[0].SelectedTag.Title);
-            vm.SetFilterCommand.Execute(null);
-            Assert.Same(filtered, vm.VodChannels);
         }
 
         // Job 6

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using WELNOTIA.App;
+using WELNOTIA.App.Controls;
 using WELNOTIA.App.ViewModel;
 using Windows.ApplicationModel.Activation;
 using Windows.Phone.UI.Input;
@@ -10,6 +13,7 @@ using Windows.Storage;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Controls.Primitives;
+using Windows.UI.Xaml.Input;
 using Windows.Web.Http.Filters;
 using Xunit;
 
@@ -56,6 +60,34 @@ namespace WELNOTIA.Tests
             return home;
         }
 
+        /// <summary>
+        /// A tap as the page's XAML hands it to the named handler, with the tapped item in the
+        /// arguments (the stand-in realises no item templates, so nothing else can be tapped).
+        /// </summary>
+        private static void Tap(Page page, string handler, object sender, object args)
+        {
+            page.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new[] { sender, args });
+        }
+
+        private static void TapItem(object item)
+        {
+            Tap((Page)RootFrame.Content, "Item_ItemClick", null, new ItemClickEventArgs { ClickedItem = item });
+        }
+
+        /// <summary>
+        /// Taps the home page's tile of the category; the test goes back from the category page
+        /// when done, which lets the page go (it is cached until then).
+        /// </summary>
+        private static async Task<VodCategoryViewModel> OpenCategory(string title)
+        {
+            var home = await ShowTheHomePage();
+            TapItem(home.Categories.Single(c => c.Title == title));
+            var vm = (VodCategoryViewModel)Assert.IsType<VodCategoryPage>(RootFrame.Content).DataContext;
+            await StandIn.Until(() => vm.VodChannels != null || vm.HasErrors, "the category " + title + " to load");
+            Assert.False(vm.HasErrors, vm.Tips);
+            return vm;
+        }
+
         [Fact]
         public async Task TheFirstStartBacksUpTheDownloadsThenTheHomePageLoadsFromTheServer()
         {
@@ -72,17 +104,82 @@ namespace WELNOTIA.Tests
             Assert.NotEmpty(home.RecommendGroups);
         }
 
+        // Job 2
+        [Fact]
+        public async Task ACategoryTileOpensItsPageWithSlidesGroupsFiltersAndChannels()
+        {
+            await StandIn.SignInNewUser();
+            var movies = await OpenCategory("电影");
+            Assert.Equal("电影", movies.Title);
+            Assert.Equal(new[] { "Iron Valley 2", "Harbor Lights" }, movies.SlideItems.Select(s => s.Title));
+            Assert.Equal(new[] { "动作", "经典" }, movies.RecommendGroups.Select(g => g.Title));
+            Assert.Equal(new[] { "类型", "地区", "年代" }, movies.FilterDimensions.Select(d => d.Dimesnsion.Title));
+            Assert.False(movies.IsShortVideo);
+            Assert.Empty(movies.LiveEvents);
+
+            await movies.VodChannels.LoadMoreItemsAsync(20);
+            TapItem(movies.VodChannels[0]);
+            var player = Assert.IsType<HalfScreenVodPage>(RootFrame.Content);
+            await StandIn.Until(() => ((VodChannelDetailViewModel)player.DataContext).Title == movies.VodChannels[0].Title, "the tapped channel to open");
+            RootFrame.GoBack();
+            RootFrame.GoBack();
+
+            var sports = await OpenCategory("体育");
+            Assert.Equal("体育", sports.Title);
+            Assert.True(sports.IsShortVideo);
+            Assert.NotEmpty(sports.LiveEvents);
+            Assert.Equal(new[] { "精彩赛事" }, sports.RecommendGroups.Select(g => g.Title));
+            RootFrame.GoBack();
+        }
+
+        // Job 4: the tags picked in the flyout apply when it is confirmed, and are dropped when
+        // it closes otherwise.
+        [Fact]
+        public async Task FilterTagsNarrowTheChannelsOnlyWhenTheFlyoutIsConfirmed()
+        {
+            var vm = await OpenCategory("电影");
+            var page = (Page)RootFrame.Content;
+            var filterBtn = (AppBarButton)page.FindName("filterBtn");
+            var flyout = (PickerFlyout)FlyoutBase.GetAttachedFlyout((FrameworkElement)page.FindName("channelsContainer"));
+            Action<DimensionViewModel, string> pick = (dimension, tag) => Tap(page, "FilterDimension_SelectionChanged",
+                new FilterDimensionContainer { Dimension = dimension }, new SelectionChangedEventArgs(null, new List<object> { dimension.Dimesnsion.Tags.Single(t => t.Title == tag) }));
+
+            filterBtn.PerformClick();
+            pick(vm.FilterDimensions[2], "2010年代");
+            Assert.Equal("2010年代", vm.FilterDimensions[3].Dimesnsion.Title);
+            pick(vm.FilterDimensions[3], "2015");
+            var before = vm.VodChannels;
+            flyout.PerformConfirm();
+            Assert.NotSame(before, vm.VodChannels);
+            await vm.VodChannels.LoadMoreItemsAsync(12);
+            Assert.Equal(new[] { "Iron Valley 2", "Iron Valley Trailer" }, vm.VodChannels.Select(c => c.Title));
+
+            var filtered = vm.VodChannels;
+            filterBtn.PerformClick();
+            pick(vm.FilterDimensions[0], "剧情");
+            flyout.Hide();
+            Assert.Equal("全部", vm.FilterDimensions[0].SelectedTag.Title);
+            filterBtn.PerformClick();
+            flyout.PerformConfirm();
+            Assert.Same(filtered, vm.VodChannels);
+            RootFrame.GoBack();
+        }
+
+        // Job 5
         [Fact]
         public async Task LinksFromSlidesAndGroupHeadersOpenTheirPages()
         {
             var home = await ShowTheHomePage();
             await StandIn.SignInNewUser();
+            var page = (Page)RootFrame.Content;
 
-            home.SlideItems[0].NavCommand.Execute(null);
+            Tap(page, "Flip_ItemClicked", null, new Flip.FlipItemClickArgs(home.SlideItems[0]));
             Assert.IsType<HalfScreenVodPage>(RootFrame.Content);
 
-            home.RecommendGroups.First(g => g.IsShowHeaderLink).HeaderNavCommand.Execute(null);
+            var group = home.RecommendGroups.First(g => g.IsShowHeaderLink);
+            Tap(page, "RecommendGroup_HeaderTapped", new CMSGroupContainer { DataContext = group }, new TappedRoutedEventArgs());
             Assert.IsType<VodCategoryPage>(RootFrame.Content);
+            RootFrame.GoBack();
         }
 
         [Fact]

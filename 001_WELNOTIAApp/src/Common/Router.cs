@@ -1,3 +1,4 @@
+using WELNOTIA.App.ViewModel;
 using System;
 using System.Collections;
 using Windows.UI.Core;
@@ -46,6 +47,25 @@ namespace WELNOTIA.App.Common
                 default:
                     break;
             }
+        }
+
+        /// <summary>
+        /// A tapped item runs its view model's navigation command: a category tile, a slide or
+        /// recommendation, a recommendation group (its header link), a history or favourite entry,
+        /// a live event or a channel. Anything else does nothing.
+        /// </summary>
+        public static void NavItem(object item)
+        {
+            System.Windows.Input.ICommand command =
+                item is CategoryItemViewModel category ? category.NavCommand
+                : item is RecommendViewModel recommend ? recommend.NavCommand
+                : item is RecommendGroupViewModel group ? group.HeaderNavCommand
+                : item is SyncItemViewModel sync ? sync.NavCommand
+                : item is LiveEventViewModel liveEvent ? liveEvent.NavCommand
+                : item is VodChannelItemViewModel channel ? channel.NavCommand
+                : null;
+            if (command != null && command.CanExecute(null))
+                command.Execute(null);
         }
 
         /// <summary>

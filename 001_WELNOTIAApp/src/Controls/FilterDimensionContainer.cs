@@ -12,6 +12,12 @@ namespace WELNOTIA.App.Controls
         private bool _isApplyTemplate;
 
         private GridView _gridView; 
+
+        public FilterDimensionContainer()
+        {
+            this.Loaded += FilterDimensionContainer_Loaded;
+        }
+
         public DimensionViewModel Dimension
         {
             get

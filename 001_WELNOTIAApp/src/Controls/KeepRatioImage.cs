@@ -42,6 +42,14 @@ namespace WELNOTIA.App.Controls
         public KeepRatioImage()
         {
             this.DefaultStyleKey = typeof(KeepRatioImage);
+            this.Loaded += KeepRatioImage_Loaded;
+            this.SizeChanged += KeepRatioImage_SizeChanged;
+        }
+
+        protected override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+            _isTemplateApplied = true;
         }
 
         public double AspectRatio
@@ -99,7 +107,7 @@ namespace WELNOTIA.App.Controls
 
         void SetSize()
         {
-            // Size is only set after the template flag is true; nothing shown here sets that flag.
+            // Size is only set once the template has been applied.
             if (_isTemplateApplied)
             {
                 if (this.Baseline == Baselines.Width)

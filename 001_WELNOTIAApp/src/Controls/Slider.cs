@@ -81,7 +81,7 @@ namespace WELNOTIA.App.Controls
 
         private Grid _currentGrid;
         private Grid _nextGrid;
-        private Storyboard _storyBoard;
+        private Storyboard _storyBoard = new Storyboard();
         private DoubleAnimation _currentDA;
         private DoubleAnimation _nextDA;
 
@@ -91,10 +91,16 @@ namespace WELNOTIA.App.Controls
 
         private bool _isClickBtn = false;
         private bool _isPlay = false;
-        private System.Threading.CancellationTokenSource _cts;
+        private System.Threading.CancellationTokenSource _cts = new System.Threading.CancellationTokenSource();
 
         private State _state= State.Stop;
         private int _index;
+
+        public Slider()
+        {
+            this.Loaded += Silder_Loaded;
+        }
+
         protected override void OnApplyTemplate()
         {
             Grid grid1 = GetTemplateChild("grid1") as Grid;

@@ -64,6 +64,15 @@ namespace Windows.UI.Xaml.Controls.Primitives
             if (this.Opened != null)
                 this.Opened(this, null);
         }
+
+        public void Hide()
+        {
+            if (!this.IsOpen)
+                return;
+            this.IsOpen = false;
+            if (this.Closed != null)
+                this.Closed(this, null);
+        }
     }
 
     public class PickerFlyoutBase : FlyoutBase
@@ -202,10 +211,24 @@ namespace Windows.UI.Xaml.Controls
         public object SelectedItem { get; set; }
     }
 
+    public sealed class PickerConfirmedEventArgs : DependencyObject
+    {
+    }
+
     public sealed class PickerFlyout : PickerFlyoutBase
     {
+        public event TypedEventHandler<PickerFlyout, PickerConfirmedEventArgs> Confirmed;
+
         public UIElement Content { get; set; }
 
         public bool ConfirmationButtonsVisible { get; set; }
+
+        /// <summary>Stand-in: the confirmation button is tapped: Confirmed is raised, then the flyout closes.</summary>
+        internal void PerformConfirm()
+        {
+            if (this.Confirmed != null)
+                this.Confirmed(this, new PickerConfirmedEventArgs());
+            this.Hide();
+        }
     }
 }
