@@ -12,12 +12,6 @@ namespace WELNOTIA
         /// </summary>
         public int Ft { get; private set; }
 
-        public string Format { get; private set; }
-
-        public int Bitrate { get; private set; }
-
-        public TimeSpan Duration { get; private set; }
-
         public DateTime Expiration { get; private set; }
 
         /// <summary>
@@ -28,9 +22,6 @@ namespace WELNOTIA
         internal PlayInfo(WELNOTIA.Data.Entity.PlayInfo data)
         {
             this.Ft = data.ft;
-            this.Format = data.Format;
-            this.Bitrate = data.Bitrate;
-            this.Duration = TimeSpan.FromSeconds(data.TotalDuration);
             this.Expiration = data.Expire;
             this.PlayUri = new Uri("http://" + data.Sh + "/" + Uri.EscapeDataString(data.Rid ?? string.Empty) + "?key=" + Uri.EscapeDataString(data.Key ?? string.Empty));
         }

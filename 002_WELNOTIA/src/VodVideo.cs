@@ -12,11 +12,7 @@ namespace WELNOTIA
 
         public string Title { get; private set; }
 
-        public TimeSpan Duration { get; private set; }
-
         public Uri ScreenShort { get; private set; }
-
-        public bool IsPay { get; private set; }
 
         /// <summary>
         /// 添加日期; default(DateTime) when the date is missing or unreadable.
@@ -27,8 +23,6 @@ namespace WELNOTIA
         {
             this.ID = data.ID;
             this.Title = data.Title;
-            this.Duration = TimeSpan.FromSeconds(data.Duration);
-            this.IsPay = data.IsPay;
             if (!string.IsNullOrWhiteSpace(data.ScreenShort) && Uri.IsWellFormedUriString(data.ScreenShort, UriKind.Absolute))
             {
                 this.ScreenShort = new Uri(data.ScreenShort);

@@ -195,10 +195,11 @@ namespace WELNOTIA.Device.WINRT
             var inputStream = await file.OpenSequentialReadAsync();
             try
             {
+                using (var source = inputStream.AsStreamForRead())
                 using (var stream = new MemoryStream())
                 {
                     // The sequential stream cannot seek, so the file is copied into memory first.
-                    await inputStream.AsStreamForRead().CopyToAsync(stream);
+                    await source.CopyToAsync(stream);
                     stream.Position = 0;
                     // An empty file, or one just created by OpenIfExists, returns null and not an
                     // empty array.

@@ -264,25 +264,18 @@ namespace StandIn
                 new XElement("sloturl", channel.Slot),
                 new XElement("state", channel.Videos.Count.ToString(CultureInfo.InvariantCulture)),
                 new XElement("total_state", channel.Videos.Count),
-                new XElement("vsValue", 0),
                 new XElement("vsTitle", channel.Videos.Count == 0 ? "" : channel.Videos[channel.Videos.Count - 1].Title),
-                new XElement("note", ""),
                 new XElement("mark", channel.Mark),
                 new XElement("hot", channel.Hot),
                 new XElement("PV", channel.Pv),
                 new XElement("bitrate", Bitrate(bestFt)),
                 new XElement("resolution", Format(bestFt).ToLowerInvariant()),
-                new XElement("flag", ""),
                 new XElement("duration", channel.DurationSecond / 60),
                 new XElement("durationSecond", channel.DurationSecond),
                 new XElement("content", channel.Content),
                 new XElement("onlinetime", channel.OnlineTime),
                 new XElement("vip", channel.Vip),
-                new XElement("pay", channel.Pay),
-                new XElement("recType", ""),
-                new XElement("ftAll", 0),
-                new XElement("contype", 8),
-                new XElement("virtualStatus", 0));
+                new XElement("pay", channel.Pay));
 
             if (channel.Live && channel.Schedule.Count > 0)
             {

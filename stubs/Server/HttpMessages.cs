@@ -12,11 +12,10 @@ using System.Xml.Linq;
 
 namespace StandIn
 {
-    /// <summary>One HTTP request, with its target split into scheme, host, path and query.</summary>
+    /// <summary>One HTTP request, with its target split into host, path and query.</summary>
     public sealed class Request
     {
         public string Method { get; set; }
-        public string Scheme { get; set; }
         public string Host { get; set; }
         /// <summary>The path as sent (still escaped).</summary>
         public string Path { get; set; }

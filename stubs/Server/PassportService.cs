@@ -297,8 +297,6 @@ namespace StandIn
                 ["dctime"] = 0,
                 ["iscool"] = !blocked,
                 ["localcode"] = "",
-                ["nightbeg"] = 19,
-                ["nightend"] = 9,
                 ["ppi"] = "",
                 ["time"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
                 ["usertype"] = userType

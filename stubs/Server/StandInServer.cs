@@ -46,14 +46,10 @@ namespace StandIn
             get { return new Uri("http://127.0.0.1:" + Port.ToString(CultureInfo.InvariantCulture)); }
         }
 
-        /// <summary>The PEM file the certificate was written to.</summary>
-        public string CertificatePath { get; private set; }
-
-        private StandInServer(Router router, X509Certificate2 certificate, string certificatePath, int port)
+        private StandInServer(Router router, X509Certificate2 certificate, int port)
         {
             _router = router;
             _tlsCertificate = certificate;
-            CertificatePath = certificatePath;
             _listener = new TcpListener(IPAddress.Loopback, port);
             _listener.Start();
             Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
@@ -81,7 +77,7 @@ namespace StandIn
                 if (held != pem)
                     File.WriteAllText(certificatePath, pem);
             }
-            return new StandInServer(new Router(catalogue), certificate, certificatePath, port);
+            return new StandInServer(new Router(catalogue), certificate, port);
         }
 
         private static bool IsStandInCertificate(string pem)
@@ -160,7 +156,6 @@ namespace StandIn
                 client.NoDelay = true;
                 Stream stream = client.GetStream();
                 var reader = new HttpReader(stream);
-                string scheme = "http";
                 string tunnelHost = null;
                 CancellationToken token = _stop.Token;
 
@@ -193,17 +188,11 @@ namespace StandIn
                         }, token);
                         stream = ssl;
                         reader = new HttpReader(ssl);
-                        scheme = "https";
                         tunnelHost = host.ToLowerInvariant();
                         continue;
                     }
 
-                    Request request = head.ToRequest(scheme, tunnelHost);
-                    if (string.Equals(head.Header("Expect"), "100-continue", StringComparison.OrdinalIgnoreCase))
-                    {
-                        byte[] proceed = Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n");
-                        await stream.WriteAsync(proceed, 0, proceed.Length, token);
-                    }
+                    Request request = head.ToRequest(tunnelHost);
                     request.Body = await reader.ReadBodyAsync(head, token);
 
                     Response response = _router.Handle(request);
@@ -282,14 +271,13 @@ namespace StandIn
             }
 
             /// <summary>Absolute form (through the proxy) or origin form (inside a tunnel, or direct).</summary>
-            public Request ToRequest(string scheme, string tunnelHost)
+            public Request ToRequest(string tunnelHost)
             {
                 var request = new Request { Method = Method };
                 string pathAndQuery;
                 if (Target.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || Target.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
                 {
                     int schemeEnd = Target.IndexOf("://", StringComparison.Ordinal);
-                    request.Scheme = Target.Substring(0, schemeEnd).ToLowerInvariant();
                     int pathStart = Target.IndexOf('/', schemeEnd + 3);
                     string authority = pathStart < 0 ? Target.Substring(schemeEnd + 3) : Target.Substring(schemeEnd + 3, pathStart - schemeEnd - 3);
                     request.Host = StripPort(authority);
@@ -297,7 +285,6 @@ namespace StandIn
                 }
                 else
                 {
-                    request.Scheme = scheme;
                     request.Host = tunnelHost ?? StripPort(Header("Host") ?? string.Empty);
                     pathAndQuery = Target;
                 }
@@ -324,8 +311,6 @@ namespace StandIn
         /// <summary>Reads HTTP/1.1 requests from a stream, several per connection.</summary>
         private sealed class HttpReader
         {
-            private const int MaxLine = 64 * 1024;
-            private const int MaxBody = 16 * 1024 * 1024;
             private readonly Stream _stream;
             private readonly byte[] _buffer = new byte[16 * 1024];
             private int _position;
@@ -372,38 +357,10 @@ namespace StandIn
 
             public async Task<byte[]> ReadBodyAsync(RequestHead head, CancellationToken token)
             {
-                string transfer = head.Header("Transfer-Encoding");
-                if (transfer != null && transfer.IndexOf("chunked", StringComparison.OrdinalIgnoreCase) >= 0)
-                {
-                    var body = new MemoryStream();
-                    while (true)
-                    {
-                        string sizeLine = await ReadLineAsync(token);
-                        if (sizeLine == null)
-                            throw new IOException("connection closed in body");
-                        int semicolon = sizeLine.IndexOf(';');
-                        int size = int.Parse(semicolon < 0 ? sizeLine.Trim() : sizeLine.Substring(0, semicolon).Trim(), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
-                        if (size == 0)
-                        {
-                            while (!string.IsNullOrEmpty(await ReadLineAsync(token)))
-                            {
-                            }
-                            return body.ToArray();
-                        }
-                        if (body.Length + size > MaxBody)
-                            throw new IOException("body too large");
-                        byte[] chunk = await ReadExactAsync(size, token);
-                        body.Write(chunk, 0, chunk.Length);
-                        await ReadLineAsync(token);
-                    }
-                }
-
                 string lengthText = head.Header("Content-Length");
                 if (lengthText == null)
                     return new byte[0];
                 int length = int.Parse(lengthText, NumberStyles.None, CultureInfo.InvariantCulture);
-                if (length > MaxBody)
-                    throw new IOException("body too large");
                 return await ReadExactAsync(length, token);
             }
 
@@ -439,8 +396,6 @@ namespace StandIn
                     }
                     line.Write(_buffer, _position, _length - _position);
                     _position = _length;
-                    if (line.Length > MaxLine)
-                        throw new IOException("line too long");
                     if (!await FillAsync(token))
                         return line.Length == 0 ? null : throw new IOException("connection closed in a line");
                 }

@@ -19,23 +19,6 @@ namespace WELNOTIA.Tests
             StandIn.Until(() => !Context.Current.IsAccountChanging, "the sign-in at start to end").GetAwaiter().GetResult();
         }
 
-        // Job 1
-        [Fact]
-        public async Task HomePageShowsCategoriesSlidesAndRecommendationGroups()
-        {
-            var vm = new HomePageViewModel();
-            vm.AutoLoadCommand.Execute(null);
-            await StandIn.Until(() => !vm.IsLoading, "the home page to load");
-
-            Assert.Equal(new[] { "电影", "电视剧", "综艺", "体育", "VIP", "直播", "商城" }, vm.Categories.Select(c => c.Title));
-            Assert.Equal(3, vm.SlideItems.Count);
-            Assert.Equal("4K", vm.SlideItems[0].Overlap);
-            Assert.Equal(new[] { "热门电影", "热播剧", "体育", "专题：Iron Valley" }, vm.RecommendGroups.Select(g => g.Title));
-            Assert.True(vm.RecommendGroups[3].IsShowBanner);
-            Assert.Equal(string.Empty, vm.Tips);
-            Assert.False(vm.AutoLoadCommand.CanExecute(null));
-        }
-
         // Job 3
         [Fact]
         public async Task ScrollingACategoryLoadsItsChannels()

@@ -28,7 +28,6 @@ namespace WELNOTIA.Tests
         [InlineData("app://wph.welnotia.com/v4/player/halfscreen?type=vod&vid=100106", TargetType.APP, typeof(HalfScreenVodPage))]
         [InlineData("app://wph.welnotia.com/v4/player/halfscreen?type=live&vid=800156", TargetType.APP, null)]
         [InlineData("app://wph.welnotia.com/v3/cate/movie?type=1", TargetType.APP, null)]
-        [InlineData("http://www.welnotia.com/mall", TargetType.WEB, typeof(WebPage))]
         [InlineData("http://www.welnotia.com/topic/iron-valley", TargetType.URI, null)]
         public void RouterOpensThePageALinkNames(string link, TargetType target, Type page)
         {

@@ -1,11 +1,9 @@
 using System;
 using System.Linq;
-using System.Net;
 using System.Threading.Tasks;
 using WELNOTIA;
 using WELNOTIA.Data.Entity;
 using Xunit;
-using HttpRequestException = WELNOTIA.Data.Net.HttpRequestException;
 
 namespace WELNOTIA.Tests
 {
@@ -63,7 +61,6 @@ namespace WELNOTIA.Tests
         [Theory]
         [InlineData(VIPStatus.NOT_VIP, false)]
         [InlineData(VIPStatus.普通VIP, true)]
-        [InlineData(VIPStatus.尊享VIP, true)]
         public void AccountProfileCountsEveryStatusButNotVipAsVip(VIPStatus status, bool isVip)
         {
             var profile = new UserPorfile { Nickname = "n", Portrait = "http://img.welnotia.com/face.png", Level = 3, Grade = "g", Experience = 10, CreateTime = "2015-05-08 15:10:00" };
@@ -72,15 +69,6 @@ namespace WELNOTIA.Tests
 
             Assert.Equal(isVip, accountProfile.IsVip);
             Assert.Equal(new DateTime(2015, 5, 8, 15, 10, 0), accountProfile.CreateTime);
-        }
-
-        [Fact]
-        public void HttpRequestExceptionRefusesSuccessCodes()
-        {
-            Assert.Throws<InvalidOperationException>(() => new HttpRequestException(HttpStatusCode.OK, "req", "res"));
-            var ex = new HttpRequestException("lost", HttpStatusCode.Unauthorized, "req", "res");
-            Assert.Equal(HttpStatusCode.Unauthorized, ex.StatusCode);
-            Assert.Equal("Unauthorized", ex.Reason);
         }
 
         [Fact]

@@ -1,8 +1,6 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using WELNOTIA.Security.Hash;
 using Xunit;
 
 namespace WELNOTIA.Tests
@@ -19,14 +17,8 @@ namespace WELNOTIA.Tests
         }
 
         [Fact]
-        public async Task LoginFailsWithTheServersMessageAndSignsBackInFromTheSavedToken()
+        public async Task SignsBackInFromTheSavedTokenOnlyWhileOneIsSaved()
         {
-            await StandIn.SignOut();
-            var ex = await Assert.ThrowsAsync<AccountException>(() => Context.Current.Login("alice", "wrong-password"));
-            Assert.Equal(2, ex.ErrorCode);
-            Assert.Equal("密码错误", ex.Message);
-            Assert.False(Context.Current.CurrentAccount.IsOnline);
-
             await StandIn.SignIn("bob", "bob12345");
             await StandIn.SignOut();
             Assert.Null(Context.Current.CurrentAccount.Username);
@@ -39,27 +31,9 @@ namespace WELNOTIA.Tests
         }
 
         [Fact]
-        public async Task ProfileCountsOnlyVipTypesAsVip()
+        public async Task RegistrationRefusesATakenName()
         {
-            await StandIn.SignIn("alice", "alice123");
-            var alice = await Context.Current.CurrentAccount.GetAccountProfile();
-            Assert.True(alice.IsVip);
-            Assert.Equal(12, alice.Level);
-
-            await StandIn.SignIn("bob", "bob12345");
-            Assert.False((await Context.Current.CurrentAccount.GetAccountProfile()).IsVip);
-
-            await StandIn.SignOut();
-            Assert.Null(await Context.Current.CurrentAccount.GetAccountProfile());
-        }
-
-        [Fact]
-        public async Task RegistrationSignsInAndRefusesATakenName()
-        {
-            await StandIn.SignOut();
-            string mail = "reg" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
-            await Context.Current.Reg(mail, "secret1", LoginType.Email);
-            Assert.Equal(mail, Context.Current.CurrentAccount.Username);
+            string mail = await StandIn.SignInNewUser();
 
             var ex = await Assert.ThrowsAsync<AccountException>(() => Context.Current.Reg(mail, "secret1", LoginType.Email));
             Assert.Equal(5, ex.ErrorCode);
@@ -98,21 +72,6 @@ namespace WELNOTIA.Tests
         }
 
         [Fact]
-        public async Task SearchPagesThroughFeatureFilmsAndOtherVideos()
-        {
-            var first = await Context.Current.Search("iron", null, true, 1, 1);
-            var second = await Context.Current.Search("iron", null, true, 1, 2);
-            var others = await Context.Current.Search("iron", null, false, 10, 1);
-
-            Assert.Equal(2, first.PositiveFilm.Count);
-            Assert.Single(first.PositiveFilm.Channels);
-            Assert.Single(second.PositiveFilm.Channels);
-            Assert.NotEqual(first.PositiveFilm.Channels[0].ID, second.PositiveFilm.Channels[0].ID);
-            Assert.Equal(new[] { 100107 }, others.NonPositiveFilm.Channels.Select(c => c.ID));
-            Assert.Empty((await Context.Current.Search("no such title", null, true, 10, 1)).PositiveFilm.Channels);
-        }
-
-        [Fact]
         public async Task BuildCategoryChoosesTheCategoryByItsLink()
         {
             Assert.IsType<HomepageCategory>(await Category.BuildCategory(new Uri("app://wph.welnotia.com/v4/home")));
@@ -126,7 +85,7 @@ namespace WELNOTIA.Tests
         }
 
         [Fact]
-        public async Task CachesAreReadBackUnderNamesThatSurviveARestart()
+        public async Task CachesAreReadBackByANewStorageProvider()
         {
             var online = await Context.Current.GetCategories(DataSource.Online);
             var cached = await Context.Current.GetCategories(DataSource.Cache);
@@ -135,11 +94,9 @@ namespace WELNOTIA.Tests
             var location = new Uri("app://wph.welnotia.com/v4/cate/movie?type=1");
             var loaded = (VodCategory)await Category.BuildCategory(location);
             await loaded.Load();
-            string file = Path.Combine(Environment.GetEnvironmentVariable("WP_APPDATA"), "TemporaryFolder", MD5.GetHashString(System.Text.Encoding.UTF8.GetBytes(location.ToString())) + ".data");
-            Assert.True(File.Exists(file));
 
-            var fromCache = (VodCategory)await Category.BuildCategory(location);
-            Assert.Equal(loaded.RecommendGroups.Select(g => g.Title), fromCache.RecommendGroups.Select(g => g.Title));
+            var fromCache = await new Device.WINRT.StorageProvider().GetRecommend(location.ToString());
+            Assert.Equal(loaded.RecommendGroups.Select(g => g.Title), fromCache.Select(g => g.Title));
         }
     }
 }

@@ -36,24 +36,8 @@ namespace WELNOTIA.Tests
             StandIn.Until(() => !Context.Current.IsAccountChanging, "the sign-in at start to end").GetAwaiter().GetResult();
         }
 
-        /// <summary>
-        /// The first start shows the backup page; the user taps Done when it offers it.
-        /// </summary>
-        private static async Task PassTheBackupPage()
-        {
-            var done = (Button)StandIn.FirstPage.FindName("DoBtn");
-            await StandIn.Until(() => done.Visibility == Visibility.Visible || ApplicationData.Current.Version == 1, "the backup page to offer Done");
-            if (ApplicationData.Current.Version == 1)
-                return;
-            done.PerformClick();
-            await StandIn.Until(() => RootFrame.Content is MainPage, "the home page after the backup");
-            Assert.Equal(1u, ApplicationData.Current.Version);
-            Assert.Empty(RootFrame.BackStack);
-        }
-
         private static async Task<HomePageViewModel> ShowTheHomePage()
         {
-            await PassTheBackupPage();
             RootFrame.Navigate(typeof(MainPage));
             var home = (HomePageViewModel)((MainPage)RootFrame.Content).DataContext;
             await StandIn.Until(() => !home.IsLoading && home.RecommendGroups.Count > 0, "the home page to load");
@@ -92,16 +76,21 @@ namespace WELNOTIA.Tests
         public async Task TheFirstStartBacksUpTheDownloadsThenTheHomePageLoadsFromTheServer()
         {
             Assert.IsType<BackupFile>(StandIn.FirstPage);
-            await PassTheBackupPage();
+            Assert.Equal(1u, ApplicationData.Current.Version);
+            Assert.DoesNotContain(RootFrame.BackStack, entry => entry.SourcePageType == typeof(BackupFile));
 
             string backup = Path.Combine(Environment.GetEnvironmentVariable("WP_APPDATA"), "VideosLibrary", "WELNOTIA_Backup", "episode.mp4");
             Assert.Equal("video", File.ReadAllText(backup));
             Assert.Empty(Directory.GetFiles(Path.Combine(Environment.GetEnvironmentVariable("WP_APPDATA"), "LocalFolder"), "*", SearchOption.AllDirectories));
 
             var home = await ShowTheHomePage();
-            Assert.Equal(7, home.Categories.Count);
+            Assert.Equal(new[] { "电影", "电视剧", "综艺", "体育", "VIP", "直播", "商城" }, home.Categories.Select(c => c.Title));
             Assert.Equal(3, home.SlideItems.Count);
-            Assert.NotEmpty(home.RecommendGroups);
+            Assert.Equal("4K", home.SlideItems[0].Overlap);
+            Assert.Equal(new[] { "热门电影", "热播剧", "体育", "专题：Iron Valley" }, home.RecommendGroups.Select(g => g.Title));
+            Assert.True(home.RecommendGroups[3].IsShowBanner);
+            Assert.Equal(string.Empty, home.Tips);
+            Assert.False(home.AutoLoadCommand.CanExecute(null));
         }
 
         // Job 2

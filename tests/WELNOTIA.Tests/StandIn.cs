@@ -15,7 +15,7 @@ namespace WELNOTIA.Tests
     /// <summary>
     /// Starts the stand-in server once per test run, points HttpClient at it as the proxy, gives the
     /// run its own app data folder, and launches the app as the phone does, which initialises the
-    /// one Context of the process.
+    /// one Context of the process, then passes the backup page of the first start.
     /// SSL_CERT_FILE must name the certificate path before the test process starts.
     /// </summary>
     internal static class StandIn
@@ -24,7 +24,7 @@ namespace WELNOTIA.Tests
         private static StandInServer _server;
 
         /// <summary>
-        /// The page the app showed first when it was launched.
+        /// The page the app showed first when it was launched (the backup page).
         /// </summary>
         public static Page FirstPage { get; private set; }
 
@@ -64,6 +64,11 @@ namespace WELNOTIA.Tests
                 Application.Start(p => new WELNOTIA.App.App());
                 Application.Current.Launch(new LaunchActivatedEventArgs(string.Empty, ApplicationExecutionState.NotRunning));
                 FirstPage = ((Frame)Window.Current.Content).Content as Page;
+                // On the first start the user taps Done once the backup page offers it.
+                var done = (Button)FirstPage.FindName("DoBtn");
+                Until(() => done.Visibility == Visibility.Visible, "the backup page to offer Done").GetAwaiter().GetResult();
+                done.PerformClick();
+                Until(() => ((Frame)Window.Current.Content).Content is WELNOTIA.App.MainPage, "the home page after the backup").GetAwaiter().GetResult();
             }
         }
 

@@ -1,13 +1,11 @@
 using System.Collections.Generic;
-using System.Collections;
-using System.ComponentModel;
 using System.Linq;
 
 namespace WELNOTIA.App.Common
 {
     /// <summary>
-    /// View model base that keeps per-property error lists and raises ErrorsChanged plus a
-    /// HasErrors change notification; the same logic as ValidateBindableCollectio.
+    /// View model base that keeps per-property error lists and raises a HasErrors change
+    /// notification, as ValidateBindableCollectio does for collections.
     /// </summary>
     public class ValidateBindableBase : BindableBase
     {
@@ -20,32 +18,6 @@ namespace WELNOTIA.App.Common
             // Private setter so only AddError and RemoveError can change it, keeping it in step
             // with _errors.
             private set { Setproperty(ref _hasErrors, value); }
-        }
-
-        public event System.EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
-
-        void OnErrorChanged(string propertyName)
-        {
-            if (ErrorsChanged != null)
-            {
-                ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
-            }
-        }
-        
-
-        /// <summary>
-        /// Returns null, not an empty list, when a property has no errors.
-        /// </summary>
-        public IEnumerable GetErrors(string propertyName)
-        {
-            if (_errors.ContainsKey(propertyName) && _errors[propertyName] != null && _errors[propertyName].Count > 0)
-            {
-                return _errors[propertyName];
-            }
-            else
-            {
-                return null;
-            }
         }
 
         protected virtual void AddError(string proertyName, string errorMessage)
@@ -69,13 +41,11 @@ namespace WELNOTIA.App.Common
                 }
             }
 
-            // Duplicate messages are ignored and raise no event, so adding the same error twice
-            // fires once.
+            // Duplicate messages are ignored, so the same error is held once.
             if (!currenErrors.Contains(errorMessage))
             {
                 currenErrors.Add(errorMessage);
                 this.HasErrors = true;
-                this.OnErrorChanged(proertyName);
             }
         }
 
@@ -89,7 +59,6 @@ namespace WELNOTIA.App.Common
             {
                 _errors.Remove(propertyName);
                 this.HasErrors = _errors.Any(propErrors => propErrors.Value != null && propErrors.Value.Count > 0);
-                this.OnErrorChanged(propertyName);
             }
         }
     }

@@ -1356,8 +1356,7 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
 
     /// <summary>
     /// A type that the XAML framework knows itself. Only its name and CLR type are served: it has no base type,
-    /// members or activator here, every flag is false, RunInitializer does nothing and the other operations
-    /// are not implemented (the framework does them for its own types).
+    /// members or activator here, every flag is false and the other operations are not implemented (the framework does them for its own types).
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks","4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1385,20 +1384,14 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
         virtual public global::Windows.UI.Xaml.Markup.IXamlType BaseType { get { return null; } }
         virtual public global::Windows.UI.Xaml.Markup.IXamlMember ContentProperty { get { return null; } }
         virtual public global::Windows.UI.Xaml.Markup.IXamlMember GetMember(string name) { return null; }
-        virtual public bool IsArray { get { return false; } }
         virtual public bool IsCollection { get { return false; } }
         virtual public bool IsConstructible { get { return false; } }
         virtual public bool IsDictionary { get { return false; } }
-        virtual public bool IsMarkupExtension { get { return false; } }
-        virtual public bool IsBindable { get { return false; } }
         virtual public bool IsReturnTypeStub { get { return false; } }
         virtual public bool IsLocalType { get { return false; } }
-        virtual public global::Windows.UI.Xaml.Markup.IXamlType ItemType { get { return null; } }
-        virtual public global::Windows.UI.Xaml.Markup.IXamlType KeyType { get { return null; } }
         virtual public object ActivateInstance() { throw new global::System.NotImplementedException(); }
         virtual public void AddToMap(object instance, object key, object item) { throw new global::System.NotImplementedException(); }
         virtual public void AddToVector(object instance, object item) { throw new global::System.NotImplementedException(); }
-        virtual public void RunInitializer() { }
         virtual public object CreateFromString(string input) { throw new global::System.NotImplementedException(); }
     }
 
@@ -1421,15 +1414,10 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
     {
         global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlTypeInfoProvider _provider;
         global::Windows.UI.Xaml.Markup.IXamlType _baseType;
-        bool _isArray;
-        bool _isMarkupExtension;
-        bool _isBindable;
         bool _isReturnTypeStub;
         bool _isLocalType;
 
         string _contentPropertyName;
-        string _itemTypeName;
-        string _keyTypeName;
         global::System.Collections.Generic.Dictionary<string, string> _memberNames;
         global::System.Collections.Generic.Dictionary<string, object> _enumValues;
 
@@ -1443,28 +1431,15 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
         // --- Interface methods ----
 
         override public global::Windows.UI.Xaml.Markup.IXamlType BaseType { get { return _baseType; } }
-        override public bool IsArray { get { return _isArray; } }
         override public bool IsCollection { get { return (CollectionAdd != null); } }
         override public bool IsConstructible { get { return (Activator != null); } }
         override public bool IsDictionary { get { return (DictionaryAdd != null); } }
-        override public bool IsMarkupExtension { get { return _isMarkupExtension; } }
-        override public bool IsBindable { get { return _isBindable; } }
         override public bool IsReturnTypeStub { get { return _isReturnTypeStub; } }
         override public bool IsLocalType { get { return _isLocalType; } }
 
         override public global::Windows.UI.Xaml.Markup.IXamlMember ContentProperty
         {
             get { return _provider.GetMemberByLongName(_contentPropertyName); }
-        }
-
-        override public global::Windows.UI.Xaml.Markup.IXamlType ItemType
-        {
-            get { return _provider.GetXamlTypeByName(_itemTypeName); }
-        }
-
-        override public global::Windows.UI.Xaml.Markup.IXamlType KeyType
-        {
-            get { return _provider.GetXamlTypeByName(_keyTypeName); }
         }
 
         override public global::Windows.UI.Xaml.Markup.IXamlMember GetMember(string name)
@@ -1494,11 +1469,6 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
         override public void AddToVector(object instance, object item)
         {
             CollectionAdd(instance, item);
-        }
-
-        override public void RunInitializer()
-        {
-            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(UnderlyingType.TypeHandle);
         }
 
         /// <summary>
@@ -1570,21 +1540,6 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
             _contentPropertyName = contentPropertyName;
         }
 
-        public void SetIsArray()
-        {
-            _isArray = true;
-        }
-
-        public void SetIsMarkupExtension()
-        {
-            _isMarkupExtension = true;
-        }
-
-        public void SetIsBindable()
-        {
-            _isBindable = true;
-        }
-
         public void SetIsReturnTypeStub()
         {
             _isReturnTypeStub = true;
@@ -1593,16 +1548,6 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
         public void SetIsLocalType()
         {
             _isLocalType = true;
-        }
-
-        public void SetItemTypeName(string itemTypeName)
-        {
-            _itemTypeName = itemTypeName;
-        }
-
-        public void SetKeyTypeName(string keyTypeName)
-        {
-            _keyTypeName = keyTypeName;
         }
 
         /// <summary>

@@ -12,21 +12,11 @@ namespace Windows.UI.Xaml.Markup
 
         string FullName { get; }
 
-        bool IsArray { get; }
-
-        bool IsBindable { get; }
-
         bool IsCollection { get; }
 
         bool IsConstructible { get; }
 
         bool IsDictionary { get; }
-
-        bool IsMarkupExtension { get; }
-
-        IXamlType ItemType { get; }
-
-        IXamlType KeyType { get; }
 
         Type UnderlyingType { get; }
 
@@ -39,7 +29,5 @@ namespace Windows.UI.Xaml.Markup
         object CreateFromString(string value);
 
         IXamlMember GetMember(string name);
-
-        void RunInitializer();
     }
 }

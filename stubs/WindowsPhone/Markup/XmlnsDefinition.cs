@@ -4,7 +4,6 @@ namespace Windows.UI.Xaml.Markup
 {
     public struct XmlnsDefinition
     {
-        public string XmlNamespace;
         public string Namespace;
     }
 }

@@ -22,7 +22,6 @@ using System.Runtime.ExceptionServices;
 using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Linq;
-using Windows.Foundation;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Controls.Primitives;
 using Windows.UI.Xaml.Media;
@@ -785,7 +784,6 @@ namespace Windows.UI.Xaml.Markup
             double number;
             double[] numbers;
             TimeSpan span;
-            Color color;
             Uri uri;
             if (type.IsEnum)
             {
@@ -858,20 +856,6 @@ namespace Windows.UI.Xaml.Markup
                     result = type == typeof(TimeSpan) ? span : type == typeof(Duration) ? (object)new Duration(span) : KeyTime.FromTimeSpan(span);
                 return result != null;
             }
-            if (type == typeof(Color))
-            {
-                if (!TryParseColor(value, out color))
-                    return false;
-                result = color;
-                return true;
-            }
-            if (typeof(Brush).IsAssignableFrom(type) && type.IsAssignableFrom(typeof(SolidColorBrush)))
-            {
-                if (!TryParseColor(value, out color))
-                    return false;
-                result = new SolidColorBrush(color);
-                return true;
-            }
             if (type == typeof(Uri))
             {
                 if (!Uri.TryCreate(value, UriKind.RelativeOrAbsolute, out uri))
@@ -893,18 +877,6 @@ namespace Windows.UI.Xaml.Markup
                     return false;
                 result = new SymbolIcon(symbol);
                 return true;
-            }
-            if (type == typeof(Point) || type == typeof(Size) || type == typeof(Rect))
-            {
-                if (!TryParseNumbers(value, out numbers))
-                    return false;
-                if (type == typeof(Point) && numbers.Length == 2)
-                    result = new Point(numbers[0], numbers[1]);
-                else if (type == typeof(Size) && numbers.Length == 2)
-                    result = new Size(numbers[0], numbers[1]);
-                else if (type == typeof(Rect) && numbers.Length == 4)
-                    result = new Rect(numbers[0], numbers[1], numbers[2], numbers[3]);
-                return result != null;
             }
             if (type == typeof(Type))
             {
@@ -981,42 +953,6 @@ namespace Windows.UI.Xaml.Markup
                     return false;
             }
             return parts.Length > 0;
-        }
-
-        /// <summary>"#AARRGGBB", "#RRGGBB", "#ARGB", "#RGB" or a color name.</summary>
-        private static bool TryParseColor(string text, out Color color)
-        {
-            color = default(Color);
-            if (text.StartsWith("#", StringComparison.Ordinal))
-            {
-                string digits = text.Substring(1);
-                uint argb;
-                if (!uint.TryParse(digits, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out argb))
-                    return false;
-                switch (digits.Length)
-                {
-                    case 3:
-                    case 4:
-                        // One digit per channel, doubled.
-                        uint a = digits.Length == 4 ? (argb >> 12) & 0xF : 0xF;
-                        color = Color.FromArgb((byte)(a * 17), (byte)(((argb >> 8) & 0xF) * 17), (byte)(((argb >> 4) & 0xF) * 17), (byte)((argb & 0xF) * 17));
-                        return true;
-                    case 6:
-                        argb |= 0xFF000000;
-                        break;
-                    case 8:
-                        break;
-                    default:
-                        return false;
-                }
-                color = Color.FromArgb((byte)(argb >> 24), (byte)(argb >> 16), (byte)(argb >> 8), (byte)argb);
-                return true;
-            }
-            var named = global::System.Drawing.Color.FromName(text);
-            if (!named.IsKnownColor)
-                return false;
-            color = Color.FromArgb(named.A, named.R, named.G, named.B);
-            return true;
         }
 
         /// <summary>Whether the namespace is ignored here: the compatibility namespace, and those mc:Ignorable names.</summary>
