@@ -70,7 +70,7 @@ namespace StandIn
             lock (CertificateLock)
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(certificatePath)));
-                string held = File.Exists(certificatePath) ? File.ReadAllText(certificatePath) : pem;
+                string held = File.Exists(certificatePath) ? File.ReadAllText(certificatePath) : string.Empty;
                 // Only a file that holds nothing or one stand-in certificate is written over (never a CA bundle).
                 if (held.Trim().Length > 0 && !IsStandInCertificate(held))
                     throw new IOException(certificatePath + " is not the stand-in's own certificate file: use the README's command, which names one.");
