@@ -107,6 +107,20 @@ namespace WELNOTIA.App
             await dialog.ShowAsync();
         }
 
+        /// <summary>
+        /// A tapped game or sport event runs its own command: the notice for one on air, a toast
+        /// otherwise.
+        /// </summary>
+        private void Item_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            Router.NavItem(e.ClickedItem);
+        }
+
+        private void Slider_ItemClicked(object sender, Controls.Slider.SliderItemClickArgs e)
+        {
+            Router.NavItem(e.ClikedItem);
+        }
+
         private void Slider_SizeChanged(object sender, SizeChangedEventArgs e)
         {
             var grid = sender as Controls.Slider;
