@@ -109,7 +109,7 @@ namespace WELNOTIA.App
 
         /// <summary>
         /// A tapped game or sport event runs its own command: the notice for one on air, a toast
-        /// otherwise.
+        /// for one ended or not yet started.
         /// </summary>
         private void Item_ItemClick(object sender, ItemClickEventArgs e)
         {
