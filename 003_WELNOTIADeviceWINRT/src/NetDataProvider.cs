@@ -151,7 +151,7 @@ namespace WELNOTIA.Device.WINRT
         {
           
             Uri uri = HttpUtility.BuildUri(
-                "http://app.aplus.welnotia.com/mtbu_tvlist/{0}/platform={1}&appid={2}&appver={3}&appplt={4}",
+                "http://app.aplus.welnotia.com/mtbu_tvlist/{0}?platform={1}&appid={2}&appver={3}&appplt={4}",
                 date,_platform,_appID,_appVersion,_appPlt );
 
 
@@ -295,7 +295,7 @@ namespace WELNOTIA.Device.WINRT
                 }
             }
 
-            string urlFormat = "http://epg.api.welnotia.com/list.api?auth={0}&appver={1}&cancal={2}&userLevel={3}&virtual=0&platform={4}&ver=2&type={5}&s={6}&c={7}&pay={8}&vip={9}&appid={10}&appplt={11}&nowplay=1&"+ ext;
+            string urlFormat = "http://epg.api.welnotia.com/list.api?auth={0}&appver={1}&canal={2}&userLevel={3}&virtual=0&platform={4}&ver=2&type={5}&s={6}&c={7}&pay={8}&vip={9}&appid={10}&appplt={11}&nowplay=1&"+ ext;
 
             Uri uri = HttpUtility.BuildUri(urlFormat,
                 _auth, _appVersion, _marketChannelID, userLevel, _epgPlatform, channelTypeID, pageIndex, pageSize, pay, vip,_appID,_appPlt); 
@@ -468,7 +468,7 @@ namespace WELNOTIA.Device.WINRT
 
             Windows.Data.Json.JsonObject jobj = new Windows.Data.Json.JsonObject();
             jobj.Add("appid", Windows.Data.Json.JsonValue.CreateStringValue(_appID));
-            jobj.Add("appplt", Windows.Data.Json.JsonValue.CreateStringValue(_epgPlatform));
+            jobj.Add("appplt", Windows.Data.Json.JsonValue.CreateStringValue(_appPlt));
             jobj.Add("appver", Windows.Data.Json.JsonValue.CreateStringValue(_appVersion));
             jobj.Add("auth", Windows.Data.Json.JsonValue.CreateStringValue(_auth));
             jobj.Add("hasVirtual", Windows.Data.Json.JsonValue.CreateBooleanValue(false));

@@ -17,7 +17,7 @@ namespace WELNOTIA.Device.WINRT
         public static SearchResult GetResult(string jsonStr)
         {
             var json = JsonObject.Parse(jsonStr);
-            var jResult = json.GetNamedObject("result", null);
+            var jResult = json.GetNamedObject("result", new JsonObject());
             var result = new SearchResult();
             // A missing "suggestWords" array gives an empty array, not null.
             result.SuggestKeywords = GetKeywords(jResult.GetNamedArray("suggestWords", null));

@@ -98,5 +98,14 @@ namespace WELNOTIA.Tests
             var fromCache = await new Device.WINRT.StorageProvider().GetRecommend(location.ToString());
             Assert.Equal(loaded.RecommendGroups.Select(g => g.Title), fromCache.Select(g => g.Title));
         }
+
+        [Fact]
+        public void ASearchReplyWithoutAResultIsAnEmptyResult()
+        {
+            var result = Device.WINRT.SearchParsing.GetResult("{\"errorCode\":0,\"message\":\"\"}");
+            Assert.Empty(result.SuggestKeywords);
+            Assert.Empty(result.Types);
+            Assert.Empty(result.Scopes);
+        }
     }
 }
