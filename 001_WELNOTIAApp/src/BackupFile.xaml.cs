@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using Windows.Foundation;
@@ -102,7 +103,13 @@ namespace WELNOTIA.App
                     return true;
                 }
             }
-            catch { }
+            catch (FileNotFoundException) { }
+            catch
+            {
+                // Any other failure clears nothing: Copy lists the folder again and offers Retry if
+                // it fails there too.
+                return true;
+            }
 
             // Reached both when Transfers is empty and when Shared or Transfers is missing (the
             // exception is swallowed), so local data is cleared with nothing to back up.
@@ -123,9 +130,9 @@ namespace WELNOTIA.App
                 var transfers = await shared.GetFolderAsync("Transfers");
                 IReadOnlyList<StorageFile> fileList = await transfers.GetFilesAsync();
                 this.textBlock.Text += "\n已获取文件清单,一共" + fileList.Count+"个文件";
-                // ReplaceExisting deletes any earlier backup folder and its contents, so a retry
-                // starts from an empty folder rather than merging into a partial one.
-                var backupFolder = await KnownFolders.VideosLibrary.CreateFolderAsync("WELNOTIA_Backup", CreationCollisionOption.ReplaceExisting);
+                // OpenIfExists keeps an earlier backup folder and its contents, so a retry adds the
+                // files still left in Transfers to those an earlier attempt already moved there.
+                var backupFolder = await KnownFolders.VideosLibrary.CreateFolderAsync("WELNOTIA_Backup", CreationCollisionOption.OpenIfExists);
                 this.textBlock.Text += "\n已创建目标文件夹";
                 List<Task> works = new List<Task>();
                 this.textBlock.Text += "\n正在移动文件，请勿关闭应用...";

@@ -75,9 +75,9 @@ namespace WELNOTIA.App
                             var messageBox = new MessageDialog("直播频道即将归来。");
                             messageBox.Commands.Add(new UICommand("退下"));
                             await messageBox.ShowAsync();
-
+                            return;
                         }
-                        var ts = query.Split(new[] {'&'});
+                        var ts = query.TrimStart('?').Split(new[] {'&'});
                         var vid = 0;//传入的频道ID
                         var sid = 0;//传入的专辑ID
 

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using WELNOTIA.App;
+using WELNOTIA.App.Common;
 using WELNOTIA.App.Controls;
 using WELNOTIA.App.ViewModel;
 using Windows.ApplicationModel.Activation;
@@ -93,6 +94,39 @@ namespace WELNOTIA.Tests
             Assert.False(home.AutoLoadCommand.CanExecute(null));
         }
 
+        // Job 21: a move that fails (here the videos library is too deep for the long name) offers
+        // Retry, and the retry keeps what the first attempt moved.
+        [Fact]
+        public async Task RetryingAFailedBackupKeepsTheFilesAlreadyMoved()
+        {
+            string appData = Environment.GetEnvironmentVariable("WP_APPDATA");
+            string transfers = Path.Combine(appData, "LocalFolder", "Shared", "Transfers");
+            string videos = Path.Combine(appData, "Deep");
+            while (videos.Length < 3850)
+                videos = Path.Combine(videos, new string('v', 200));
+            Directory.CreateDirectory(transfers);
+            File.WriteAllText(Path.Combine(transfers, "a.mp4"), "video");
+            File.WriteAllText(Path.Combine(transfers, new string('b', 250) + ".mp4"), "video");
+            Environment.SetEnvironmentVariable("WP_VIDEOS", videos);
+            try
+            {
+                RootFrame.Navigate(typeof(BackupFile));
+                var retry = (Button)((Page)RootFrame.Content).FindName("RetryBtn");
+                await StandIn.Until(() => retry.Visibility == Visibility.Visible, "the failed backup to offer Retry");
+                retry.PerformClick();
+                Assert.Equal(Visibility.Collapsed, retry.Visibility);
+                await StandIn.Until(() => retry.Visibility == Visibility.Visible, "the retry to end");
+                Assert.Equal("video", File.ReadAllText(Path.Combine(videos, "WELNOTIA_Backup", "a.mp4")));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WP_VIDEOS", null);
+                Directory.Delete(Path.Combine(appData, "LocalFolder", "Shared"), true);
+                Directory.Delete(Path.Combine(appData, "Deep"), true);
+                RootFrame.GoBack();
+            }
+        }
+
         // Job 2
         [Fact]
         public async Task ACategoryTileOpensItsPageWithSlidesGroupsFiltersAndChannels()
@@ -169,6 +203,31 @@ namespace WELNOTIA.Tests
             Tap(page, "RecommendGroup_HeaderTapped", new CMSGroupContainer { DataContext = group }, new TappedRoutedEventArgs());
             Assert.IsType<VodCategoryPage>(RootFrame.Content);
             RootFrame.GoBack();
+        }
+
+        // Job 5: a player link whose first parameter is the channel's vid opens that channel.
+        [Fact]
+        public async Task APlayerLinkOpensItsChannelWhateverItsParametersOrder()
+        {
+            await StandIn.SignInNewUser();
+            var link = new Uri("app://wph.welnotia.com/v4/player/halfscreen?vid=100106&type=vod");
+            RootFrame.Nav(link, TargetType.APP, link.ToString());
+
+            var detail = (VodChannelDetailViewModel)Assert.IsType<HalfScreenVodPage>(RootFrame.Content).DataContext;
+            await StandIn.Until(() => detail.Title == "Silent River", "the linked channel to open");
+            RootFrame.GoBack();
+        }
+
+        // Job 4: a dimension's container may get its template before its binding gives it the
+        // dimension.
+        [Fact]
+        public void AFilterDimensionTakesItsTemplateBeforeItsDimension()
+        {
+            var style = (Style)Application.Current.Resources[typeof(FilterDimensionContainer)];
+            var container = new FilterDimensionContainer { Template = (ControlTemplate)((Setter)style.Setters.Single()).Value };
+
+            Assert.True(container.ApplyTemplate());
+            Assert.Null(container.SelectedTag);
         }
 
         [Fact]

@@ -64,9 +64,10 @@ namespace WELNOTIA.App.Controls
                 _gridView.ItemClick += _gridView_ItemClick;
                 _gridView.Items.VectorChanged += Items_VectorChanged;
 
-                // Dereferences Dimension before the null check below, so Dimension must be set
-                // before the template is applied.
-                _gridView.SelectedItem = this.Dimension.SelectedTag;
+                // Dimension may still be unset here (its binding not yet resolved); Loaded and the
+                // items' arrival select its tag later.
+                if (Dimension != null)
+                    _gridView.SelectedItem = this.Dimension.SelectedTag;
                 // Retried because the items may not be populated yet on the first assignment.
                 if (_gridView != null && _gridView.Items.Count > 0 && _gridView.SelectedIndex == -1 && Dimension != null)
                 {

@@ -43,6 +43,8 @@ namespace WELNOTIA.App.Controls
             // The handler is attached once here, so each completed fade-out triggers exactly one
             // swap.
             this._hiddenAnimation.Completed += _hiddenAnimation_Completed;
+            this.Loaded += Flip_Loaded;
+            this.Unloaded += Flip_Unloaded;
         }
         public static DependencyProperty ItemsProperty = DependencyProperty.RegisterAttached("Items", typeof(object),
 typeof(Flip), new PropertyMetadata(null, (d, e) =>
@@ -115,6 +117,19 @@ typeof(Flip), new PropertyMetadata(null, (d, e) =>
         }
 
 
+
+        private void Flip_Loaded(object sender, RoutedEventArgs e)
+        {
+            // Playback stopped by Unloaded starts again when the control is shown once more.
+            if (this._thumbList != null && this._thumbList.Items.Count > 0)
+                Play();
+        }
+
+        private void Flip_Unloaded(object sender, RoutedEventArgs e)
+        {
+            // The delay loop ends at its next tick, so a control taken off the page is let go.
+            this._isPlay = false;
+        }
 
         private void previousBtn_Click(object sender, RoutedEventArgs e)
         {

@@ -10,10 +10,9 @@ namespace WELNOTIA.App.Controls
         #region member op
 
         /// <summary>
-        /// Instance fields register a new property each time a control is created; AspectRatio is
-        /// height divided by width.
+        /// AspectRatio is height divided by width.
         /// </summary>
-        public DependencyProperty AspectRatioProperty = DependencyProperty.RegisterAttached("AspectRatio", typeof(double), typeof(KeepRatioImage), new PropertyMetadata(1d, (d, e) =>
+        public static DependencyProperty AspectRatioProperty = DependencyProperty.RegisterAttached("AspectRatio", typeof(double), typeof(KeepRatioImage), new PropertyMetadata(1d, (d, e) =>
          {
              var ratioImage = d as KeepRatioImage;
              // Values are boxed, so this compares references and is true on most changes.
@@ -23,7 +22,7 @@ namespace WELNOTIA.App.Controls
              }
          }));
 
-        public DependencyProperty BaselineProperty = DependencyProperty.RegisterAttached("Baseline", typeof(Baselines), typeof(KeepRatioImage), new PropertyMetadata(Baselines.Width, (d, e) =>
+        public static DependencyProperty BaselineProperty = DependencyProperty.RegisterAttached("Baseline", typeof(Baselines), typeof(KeepRatioImage), new PropertyMetadata(Baselines.Width, (d, e) =>
         {
             var ratioImage = d as KeepRatioImage;
             if (ratioImage != null && e.NewValue != e.OldValue)
