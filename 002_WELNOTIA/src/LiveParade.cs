@@ -11,8 +11,8 @@ namespace WELNOTIA
 
         /// <summary>
         /// Only the time of day of each string is used, added to the list's date. A BeginTime of
-        /// "20:30" gives that date at 20:30. An end of "00:30" after a 23:30 start lands on the
-        /// same date, so EndTime can precede BeginTime.
+        /// "20:30" gives that date at 20:30. An end of "00:30" after a 23:30 start, or an end at
+        /// the start's time, lands on the next day.
         /// </summary>
         internal LiveParade(PE.Parade data, DateTime date)
         {
@@ -20,6 +20,10 @@ namespace WELNOTIA
             this.BeginTime = date.AddTicks(t.TimeOfDay.Ticks);
             t = Convert.ToDateTime(data.EndTime);
             this.EndTime = date.AddTicks(t.TimeOfDay.Ticks);
+            if (this.EndTime <= this.BeginTime)
+            {
+                this.EndTime = this.EndTime.AddDays(1);
+            }
             this.Title = data.Title;
         }
     }

@@ -113,7 +113,7 @@ namespace WELNOTIA
             var tagParam = new System.Collections.Generic.Dictionary<string, string>();
             // A selected "type=" tag overrides the type parsed from the URI, and the last one
             // selected wins.
-            foreach (var tag in this.Filter.SelectedTags)
+            foreach (var tag in this.Filter != null ? this.Filter.SelectedTags : new Filter.Tag[0])
                 if (tag.Param.StartsWith("type="))
                 {
                     var paramArr = tag.Param.Split('=');

@@ -60,9 +60,7 @@ namespace WELNOTIA
             this.Title = data.Title;
             this.Subtitle = string.Empty;
             this.Overlap = string.Empty;
-            // Unlike the other constructors, the image is not checked for being a well-formed
-            // absolute URI, so a relative or malformed value throws here.
-            if (!string.IsNullOrWhiteSpace(data.Image))
+            if (!string.IsNullOrWhiteSpace(data.Image) && Uri.IsWellFormedUriString(data.Image, UriKind.Absolute))
             {
                 this.Image = new Uri(data.Image);
             }

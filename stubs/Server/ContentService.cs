@@ -263,7 +263,8 @@ namespace StandIn
                 new XElement("imgurl", channel.Img),
                 new XElement("sloturl", channel.Slot),
                 new XElement("state", channel.Videos.Count.ToString(CultureInfo.InvariantCulture)),
-                new XElement("total_state", channel.Videos.Count),
+                // As the service documents, total_state is empty for films and live channels.
+                new XElement("total_state", channel.Type == 1 || channel.Live ? "" : (object)channel.Videos.Count),
                 new XElement("vsTitle", channel.Videos.Count == 0 ? "" : channel.Videos[channel.Videos.Count - 1].Title),
                 new XElement("mark", channel.Mark),
                 new XElement("hot", channel.Hot),

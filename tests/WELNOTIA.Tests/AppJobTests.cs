@@ -33,6 +33,17 @@ namespace WELNOTIA.Tests
             Assert.Equal(string.Empty, vm.VodChannels.Tips);
         }
 
+        // Job 3, on a category whose page has no filter
+        [Fact]
+        public async Task ScrollingACategoryWithoutAFilterLoadsTheChannelsOfItsType()
+        {
+            var vm = await LoadCategory("app://wph.welnotia.com/v4/cate/music?type=3");
+
+            await vm.VodChannels.LoadMoreItemsAsync(20);
+
+            Assert.Equal(new[] { "Weekend Stage", "Weekend Stage Highlights" }, vm.VodChannels.Select(c => c.Title));
+        }
+
         // Job 6
         [Fact]
         public async Task WatchingAVideoShowsItsEpisodesQualitiesAndChecksVip()
@@ -306,6 +317,8 @@ namespace WELNOTIA.Tests
             Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddDays(1) }, days.Select(d => d.Date));
             Assert.Equal("Night Replay", days[1].Parades[0].Title);
             Assert.Equal(DateTime.Today.AddDays(1).AddHours(18), days[1].Parades[3].BeginTime);
+            // The last programme, 22:00 to 24:00, ends on the next day.
+            Assert.Equal(DateTime.Today.AddDays(1), days[0].Parades[4].EndTime);
         }
 
         internal static async Task<VodCategoryViewModel> LoadCategory(string link)

@@ -6,17 +6,21 @@ namespace WELNOTIA.Data.Entity
     [System.Runtime.Serialization.DataContractAttribute]
     public class SyncItem
     {
-        /// <summary>
-        /// No DataMember attributes are present, so with DataContract these properties are not
-        /// serialized.
-        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute]
         public int ChannelID { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute]
         public int VideoID { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute]
         public string Title { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute]
         public string Subtitle { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute]
         public long ModifyTime { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute]
         public int Position { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute]
         public int Duration { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute]
         public int VideoType { get; set; }
     }
 }

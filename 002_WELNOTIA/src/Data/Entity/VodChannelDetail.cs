@@ -1,8 +1,8 @@
 namespace WELNOTIA.Data.Entity
 {
     /// <summary>
-    /// Numeric fields are int, so an empty or non-numeric element such as total_state for a movie
-    /// fails deserialization.
+    /// Numeric fields are int, so an empty or non-numeric element fails deserialization.
+    /// total_state, which the service leaves empty for a movie, is a string like state.
     /// </summary>
     [System.Xml.Serialization.XmlRootAttribute("v")]
     public class VodChannelDetail
@@ -96,7 +96,7 @@ namespace WELNOTIA.Data.Entity
         /// 其他类型将会给空值
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute("total_state")]
-        public int EpisodeCount { get; set; }
+        public string EpisodeCount { get; set; }
 
         /// <summary>
         /// 主要用于资讯类影片的备注信息 
@@ -365,7 +365,7 @@ namespace WELNOTIA.Data.Entity
         /// 其他类型将会给空值
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute("total_state")]
-        public int EpisodeCount { get; set; }
+        public string EpisodeCount { get; set; }
 
         /// <summary>
         /// 影片状态(0:正常，1:缺失，2:待上线，3:已下线，默认状态0)
