@@ -37,11 +37,11 @@ namespace WELNOTIA.App.Controls
             = DependencyProperty.RegisterAttached("Items", typeof(object), typeof(Slider),
                 new PropertyMetadata(null, new PropertyChangedCallback((d, e) =>
                 {
-                    // New items restart from the first entry; Next does nothing until the template
-                    // has been applied.
+                    // New items restart from the first entry: the index is set one before it, since
+                    // binding steps it forward. Next does nothing until the template has been applied.
                     if (d is Slider)
                     {
-                        (d as Slider)._index = 0;
+                        (d as Slider)._index = -1;
                         (d as Slider).Next();
                     }
                 })));
@@ -364,9 +364,10 @@ namespace WELNOTIA.App.Controls
                 }
 
                 var o = enumerator.Current;
-                // A negative index only arises from Previous stepping back from 0; scanning to the
-                // end leaves i at the last position, so -1 wraps to the last item. For three
-                // items, Previous from 0 shows item 2.
+                // A negative index arises from Previous stepping back from 0, or back from the -1
+                // set for new items (-2, which wraps to the first item); scanning to the end leaves
+                // i at the last position, so -1 wraps to the last item. For three items, Previous
+                // from 0 shows item 2.
                 while (i < _index || _index < 0)
                 {
                     if (!enumerator.MoveNext())

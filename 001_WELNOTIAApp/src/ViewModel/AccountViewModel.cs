@@ -219,8 +219,8 @@ namespace WELNOTIA.App.ViewModel
         }
 
         /// <summary>
-        /// Profile fields are cleared only after LogOff completes; any exception is swallowed,
-        /// leaving the old profile shown.
+        /// Profile fields are cleared only after LogOff completes; on an exception the account stays
+        /// signed in, so the profile stays shown with a failure tip.
         /// </summary>
         async void LogOff()
         {
@@ -238,6 +238,8 @@ namespace WELNOTIA.App.ViewModel
             }
             catch
             {
+                Tips = "注销失败";
+                AddError("IsLoading", Tips);
             }
         }
 
@@ -360,7 +362,9 @@ namespace WELNOTIA.App.ViewModel
                 }
                 finally
                 {
-                    Tips = string.Empty;
+                    // Keeps the failure tip that a catch above set with its error.
+                    if (!HasErrors)
+                        Tips = string.Empty;
                     IsLoading = false;
                 }
                 break;

@@ -163,7 +163,7 @@ namespace WELNOTIA.App.ViewModel
                             }
                             if (IsEmailAccount)
                             {
-                                Regex re = new Regex(@"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+                                Regex re = new Regex(@"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
                                 if (!re.IsMatch(RegAccount))
                                 {
                                     Tips = "请输入正确的邮箱";

@@ -188,13 +188,16 @@ namespace WELNOTIA.App.ViewModel
                 }
                 catch (UnauthorizedAccessException)
                 {
-                    // After its single retry, a second access failure ends loading with the
-                    // previous tips and items left in place.
+                    // After its single retry, a second access failure keeps the failure tip and
+                    // empties the list, as the other failures do.
                     if(rety < 1)
                     {
                         ++rety;
                         continue;
                     }
+                    Tips = "加载失败";
+                    AddError("IsLoading", Tips);
+                    SyncItems.Clear();
                 }
                 finally
                 {
@@ -245,9 +248,10 @@ namespace WELNOTIA.App.ViewModel
             {
                 IsLoading = false;
             }
-            // Runs after failures too, because IsLoading is already cleared and the list should
-            // show what the server now holds.
-            Load();
+            // Runs after a finished or cancelled delete, so the list shows what the server now
+            // holds; after a failure the list stays and the failure tip and error stay shown.
+            if (!HasErrors)
+                Load();
         }
     }
 }

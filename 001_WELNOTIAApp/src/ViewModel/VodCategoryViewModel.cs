@@ -418,8 +418,8 @@ namespace WELNOTIA.App.ViewModel
                     // build it is built again, and a successful build is reused by later loads.
                     this._category = await WELNOTIA.Category.BuildCategory(_location) as VodCategory;
                     // Binds whatever recommendations the freshly built category already holds, so
-                    // the page can fill in before Load below completes. BindRecommend returns
-                    // early when there are none.
+                    // the page can fill in before Load below completes. BindRecommend binds no
+                    // groups when there are none.
                     BindRecommend();
                 }
 
@@ -485,9 +485,9 @@ namespace WELNOTIA.App.ViewModel
 
         private void BindRecommend()
         {
-            // With no recommendation groups the method returns early, so the filter dimensions are
-            // not rebound either.
-            if (_category == null || _category.RecommendGroups == null || _category.RecommendGroups.Length == 0)
+            // Only a missing category returns early; a category without recommendation groups still
+            // binds its VIP groups and filter dimensions.
+            if (_category == null)
             {
                 return;
             }
@@ -496,8 +496,7 @@ namespace WELNOTIA.App.ViewModel
             RecommendGroup[] groups=null;
             if (_category is VIPCategory)
             {
-                // VIP categories display their own VIP groups in place of RecommendGroups. The
-                // check above only covers RecommendGroups, so these groups are assumed non-null.
+                // VIP categories display their own VIP groups in place of RecommendGroups.
                 groups = (_category as VIPCategory).VIPRecommendGroups;
             }
             else
@@ -505,7 +504,8 @@ namespace WELNOTIA.App.ViewModel
                 groups = _category.RecommendGroups;
             }
 
-            foreach (var group in groups)
+            // Groups not loaded yet (null) bind nothing.
+            foreach (var group in groups ?? new RecommendGroup[0])
             {
                 // A group with template "t_slide_1" feeds the slide strip in place of a
                 // recommendation group. If several such groups exist, the last one wins.

@@ -403,8 +403,8 @@ namespace WELNOTIA.App.ViewModel
                         continue;
 
                     var title = datas.Key.ToString();
-                    // A year key of "0" is shown as the "其他" group.
-                    if (String.IsNullOrWhiteSpace(title) || title == "0")
+                    // Videos with no date (default(DateTime), year 1) are shown as the "其他" group.
+                    if (String.IsNullOrWhiteSpace(title) || datas.Key == default(DateTime).Year)
                         title = "其他";
 
                     var groupVideos = new List<VodVideoViewModel>();
@@ -489,10 +489,12 @@ namespace WELNOTIA.App.ViewModel
             _isFavBusy = true;
             try
             {
-                // With an empty Title nothing is saved, but the success toast is still shown.
+                // With an empty Title nothing is saved, and no success toast is shown.
                 if (!String.IsNullOrEmpty(Title))
+                {
                     await Context.Current.CurrentAccount.AddSyncItem(_channelID, 0, Title, default(TimeSpan), SyncType.VodChannel);
-                Controls.TostFlyout.ShowTostFlyout("WELNOTIA", "收藏已经添加");
+                    Controls.TostFlyout.ShowTostFlyout("WELNOTIA", "收藏已经添加");
+                }
             }
             catch (UnHandleDataException)
             {
