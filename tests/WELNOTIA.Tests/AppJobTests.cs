@@ -55,6 +55,7 @@ namespace WELNOTIA.Tests
             Assert.True(series.IsGrid);
             Assert.Equal(new[] { "1-3" }, series.Groups.Select(g => g.Title));
             Assert.Equal(2002033, series.CurrentVideo.ID);
+            Assert.False(series.CurrentVideo.IsDownload);
 
             await LoadPlayInfo(series.CurrentVideo);
             Assert.Equal(new[] { "流畅", "高清", "超清" }, series.CurrentVideo.PlayInfos.Select(p => p.Title));

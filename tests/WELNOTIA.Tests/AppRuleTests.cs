@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
 using System.Threading.Tasks;
 using WELNOTIA.App;
 using WELNOTIA.App.Common;
 using WELNOTIA.App.ViewModel;
 using Windows.UI.Popups;
 using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Data;
 using Xunit;
 
 namespace WELNOTIA.Tests
@@ -117,6 +121,78 @@ namespace WELNOTIA.Tests
             await results.LoadMoreItemsAsync(1);
             Assert.Equal(results.MaxCount, results.Count);
             Assert.False(results.HasMoreItems);
+        }
+
+        [Fact]
+        public async Task IncrementalLoadingAsksForTheNextPageWhateverCountTheListAsks()
+        {
+            var category = await AppJobTests.LoadCategory("app://wph.welnotia.com/v4/cate/zongyi?type=3");
+            await Scroll(category.VodChannels, 12, 24);
+            Assert.Equal(14, category.VodChannels.Select(c => c.Title).Distinct().Count());
+            Assert.Equal(14, category.VodChannels.Count);
+            Assert.False(category.VodChannels.HasMoreItems);
+
+            var results = new SearchResultCollection(true, "stage");
+            await Scroll(results, 1, 24);
+            Assert.Equal(13, results.Select(c => c.Title).Distinct().Count());
+            Assert.Equal(13, results.Count);
+            Assert.False(results.HasMoreItems);
+        }
+
+        /// <summary>
+        /// As the phone's list scrolls: it asks only while HasMoreItems, each time for a count of its own.
+        /// </summary>
+        private static async Task Scroll(ISupportIncrementalLoading list, params uint[] counts)
+        {
+            foreach (uint count in counts)
+                if (list.HasMoreItems)
+                    await list.LoadMoreItemsAsync(count);
+        }
+
+        [Fact]
+        public async Task LivePageStopsAfterOneRetryWhenItsDataCannotBeHad()
+        {
+            string data = Path.Combine(Path.GetTempPath(), "welnotia-tests", Guid.NewGuid().ToString("N") + ".json");
+            File.WriteAllText(data, File.ReadAllText(StandIn.DataFile).Replace("\"/v4/cate/live\"", "\"/v4/cate/none\""));
+            var vm = new LiveCategoryViewModel();
+            IWebProxy proxy = HttpClient.DefaultProxy;
+            using (var server = global::StandIn.StandInServer.Start(data, Environment.GetEnvironmentVariable("SSL_CERT_FILE")))
+            {
+                HttpClient.DefaultProxy = new WebProxy(server.ProxyUri);
+                try
+                {
+                    vm.AutoLoadCommand.Execute(null);
+                    await StandIn.Until(() => !vm.IsLoading && vm.HasErrors, "the load to fail");
+                }
+                finally
+                {
+                    HttpClient.DefaultProxy = proxy;
+                }
+            }
+
+            await Task.Delay(500);
+            Assert.False(vm.IsLoading);
+            Assert.True(vm.HasErrors);
+            Assert.Equal("加载失败，请检查网络。", vm.Tips);
+            Assert.Empty(vm.SlideItems);
+        }
+
+        [Fact]
+        public async Task HomePagePreviewLoadsTheNewAccountsListsWhenTheAccountChangesMidLoad()
+        {
+            string other = await StandIn.SignInNewUser();
+            await Context.Current.CurrentAccount.AddSyncItem(100103, 0, "Iron Valley", TimeSpan.Zero, SyncType.Favorite);
+            await StandIn.SignInNewUser();
+            await Context.Current.CurrentAccount.AddSyncItem(100101, 0, "Harbor Lights", TimeSpan.Zero, SyncType.Favorite);
+            var vm = new PreviewSyncViewModel();
+            vm.LoadCommand.Execute(null);
+            await StandIn.Until(() => vm.Favorites.Count == 1 && vm.RecentTips == "加载中...", "the favourites to load");
+
+            await StandIn.SignIn(other, "secret1");
+            await StandIn.Until(() => !vm.IsLoading, "the preview to load again");
+
+            Assert.Equal(100103, Assert.Single(vm.Favorites).ChannelID);
+            Assert.Equal(string.Empty, vm.FavoriteTips);
         }
     }
 

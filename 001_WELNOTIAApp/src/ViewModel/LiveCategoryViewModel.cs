@@ -193,6 +193,7 @@ namespace WELNOTIA.App.ViewModel
                     IsLoading = false;
                     Tips = "加载失败，请检查网络。";
                     AddError("IsLoading", Tips);
+                    return;
 
                 }
                  catch (WELNOTIA.Data.Net.HttpRequestException ex)
@@ -206,6 +207,7 @@ namespace WELNOTIA.App.ViewModel
                     IsLoading = false;
                     Tips = "加载失败，请检查网络。";
                     AddError("IsLoading", Tips);
+                    return;
 
                 }
             }

@@ -112,9 +112,16 @@ namespace WELNOTIA.App.ViewModel
 			try
 			{
 				// Favourites load first and recent items after, so the recent tip stays on
-				// "加载中..." until favourites finish.
-				await LoadFavorite();
-				await LoadRecent();
+				// "加载中..." until favourites finish. An account change meanwhile has cleared both
+				// lists, so both are fetched again for the new account.
+				Account account;
+				do
+				{
+					account = Context.Current.CurrentAccount;
+					await LoadFavorite();
+					await LoadRecent();
+				}
+				while (account != Context.Current.CurrentAccount);
 			}
 			finally
 			{

@@ -52,7 +52,7 @@ namespace WELNOTIA.App.ViewModel
 			private set { Setproperty(ref _tips, value); }
 		}
 
-		int _maxCount;
+		int _maxCount = -1;
 
 		public int MaxCount
 		{
@@ -103,7 +103,7 @@ namespace WELNOTIA.App.ViewModel
 				count *= PAGE_SIZE;
 				if (count > 200)
 				{
-					count = (count / PAGE_SIZE) * PAGE_SIZE;
+					count = (200 / PAGE_SIZE) * PAGE_SIZE;
 				}
 
 				SearchResult searchResult = null;
@@ -118,8 +118,9 @@ namespace WELNOTIA.App.ViewModel
 				else
 				{
 					// The page number comes from the items already held; with 24 items and a size
-					// of 12, page 3 is asked for next.
-					var result = await Context.Current.Search(_keyword, _type, _isPositiveFilm, count, this.Count / count + 1, token);
+					// of 12, page 3 is asked for next. Later pages keep that size whatever count the
+					// list asks for, so a page never overlaps one already held.
+					var result = await Context.Current.Search(_keyword, _type, _isPositiveFilm, PAGE_SIZE, this.Count / PAGE_SIZE + 1, token);
 					searchResult = result;
 				}
 				if (searchResult != null)

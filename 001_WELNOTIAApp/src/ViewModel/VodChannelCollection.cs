@@ -109,11 +109,13 @@ namespace WELNOTIA.App.ViewModel
                     // page, e.g. 30 becomes 24 and 5 becomes 12. A retry passes through again and
                     // keeps the same value.
                     count = count * PAGE_SIZE;
-                    if (count > 200) count = count / PAGE_SIZE * PAGE_SIZE;
+                    if (count > 200) count = 200 / PAGE_SIZE * PAGE_SIZE;
                     if (null == _category || !_category.IsLoad || count == 0) return new LoadMoreItemsResult() { };
 
                     //获取数据
-                    var rssData = isRefresh ? await _category.GetEpgChannel(count, 1, token) : await _category.GetEpgChannel(count, (this.Count / count) + 1, token);
+                    // A later page keeps PAGE_SIZE whatever count the list asks for, so its index
+                    // follows from the items held and never repeats a page.
+                    var rssData = isRefresh ? await _category.GetEpgChannel(count, 1, token) : await _category.GetEpgChannel(PAGE_SIZE, (this.Count / PAGE_SIZE) + 1, token);
 
                     EPGChannel[] channel = rssData;
                     // The list is cleared only after the fetch returns, so a failed refresh keeps

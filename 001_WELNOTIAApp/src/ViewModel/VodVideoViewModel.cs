@@ -225,9 +225,9 @@ namespace WELNOTIA.App.ViewModel
             this.ID = video.ID;
 
             _video = video;
-            // IsDownload is always true after construction; neither constructor reads anything
-            // from the video to set it.
-            this.IsDownload = true;
+            // IsDownload is always false after construction, as its sources are the play
+            // service's; neither constructor reads anything from the video to set it.
+            this.IsDownload = false;
             this.ScreenShort = video.ScreenShort;
             this.CurrentPosition = new TimeSpan();
             this.PlayInfos = new ObservableCollection<PlayInfoViewModel>();
@@ -245,7 +245,7 @@ namespace WELNOTIA.App.ViewModel
             this.ID = video.ID;
 
             _video = video;
-            this.IsDownload = true;
+            this.IsDownload = false;
             this.ScreenShort = video.ScreenShort;
             this.CurrentPosition = currentPosition;
             this.PlayInfos = new ObservableCollection<PlayInfoViewModel>();
