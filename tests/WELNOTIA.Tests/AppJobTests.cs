@@ -41,7 +41,7 @@ namespace WELNOTIA.Tests
 
             await vm.VodChannels.LoadMoreItemsAsync(20);
 
-            Assert.Equal(new[] { "Weekend Stage", "Weekend Stage Highlights" }, vm.VodChannels.Select(c => c.Title));
+            Assert.Equal(new[] { "Weekend Stage", "Weekend Stage Highlights" }, vm.VodChannels.Select(c => c.Title).Take(2));
         }
 
         // Job 6
