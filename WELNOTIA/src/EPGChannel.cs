@@ -282,10 +282,10 @@ namespace WELNOTIA
             }
         }
 
-        public async override Task Load(CancellationToken cancellationToke = default(System.Threading.CancellationToken))
+        public async override Task Load(CancellationToken cancellationToken = default(System.Threading.CancellationToken))
         {
             // The second argument is 0 for a blocked account and 1 otherwise.
-            var items = await Context.Current.NetDataProvider.GetCMSData(this.Location.ToString(), Context.Current.CurrentAccount.IsBlock ? 0 : 1, cancellationToke);
+            var items = await Context.Current.NetDataProvider.GetCMSData(this.Location.ToString(), Context.Current.CurrentAccount.IsBlock ? 0 : 1, cancellationToken);
             var lls = new System.Collections.Generic.List<RecommendGroup>();
             var recommends = new System.Collections.Generic.List<PE.CMSRecommendGroup>();
             foreach (var item in items)

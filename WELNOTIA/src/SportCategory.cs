@@ -19,14 +19,14 @@ namespace WELNOTIA
         /// <summary>
         /// 取得直播事件
         /// </summary>
-        /// <param name="cancellationToke"></param>
+        /// <param name="cancellationToken"></param>
         /// <returns></returns>
-        public async Task<LiveEvent[]> GetLiveEvent(CancellationToken cancellationToke = default(CancellationToken))
+        public async Task<LiveEvent[]> GetLiveEvent(CancellationToken cancellationToken = default(CancellationToken))
         {
-            await base.Load(cancellationToke);
+            await base.Load(cancellationToken);
 
             // The meaning of the fixed arguments passed here is not shown.
-            LiveCollectionList result = await Context.Current.NetDataProvider.GetLiveCollection(44, "0", "1", true,cancellationToke);
+            LiveCollectionList result = await Context.Current.NetDataProvider.GetLiveCollection(44, "0", "1", true,cancellationToken);
 
             var liveEvents = new List<LiveEvent>();
 

@@ -50,16 +50,16 @@ namespace WELNOTIA
         /// <summary>
         /// 异步加载所有分类数据
         /// </summary>
-        /// <param name="cancellationToke"></param>
+        /// <param name="cancellationToken"></param>
         /// <returns></returns>
-        public override async Task Load(CancellationToken cancellationToke = default(CancellationToken))
+        public override async Task Load(CancellationToken cancellationToken = default(CancellationToken))
         {
             // The base load runs first, so RecommendGroups and Filter are already set before the
             // VIP data is fetched.
-            await base.Load(cancellationToke);
+            await base.Load(cancellationToken);
 
-            VIPTVData vipData = await Context.Current.NetDataProvider.GetVIPTV(Context.Current.CurrentAccount.IsBlock ? 0 : 1,cancellationToke);
-            VIPTVData vipCoverData = await Context.Current.NetDataProvider.GetVIPTVCover(Context.Current.CurrentAccount.IsBlock ? 0 : 1,cancellationToke);
+            VIPTVData vipData = await Context.Current.NetDataProvider.GetVIPTV(Context.Current.CurrentAccount.IsBlock ? 0 : 1,cancellationToken);
+            VIPTVData vipCoverData = await Context.Current.NetDataProvider.GetVIPTVCover(Context.Current.CurrentAccount.IsBlock ? 0 : 1,cancellationToken);
             var recommendGroupList = new List<RecommendGroup>();
 
             // Covers come from a separate request and are merged into vipData so that one object

@@ -62,13 +62,13 @@ namespace WELNOTIA
         /// <summary>
         /// 异步加载所有分类数据
         /// </summary>
-        /// <param name="cancellationToke"></param>
+        /// <param name="cancellationToken"></param>
         /// <returns></returns>
-        public override async Task Load(CancellationToken cancellationToke = default(CancellationToken))
+        public override async Task Load(CancellationToken cancellationToken = default(CancellationToken))
         {
             // A blocked account sends 0 and any other account sends 1. The same flag is passed on
             // every network call in these classes.
-            CMSData[] cmsResult = await Context.Current.NetDataProvider.GetCMSData(this.Location.ToString(), Context.Current.CurrentAccount.IsBlock ? 0 : 1, cancellationToke);
+            CMSData[] cmsResult = await Context.Current.NetDataProvider.GetCMSData(this.Location.ToString(), Context.Current.CurrentAccount.IsBlock ? 0 : 1, cancellationToken);
 
             var recommendGroupList = new List<RecommendGroup>();
             var recommendResultList = new List<CMSRecommendGroup>();
