@@ -133,8 +133,8 @@ namespace WELNOTIA
                 VideoType = 3,
                 Subtitle = title
             };
-            var a = new List<Data.Entity.SyncItem>();
-            a.Add(item);
+            var syncItems = new List<Data.Entity.SyncItem>();
+            syncItems.Add(item);
 
             try
             {
@@ -144,7 +144,7 @@ namespace WELNOTIA
                 if (IsOnline)//直接向服务端发送.
                 {
                     await Context.Current.NetDataProvider.PostSyncItem(Username, Token
-                        , a.ToArray(), type, cancellationToken);
+                        , syncItems.ToArray(), type, cancellationToken);
                 }
                 else
                 {
@@ -157,10 +157,10 @@ namespace WELNOTIA
                         foreach (var i in items)//删除重复的项目.
                         {
                             if (i.ChannelID != item.ChannelID)
-                                a.Add(i);
+                                syncItems.Add(i);
                         }
                     }
-                    await Context.Current.StorageProvider.SaveSyncItem(a.ToArray(), type);
+                    await Context.Current.StorageProvider.SaveSyncItem(syncItems.ToArray(), type);
 
                 }
             }

@@ -107,15 +107,15 @@ namespace WELNOTIA
         /// </summary>
         internal Filter(PE.CMSDimension[] data)
         {
-            var c = new System.Collections.Generic.List<Dimension>();
+            var dimensions = new System.Collections.Generic.List<Dimension>();
             for (int i = 0; i < data.Length; i++)
             {
                 if (data[i] != null && data[i].Tags != null && data[i].Tags.Length > 0 && data[i].ID != "0")
                 {
-                    c.Add(new Dimension(data[i]));
+                    dimensions.Add(new Dimension(data[i]));
                 }
             }
-            this.Dimensions = c.ToArray();
+            this.Dimensions = dimensions.ToArray();
         }
 
         public Dimension[] Dimensions { get; private set; }
@@ -152,7 +152,7 @@ namespace WELNOTIA
         public class Dimension
         {
             /// <summary>
-            /// At least one tag must survive filtering, or lls[0] throws. If several tags match
+            /// At least one tag must survive filtering, or tags[0] throws. If several tags match
             /// DefaultTagID the last one wins. If none match, the first tag is selected.
             /// </summary>
             internal Dimension(PE.CMSDimension data)
@@ -161,7 +161,7 @@ namespace WELNOTIA
                 this.ID = data.ID;
                 if (data.Tags != null)
                 {
-                    var lls = new System.Collections.Generic.List<Tag>();
+                    var tags = new System.Collections.Generic.List<Tag>();
                     for (int i = 0; i < data.Tags.Length; i++)
                     {
                         // In dimension "0", the tag with ID "-1" is left out.
@@ -174,12 +174,12 @@ namespace WELNOTIA
                         {
                             this._selectedTag = tag;
                         }
-                        lls.Add(tag);
+                        tags.Add(tag);
                     }
-                    this.Tags = lls.ToArray();
+                    this.Tags = tags.ToArray();
                     if (this.SelectedTag == null)
                     {
-                        this._selectedTag = lls[0];
+                        this._selectedTag = tags[0];
                     }
                 }
             }
@@ -286,7 +286,7 @@ namespace WELNOTIA
         {
             // The second argument is 0 for a blocked account and 1 otherwise.
             var items = await Context.Current.NetDataProvider.GetCMSData(this.Location.ToString(), Context.Current.CurrentAccount.IsBlock ? 0 : 1, cancellationToken);
-            var lls = new System.Collections.Generic.List<RecommendGroup>();
+            var groups = new System.Collections.Generic.List<RecommendGroup>();
             var recommends = new System.Collections.Generic.List<PE.CMSRecommendGroup>();
             foreach (var item in items)
             {
@@ -296,13 +296,13 @@ namespace WELNOTIA
                 {
                     var data = item.Data as PE.CMSRecommendGroup;
                     recommends.Add(data);
-                    lls.Add(new RecommendGroup(data));
+                    groups.Add(new RecommendGroup(data));
                 }
             }
             // The cache is written before RecommendGroups is replaced, so a failed save leaves the
             // previous groups in place.
             await Context.Current.StorageProvider.SaveRecommend(this.Location.ToString(), recommends.ToArray());
-            this.RecommendGroups = lls.ToArray();
+            this.RecommendGroups = groups.ToArray();
         }
     }
 }

@@ -30,12 +30,12 @@ namespace WELNOTIA
             {
                 return new LiveParadeList[0];
             }
-            var lls = new List<LiveParadeList>();
+            var paradeLists = new List<LiveParadeList>();
             foreach (var item in data.Parades)
             {
-                lls.Add(new LiveParadeList(item));
+                paradeLists.Add(new LiveParadeList(item));
             }
-            return lls.ToArray();
+            return paradeLists.ToArray();
         }
     }
 }

@@ -16,10 +16,10 @@ namespace WELNOTIA
         /// </summary>
         internal LiveParade(PE.Parade data, DateTime date)
         {
-            DateTime t = Convert.ToDateTime(data.BeginTime);
-            this.BeginTime = date.AddTicks(t.TimeOfDay.Ticks);
-            t = Convert.ToDateTime(data.EndTime);
-            this.EndTime = date.AddTicks(t.TimeOfDay.Ticks);
+            DateTime time = Convert.ToDateTime(data.BeginTime);
+            this.BeginTime = date.AddTicks(time.TimeOfDay.Ticks);
+            time = Convert.ToDateTime(data.EndTime);
+            this.EndTime = date.AddTicks(time.TimeOfDay.Ticks);
             if (this.EndTime <= this.BeginTime)
             {
                 this.EndTime = this.EndTime.AddDays(1);

@@ -24,15 +24,15 @@ namespace WELNOTIA
         internal SearchResult(PE.SearchResult data, string keyword, EPGType typeID)
         {
             this.SuggestKeywords = data.SuggestKeywords;
-            var lls = new List<EPGType>();
+            var types = new List<EPGType>();
             if (data.Types != null)
             {
                 foreach (var item in data.Types)
                 {
-                    lls.Add(new EPGType(item.ID, item.Title));
+                    types.Add(new EPGType(item.ID, item.Title));
                 }
             }
-            this.Types = lls.ToArray();
+            this.Types = types.ToArray();
             this.Keyword = keyword;
             this.TypeID = typeID;
             if (data.Scopes != null)
@@ -74,25 +74,25 @@ namespace WELNOTIA
         {
             this.isPositiveFilm = data.ScopeType == 0 ? true : false;
             this.Count = data.Count;
-            var lls = new List<VodChannel>();
+            var channels = new List<VodChannel>();
             if (data.Channels != null)
             {
                 foreach (var item in data.Channels)
                 {
-                    lls.Add(new VodChannel(item));
+                    channels.Add(new VodChannel(item));
                 }
             }
-            this.Channels = lls.ToArray();
+            this.Channels = channels.ToArray();
             {
-                var lls1 = new List<EPGType>();
+                var types = new List<EPGType>();
                 if (data.Types != null)
                 {
                     foreach (var item in data.Types)
                     {
-                        lls1.Add(new EPGType(item.ID, item.Title));
+                        types.Add(new EPGType(item.ID, item.Title));
                     }
                 }
-                this.Types = lls1.ToArray();
+                this.Types = types.ToArray();
             }
         }
     }

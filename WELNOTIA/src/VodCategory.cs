@@ -30,14 +30,14 @@ namespace WELNOTIA
         {
             // Location.Query starts with "?", so the first character is dropped before splitting
             // on "&". A URI without a query would make Remove throw here.
-            var strArray = this.Location.Query.Remove(0, 1).Split('&');
-            foreach (var temp in strArray)
+            var pairs = this.Location.Query.Remove(0, 1).Split('&');
+            foreach (var pair in pairs)
             {
                 // Only a "type=" pair sets the default EPG type, and a later pair overrides an
                 // earlier one. A non-numeric value makes Convert.ToInt32 throw during
                 // construction.
-                if (temp.StartsWith("type="))
-                    _defaultEPGTypeID = Convert.ToInt32(temp.Split('=')[1]);
+                if (pair.StartsWith("type="))
+                    _defaultEPGTypeID = Convert.ToInt32(pair.Split('=')[1]);
             }
         }
 

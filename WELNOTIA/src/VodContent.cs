@@ -123,17 +123,17 @@ namespace WELNOTIA
             {
                 // Only items whose Link and Image are both absolute well-formed URIs are kept, so
                 // Items can be shorter than the source list or empty.
-                var temp = new System.Collections.Generic.List<Recommend>();
+                var items = new System.Collections.Generic.List<Recommend>();
                 this.Items = new Recommend[data.Itmes.Length];
                 for (int i = 0; i < data.Itmes.Length; i++)
                 {
                     if (Uri.IsWellFormedUriString(data.Itmes[i].Link, UriKind.Absolute) && Uri.IsWellFormedUriString(data.Itmes[i].Image, UriKind.Absolute))
                     {
-                        temp.Add(new Recommend(data.Itmes[i]));
+                        items.Add(new Recommend(data.Itmes[i]));
                     }
                 }
 
-                this.Items = temp.ToArray();
+                this.Items = items.ToArray();
             }
         }
 
@@ -147,13 +147,13 @@ namespace WELNOTIA
             // When the tab has no video list, Items stays null rather than an empty array.
             if (data.VideoList != null && data.VideoList.Items != null)
             {
-                var tempItems = new System.Collections.Generic.List<Recommend>();
+                var items = new System.Collections.Generic.List<Recommend>();
                 foreach (var item in data.VideoList.Items)
                 {
-                    tempItems.Add(new Recommend(item));
+                    items.Add(new Recommend(item));
                 }
 
-                this.Items = tempItems.ToArray();
+                this.Items = items.ToArray();
             }
         }
 
@@ -165,18 +165,18 @@ namespace WELNOTIA
             // A null item list leaves Items null and the group title is never set.
             if (data.Items != null)
             {
-                var tempItems = new System.Collections.Generic.List<Recommend>();
+                var items = new System.Collections.Generic.List<Recommend>();
                 foreach (var item in data.Items)
                 {
                     // Covers with any other jump kind are dropped here because the Recommend
                     // constructor would leave them without a target or link.
                     if (item.JumpKink == 0 || item.JumpKink == 1)
                     {
-                        tempItems.Add(new Recommend(item));
+                        items.Add(new Recommend(item));
                     }
                 }
 
-                this.Items = tempItems.ToArray();
+                this.Items = items.ToArray();
             }
         }
     }
