@@ -78,8 +78,7 @@ namespace WELNOTIA
             else if(location.LocalPath.EndsWith("cate/live"))
             {
                 // Live categories skip Initial.
-                var cate = new LiveCategory();
-                return cate;
+                return new LiveCategory();
             }
 
             // Unrecognised addresses give null, so callers must check the result.

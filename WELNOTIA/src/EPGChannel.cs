@@ -223,8 +223,7 @@ namespace WELNOTIA
             {
                 if (Tags != null)
                 {
-                    var a = this.Tags.Contains(tag);
-                    return a;
+                    return this.Tags.Contains(tag);
                 }
                 return false;
             }
