@@ -12,7 +12,7 @@ namespace WELNOTIA
 
         public EPGType[] Types { get; private set; }
 
-        public EPGType TypeID { get; private set; }
+        public EPGType Type { get; private set; }
 
         public string Keyword { get; private set; }
 
@@ -21,7 +21,7 @@ namespace WELNOTIA
         /// SuggestKeywords is passed through and may be null. Types is empty, never null, when data
         /// has none.
         /// </summary>
-        internal SearchResult(PE.SearchResult data, string keyword, EPGType typeID)
+        internal SearchResult(PE.SearchResult data, string keyword, EPGType type)
         {
             this.SuggestKeywords = data.SuggestKeywords;
             var types = new List<EPGType>();
@@ -34,7 +34,7 @@ namespace WELNOTIA
             }
             this.Types = types.ToArray();
             this.Keyword = keyword;
-            this.TypeID = typeID;
+            this.Type = type;
             if (data.Scopes != null)
             {
                 foreach (var item in data.Scopes)
