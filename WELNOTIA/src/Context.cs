@@ -208,8 +208,8 @@ namespace WELNOTIA
             List<string> result = new List<string>();
             if (keyws != null && keyws.Items != null)
             {
-                foreach (Keyword t in keyws.Items)
-                    result.Add(t.Content);
+                foreach (Keyword keyword in keyws.Items)
+                    result.Add(keyword.Content);
             }
 
             return result.ToArray();
