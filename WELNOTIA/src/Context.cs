@@ -179,7 +179,7 @@ namespace WELNOTIA
                                                 Context.Current.CurrentAccount.IsBlock ? 0 : 1,
                                                 cancellationToken);
 
-            return EPGChannel.BuilChannel(epg);
+            return EPGChannel.BuildChannel(epg);
         }
 
         public async Task<PlayInfo[]> GetPlayInfo(int videoID, CancellationToken cancellationToken = default(CancellationToken))

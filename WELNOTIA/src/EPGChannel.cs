@@ -10,7 +10,7 @@ using PE = WELNOTIA.Data.Entity;
 namespace WELNOTIA
 {
     /// <summary>
-    /// Base for live and on-demand channels; BuilChannel picks the concrete type from the entity's
+    /// Base for live and on-demand channels; BuildChannel picks the concrete type from the entity's
     /// VideoType.
     /// </summary>
     public abstract class EPGChannel
@@ -63,7 +63,7 @@ namespace WELNOTIA
             this.IsPay = false;
         }
 
-        public static EPGChannel BuilChannel(ECN data)
+        public static EPGChannel BuildChannel(ECN data)
         {
             // This is a substring test, so any VideoType containing a "4" or "0" character, such
             // as "10", counts as live. A null VideoType throws. Every other value becomes a
