@@ -29,8 +29,7 @@ namespace WELNOTIA.Device.WINRT
             {
                 // GetCMSData returns null for a module without "data", so the result array can
                 // hold null entries that callers must skip.
-                var data = GetCMSData(item.GetObject());
-                list.Add(data);
+                list.Add(GetCMSData(item.GetObject()));
             }
             return list.ToArray();
         }

@@ -374,13 +374,11 @@ namespace WELNOTIA.Device.WINRT
                                 {
                                     using (GZipStream gzip = new GZipStream(us, CompressionMode.Decompress))
                                     {
-                                        EPGChannel channel = xs.Deserialize(gzip) as EPGChannel;
-                                        return channel.Videos;
+                                        return (xs.Deserialize(gzip) as EPGChannel).Videos;
                                     }
                                 }
 
-                                EPGChannel channel1 = xs.Deserialize(us) as EPGChannel;
-                                return channel1.Videos;
+                                return (xs.Deserialize(us) as EPGChannel).Videos;
                             }
                         }
                         catch (Exception ex)
@@ -1074,12 +1072,10 @@ namespace WELNOTIA.Device.WINRT
 
             }
 
-            Uri uri= HttpUtility.BuildUri(
+            return HttpUtility.BuildUri(
                 "HTTPS://api.passport.welnotia.com/v3/login/thirdparty.do?apptype={0}&from={1}&version={2}&aid={3}&canal={4}",
                 thirdPartyType,
                 _appPlt, _appVersion,_appID, _marketChannelID);
-
-            return uri;
         }
 
         /// <summary>

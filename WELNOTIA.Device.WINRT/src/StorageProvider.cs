@@ -69,8 +69,7 @@ namespace WELNOTIA.Device.WINRT
                     try
                     {
                         var dataSerializer = new System.Xml.Serialization.XmlSerializer(typeof(AccountData));
-                        var data = dataSerializer.Deserialize(stream) as AccountData;
-                        return data;
+                        return dataSerializer.Deserialize(stream) as AccountData;
                     }
                     catch(Exception ex)
                     {
@@ -149,8 +148,7 @@ namespace WELNOTIA.Device.WINRT
                     try
                     {
                         var dataSerializer = new System.Xml.Serialization.XmlSerializer(typeof(String[]));
-                        var data = dataSerializer.Deserialize(stream) as String[];
-                        return data;
+                        return dataSerializer.Deserialize(stream) as String[];
                     }
                     catch(Exception ex)
                     {
@@ -210,8 +208,7 @@ namespace WELNOTIA.Device.WINRT
                     try
                     {
                         var dataSerializer = new System.Xml.Serialization.XmlSerializer(typeof(SyncItem[]));
-                        var data = dataSerializer.Deserialize(stream) as SyncItem[];
-                        return data;
+                        return dataSerializer.Deserialize(stream) as SyncItem[];
                     }
                     catch(Exception ex)
                     {
@@ -302,8 +299,7 @@ namespace WELNOTIA.Device.WINRT
                 try
                 {
                     var dataSerializer = new System.Xml.Serialization.XmlSerializer(typeof(CMSCategory[]));
-                    var data = dataSerializer.Deserialize(stream) as CMSCategory[];
-                    return data;
+                    return dataSerializer.Deserialize(stream) as CMSCategory[];
                 }
                 catch (Exception ex)
                 {
@@ -366,8 +362,7 @@ namespace WELNOTIA.Device.WINRT
                 try
                 {
                     var dataSerializer = new System.Xml.Serialization.XmlSerializer(typeof(CMSRecommendGroup[]));
-                    var data = dataSerializer.Deserialize(stream) as CMSRecommendGroup[];
-                    return data;
+                    return dataSerializer.Deserialize(stream) as CMSRecommendGroup[];
                 }
                 catch (Exception ex)
                 {
@@ -428,8 +423,7 @@ namespace WELNOTIA.Device.WINRT
                     try
                     {
                         var dataSerializer = new System.Xml.Serialization.XmlSerializer(typeof(VIPTVData));
-                        var data = dataSerializer.Deserialize(stream) as VIPTVData;
-                        return data;
+                        return dataSerializer.Deserialize(stream) as VIPTVData;
                 }
                 catch (Exception ex)
                 {
