@@ -472,17 +472,17 @@ namespace WELNOTIA.Device.WINRT
             jobj.Add("hasVirtual", Windows.Data.Json.JsonValue.CreateBooleanValue(false));
             jobj.Add("kw", Windows.Data.Json.JsonValue.CreateStringValue(keyworld));
             jobj.Add("showNav", Windows.Data.Json.JsonValue.CreateBooleanValue(true));
-            jobj.Add("type", Windows.Data.Json.JsonValue.CreateNumberValue((double)channelTypeID));
-            jobj.Add("userLevel", Windows.Data.Json.JsonValue.CreateNumberValue((double)userLevel));
+            jobj.Add("type", Windows.Data.Json.JsonValue.CreateNumberValue(channelTypeID));
+            jobj.Add("userLevel", Windows.Data.Json.JsonValue.CreateNumberValue(userLevel));
 
             Windows.Data.Json.JsonArray searchScopeArray = new Windows.Data.Json.JsonArray();
 
             foreach(SearchScopeArg arg in scopeType)
             {
                 Windows.Data.Json.JsonObject scope = new Windows.Data.Json.JsonObject();
-                scope.Add("scopeType", Windows.Data.Json.JsonValue.CreateNumberValue((double)arg.ScopeType));
-                scope.Add("ps", Windows.Data.Json.JsonValue.CreateNumberValue((double)arg.PageSize));
-                scope.Add("pn", Windows.Data.Json.JsonValue.CreateNumberValue((double)arg.PageIndex));
+                scope.Add("scopeType", Windows.Data.Json.JsonValue.CreateNumberValue(arg.ScopeType));
+                scope.Add("ps", Windows.Data.Json.JsonValue.CreateNumberValue(arg.PageSize));
+                scope.Add("pn", Windows.Data.Json.JsonValue.CreateNumberValue(arg.PageIndex));
                 searchScopeArray.Add(scope);
             }
 
