@@ -27,7 +27,7 @@ namespace WELNOTIA.Device.WINRT
 
             tInfo.Message = WebUtility.UrlDecode(jInfo.GetNamedString("message"));
             tInfo.ErrorCode = (int)jInfo.GetNamedNumber("errorCode", -1);
-            if (tInfo.ErrorCode == 0)
+            if (tInfo.ErrorCode == FunResult.Success)
             {
                 JsonObject result = jInfo.GetNamedObject("result");
                 tInfo.Username = WebUtility.UrlDecode(result.GetNamedString("username"));
@@ -51,7 +51,7 @@ namespace WELNOTIA.Device.WINRT
             tInfo.ErrorCode = (int)jInfo.GetNamedNumber("errorCode", -1);
             // On success "result" may be absent or JSON null. Both leave Token unset, because
             // GetNamedString on a null value throws.
-            if (tInfo.ErrorCode == 0 && jInfo.ContainsKey("result") && jInfo.GetNamedValue("result").ValueType != JsonValueType.Null)
+            if (tInfo.ErrorCode == FunResult.Success && jInfo.ContainsKey("result") && jInfo.GetNamedValue("result").ValueType != JsonValueType.Null)
             {
                 // Here "result" is the token string itself, not an object as in the login reply.
                 tInfo.Token = WebUtility.UrlDecode(jInfo.GetNamedString("result"));
@@ -148,7 +148,7 @@ namespace WELNOTIA.Device.WINRT
 
             data.Message = WebUtility.UrlDecode(jInfo.GetNamedString("message"));
             data.ErrorCode = (int)jInfo.GetNamedNumber("errorCode", -1);
-            if (data.ErrorCode == 0)
+            if (data.ErrorCode == FunResult.Success)
             {
                 JsonObject user = jInfo.GetNamedObject("result");
                 data.Username = WebUtility.UrlDecode(user.GetNamedString("username"));
