@@ -184,13 +184,13 @@ namespace WELNOTIA.Device.WINRT
                 var arr = new CMSCategory[clist.Count];
                 for (int i = 0; i < clist.Count; i++)
                 {
-                    CMSCategory c = new CMSCategory();
-                    var o = clist[i].GetObject();
-                    c.Title = o.GetNamedString("title", string.Empty);
-                    c.Icon = o.GetNamedString("icon", string.Empty);
-                    c.Target = o.GetNamedString("target", string.Empty);
-                    c.Link = o.GetNamedString("link", string.Empty);
-                    arr[i] = c;
+                    CMSCategory category = new CMSCategory();
+                    var jCategory = clist[i].GetObject();
+                    category.Title = jCategory.GetNamedString("title", string.Empty);
+                    category.Icon = jCategory.GetNamedString("icon", string.Empty);
+                    category.Target = jCategory.GetNamedString("target", string.Empty);
+                    category.Link = jCategory.GetNamedString("link", string.Empty);
+                    arr[i] = category;
                 }
                 return arr;
             }

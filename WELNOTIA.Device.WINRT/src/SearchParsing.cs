@@ -68,15 +68,15 @@ namespace WELNOTIA.Device.WINRT
                 foreach (var navi in ja)
                 {
                     var jNavi = navi.GetObject();
-                    var t = new SearchResult.EPGType();
+                    var type = new SearchResult.EPGType();
                     // -2 marks a missing id, so ids such as -1 or 0 are kept. Entries without an
                     // id or with a blank name are dropped.
-                    t.ID = (int)jNavi.GetNamedNumber("id", -2);
-                    t.Title = jNavi.GetNamedString("name", string.Empty);
+                    type.ID = (int)jNavi.GetNamedNumber("id", -2);
+                    type.Title = jNavi.GetNamedString("name", string.Empty);
 
-                    if (t.ID != -2 && !string.IsNullOrWhiteSpace(t.Title))
+                    if (type.ID != -2 && !string.IsNullOrWhiteSpace(type.Title))
                     {
-                        types.Add(t);
+                        types.Add(type);
                     }
                 }
 
