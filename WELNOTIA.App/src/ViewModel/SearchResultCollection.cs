@@ -109,8 +109,7 @@ namespace WELNOTIA.App.ViewModel
 				SearchResult searchResult = null;
 				if (isRefresh)
 				{
-					var result = await Context.Current.Search(_keyword, _type, _isPositiveFilm, count, 1, token);
-					searchResult = result;
+					searchResult = await Context.Current.Search(_keyword, _type, _isPositiveFilm, count, 1, token);
 					// The list is cleared only after the refresh response arrives, so a failed
 					// refresh keeps the old results.
 					Clear();
@@ -120,8 +119,7 @@ namespace WELNOTIA.App.ViewModel
 					// The page number comes from the items already held; with 24 items and a size
 					// of 12, page 3 is asked for next. Later pages keep that size whatever count the
 					// list asks for, so a page never overlaps one already held.
-					var result = await Context.Current.Search(_keyword, _type, _isPositiveFilm, PAGE_SIZE, this.Count / PAGE_SIZE + 1, token);
-					searchResult = result;
+					searchResult = await Context.Current.Search(_keyword, _type, _isPositiveFilm, PAGE_SIZE, this.Count / PAGE_SIZE + 1, token);
 				}
 				if (searchResult != null)
 				{

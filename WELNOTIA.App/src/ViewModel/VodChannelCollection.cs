@@ -115,9 +115,8 @@ namespace WELNOTIA.App.ViewModel
                     //获取数据
                     // A later page keeps PAGE_SIZE whatever count the list asks for, so its index
                     // follows from the items held and never repeats a page.
-                    var rssData = isRefresh ? await _category.GetEpgChannel(count, 1, token) : await _category.GetEpgChannel(PAGE_SIZE, (this.Count / PAGE_SIZE) + 1, token);
+                    EPGChannel[] channel = isRefresh ? await _category.GetEpgChannel(count, 1, token) : await _category.GetEpgChannel(PAGE_SIZE, (this.Count / PAGE_SIZE) + 1, token);
 
-                    EPGChannel[] channel = rssData;
                     // The list is cleared only after the fetch returns, so a failed refresh keeps
                     // the old items.
                     if (isRefresh) this.Clear();

@@ -235,8 +235,7 @@ namespace WELNOTIA.App.ViewModel
                 }
                 catch { }
 
-                var c = await Context.Current.GetEPGChannel(_channelID, cancellationToken);
-                var channel = c as VodChannel;
+                var channel = await Context.Current.GetEPGChannel(_channelID, cancellationToken) as VodChannel;
 
                 var videoCollection = await channel.LoadVideo(cancellationToken);
 
