@@ -265,7 +265,7 @@ namespace WELNOTIA.App.ViewModel
                 FilterDimensions.Remove(removedItem);
             }
 
-            var subDimension = (sender as DimensionViewModel).SelectedTag.SubDimension;
+            var subDimension = dimension.SelectedTag.SubDimension;
             // A sub-filter with only one tag offers no choice, so it is shown only when it has two
             // or more tags.
             if (subDimension != null && subDimension.Tags != null && subDimension.Tags.Length > 1)
