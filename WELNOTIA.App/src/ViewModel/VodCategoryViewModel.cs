@@ -368,14 +368,14 @@ namespace WELNOTIA.App.ViewModel
             {
                 if (_category != null && _category.Filter != null && _category.Filter.Dimensions != null)
                 {
-                    foreach (var dimesnsion in _category.Filter.Dimensions)
+                    foreach (var dimension in _category.Filter.Dimensions)
                     {
                         // In these categories, short-video mode depends on the selected tag of the
                         // dimension with ID "4". Without that dimension or tag, the page is not
                         // short video.
-                        if (dimesnsion.ID == "4")
+                        if (dimension.ID == "4")
                         {
-                            if (dimesnsion.SelectedTag.ID == "1")
+                            if (dimension.SelectedTag.ID == "1")
                             {
                                 this.IsShortVideo = true;
                                 return;

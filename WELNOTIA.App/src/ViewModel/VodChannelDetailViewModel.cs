@@ -36,11 +36,11 @@ namespace WELNOTIA.App.ViewModel
             private set { this.Setproperty(ref _title, value); }
         }
 
-        string _discriptionl;
+        string _discription;
         public string Discription
         {
-            get { return _discriptionl; }
-            private set { this.Setproperty(ref _discriptionl, value); }
+            get { return _discription; }
+            private set { this.Setproperty(ref _discription, value); }
         }
 
         string _director;
@@ -135,7 +135,7 @@ namespace WELNOTIA.App.ViewModel
                 if (_addFavoriteCommand == null)
                     _addFavoriteCommand = new DelegateCommand(param =>
                     {
-                        AddFavortie();
+                        AddFavorite();
                     }, param => !_isFavBusy);
                 return _addFavoriteCommand;
             }
@@ -199,13 +199,13 @@ namespace WELNOTIA.App.ViewModel
 
             _channelID = channelID;
         }
-        public void Initial(int channelID, int vidoeID)
+        public void Initial(int channelID, int videoID)
         {
             if (_channelID != 0)
                 return;
 
             _channelID = channelID;
-            _videoID = vidoeID;
+            _videoID = videoID;
         }
 
         /// <summary>
@@ -478,7 +478,7 @@ namespace WELNOTIA.App.ViewModel
         }
 
         bool _isFavBusy;
-        async void AddFavortie()
+        async void AddFavorite()
         {
             if (_isFavBusy)
                 return;
