@@ -5,7 +5,7 @@ namespace WELNOTIA.App.Common
 {
     /// <summary>
     /// View model base that keeps per-property error lists and raises a HasErrors change
-    /// notification, as ValidateBindableCollectio does for collections.
+    /// notification, as ValidateBindableCollection does for collections.
     /// </summary>
     public class ValidateBindableBase : BindableBase
     {

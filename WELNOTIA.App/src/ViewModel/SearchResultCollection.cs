@@ -12,7 +12,7 @@ namespace WELNOTIA.App.ViewModel
 	/// <summary>
 	/// Search results that XAML lists extend page by page through ISupportIncrementalLoading.
 	/// </summary>
-	public class SearchResultCollection : ValidateBindableCollectio<VodChannelItemViewModel>, ISupportIncrementalLoading
+	public class SearchResultCollection : ValidateBindableCollection<VodChannelItemViewModel>, ISupportIncrementalLoading
 	{
 		const int PAGE_SIZE = 12;
 		/// <summary>

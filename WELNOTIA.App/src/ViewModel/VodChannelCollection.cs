@@ -11,7 +11,7 @@ namespace WELNOTIA.App.ViewModel
     /// <summary>
     /// 点播频道集合
     /// </summary>
-    public class VodChannelCollection : ValidateBindableCollectio<VodChannelItemViewModel>, ISupportIncrementalLoading
+    public class VodChannelCollection : ValidateBindableCollection<VodChannelItemViewModel>, ISupportIncrementalLoading
     {
         private const int PAGE_SIZE = 12;
         private bool _isLoading;

@@ -210,7 +210,7 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
             var newItem = (global::WELNOTIA.App.ViewModel.VodChannelItemViewModel)item;
             collection.Add(newItem);
         }
-        void VectorAdd_69_ValidateBindableCollectio(object instance, object item)
+        void VectorAdd_69_ValidateBindableCollection(object instance, object item)
         {
             var collection = (global::System.Collections.Generic.ICollection<global::WELNOTIA.App.ViewModel.VodChannelItemViewModel>)instance;
             var newItem = (global::WELNOTIA.App.ViewModel.VodChannelItemViewModel)item;
@@ -852,16 +852,16 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
                 break;
 
             case 68:   //  WELNOTIA.App.ViewModel.SearchResultCollection
-                userType = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("WELNOTIA.App.Common.ValidateBindableCollectio`1<WELNOTIA.App.ViewModel.VodChannelItemViewModel>"));
+                userType = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("WELNOTIA.App.Common.ValidateBindableCollection`1<WELNOTIA.App.ViewModel.VodChannelItemViewModel>"));
                 userType.CollectionAdd = VectorAdd_68_SearchResultCollection;
                 userType.SetIsLocalType();
                 xamlType = userType;
                 break;
 
-            case 69:   //  WELNOTIA.App.Common.ValidateBindableCollectio`1<WELNOTIA.App.ViewModel.VodChannelItemViewModel>
+            case 69:   //  WELNOTIA.App.Common.ValidateBindableCollection`1<WELNOTIA.App.ViewModel.VodChannelItemViewModel>
                 userType = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("WELNOTIA.App.Common.BindableCollection`1<WELNOTIA.App.ViewModel.VodChannelItemViewModel>"));
-                userType.Activator = Activate_69_ValidateBindableCollectio;
-                userType.CollectionAdd = VectorAdd_69_ValidateBindableCollectio;
+                userType.Activator = Activate_69_ValidateBindableCollection;
+                userType.CollectionAdd = VectorAdd_69_ValidateBindableCollection;
                 userType.SetIsLocalType();
                 xamlType = userType;
                 break;
@@ -1049,7 +1049,7 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
                 break;
 
             case 90:   //  WELNOTIA.App.ViewModel.VodChannelCollection
-                userType = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("WELNOTIA.App.Common.ValidateBindableCollectio`1<WELNOTIA.App.ViewModel.VodChannelItemViewModel>"));
+                userType = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("WELNOTIA.App.Common.ValidateBindableCollection`1<WELNOTIA.App.ViewModel.VodChannelItemViewModel>"));
                 userType.CollectionAdd = VectorAdd_90_VodChannelCollection;
                 userType.SetIsLocalType();
                 xamlType = userType;

@@ -229,7 +229,7 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
             _typeNameTable[66] = "System.Collections.ObjectModel.ObservableCollection`1<String>";
             _typeNameTable[67] = "System.Collections.ObjectModel.Collection`1<String>";
             _typeNameTable[68] = "WELNOTIA.App.ViewModel.SearchResultCollection";
-            _typeNameTable[69] = "WELNOTIA.App.Common.ValidateBindableCollectio`1<WELNOTIA.App.ViewModel.VodChannelItemViewModel>";
+            _typeNameTable[69] = "WELNOTIA.App.Common.ValidateBindableCollection`1<WELNOTIA.App.ViewModel.VodChannelItemViewModel>";
             _typeNameTable[70] = "WELNOTIA.App.Common.BindableCollection`1<WELNOTIA.App.ViewModel.VodChannelItemViewModel>";
             _typeNameTable[71] = "System.Collections.ObjectModel.ObservableCollection`1<WELNOTIA.App.ViewModel.VodChannelItemViewModel>";
             _typeNameTable[72] = "System.Collections.ObjectModel.Collection`1<WELNOTIA.App.ViewModel.VodChannelItemViewModel>";
@@ -352,7 +352,7 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
             _typeTable[66] = typeof(global::System.Collections.ObjectModel.ObservableCollection<global::System.String>);
             _typeTable[67] = typeof(global::System.Collections.ObjectModel.Collection<global::System.String>);
             _typeTable[68] = typeof(global::WELNOTIA.App.ViewModel.SearchResultCollection);
-            _typeTable[69] = typeof(global::WELNOTIA.App.Common.ValidateBindableCollectio<global::WELNOTIA.App.ViewModel.VodChannelItemViewModel>);
+            _typeTable[69] = typeof(global::WELNOTIA.App.Common.ValidateBindableCollection<global::WELNOTIA.App.ViewModel.VodChannelItemViewModel>);
             _typeTable[70] = typeof(global::WELNOTIA.App.Common.BindableCollection<global::WELNOTIA.App.ViewModel.VodChannelItemViewModel>);
             _typeTable[71] = typeof(global::System.Collections.ObjectModel.ObservableCollection<global::WELNOTIA.App.ViewModel.VodChannelItemViewModel>);
             _typeTable[72] = typeof(global::System.Collections.ObjectModel.Collection<global::WELNOTIA.App.ViewModel.VodChannelItemViewModel>);
@@ -492,7 +492,7 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
         object Activate_65_SearchViewModel() { return new global::WELNOTIA.App.ViewModel.SearchViewModel(); }
         object Activate_66_ObservableCollection() { return new global::System.Collections.ObjectModel.ObservableCollection<global::System.String>(); }
         object Activate_67_Collection() { return new global::System.Collections.ObjectModel.Collection<global::System.String>(); }
-        object Activate_69_ValidateBindableCollectio() { return new global::WELNOTIA.App.Common.ValidateBindableCollectio<global::WELNOTIA.App.ViewModel.VodChannelItemViewModel>(); }
+        object Activate_69_ValidateBindableCollection() { return new global::WELNOTIA.App.Common.ValidateBindableCollection<global::WELNOTIA.App.ViewModel.VodChannelItemViewModel>(); }
         object Activate_70_BindableCollection() { return new global::WELNOTIA.App.Common.BindableCollection<global::WELNOTIA.App.ViewModel.VodChannelItemViewModel>(); }
         object Activate_71_ObservableCollection() { return new global::System.Collections.ObjectModel.ObservableCollection<global::WELNOTIA.App.ViewModel.VodChannelItemViewModel>(); }
         object Activate_72_Collection() { return new global::System.Collections.ObjectModel.Collection<global::WELNOTIA.App.ViewModel.VodChannelItemViewModel>(); }

@@ -9,7 +9,7 @@ namespace WELNOTIA.App.Common
     /// Keeps per-property error lists and raises ErrorsChanged plus a HasErrors change
     /// notification.
     /// </summary>
-    public class ValidateBindableCollectio<T> : BindableCollection<T>
+    public class ValidateBindableCollection<T> : BindableCollection<T>
     {
         bool _hasErrors;
         Dictionary<string, List<string>> _errors = new Dictionary<string, List<string>>();
