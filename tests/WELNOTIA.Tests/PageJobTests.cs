@@ -136,7 +136,7 @@ namespace WELNOTIA.Tests
             Assert.Equal("电影", movies.Title);
             Assert.Equal(new[] { "Iron Valley 2", "Harbor Lights" }, movies.SlideItems.Select(s => s.Title));
             Assert.Equal(new[] { "动作", "经典" }, movies.RecommendGroups.Select(g => g.Title));
-            Assert.Equal(new[] { "类型", "地区", "年代" }, movies.FilterDimensions.Select(d => d.Dimesnsion.Title));
+            Assert.Equal(new[] { "类型", "地区", "年代" }, movies.FilterDimensions.Select(d => d.Dimension.Title));
             Assert.False(movies.IsShortVideo);
             Assert.Empty(movies.LiveEvents);
 
@@ -165,11 +165,11 @@ namespace WELNOTIA.Tests
             var filterBtn = (AppBarButton)page.FindName("filterBtn");
             var flyout = (PickerFlyout)FlyoutBase.GetAttachedFlyout((FrameworkElement)page.FindName("channelsContainer"));
             Action<DimensionViewModel, string> pick = (dimension, tag) => Tap(page, "FilterDimension_SelectionChanged",
-                new FilterDimensionContainer { Dimension = dimension }, new SelectionChangedEventArgs(null, new List<object> { dimension.Dimesnsion.Tags.Single(t => t.Title == tag) }));
+                new FilterDimensionContainer { Dimension = dimension }, new SelectionChangedEventArgs(null, new List<object> { dimension.Dimension.Tags.Single(t => t.Title == tag) }));
 
             filterBtn.PerformClick();
             pick(vm.FilterDimensions[2], "2010年代");
-            Assert.Equal("2010年代", vm.FilterDimensions[3].Dimesnsion.Title);
+            Assert.Equal("2010年代", vm.FilterDimensions[3].Dimension.Title);
             pick(vm.FilterDimensions[3], "2015");
             var before = vm.VodChannels;
             flyout.PerformConfirm();

@@ -13,7 +13,7 @@ namespace WELNOTIA.App.ViewModel
         private WELNOTIA.Filter.Dimension _dimension;
         private WELNOTIA.Filter.Tag _tag;
 
-        public WELNOTIA.Filter.Dimension Dimesnsion
+        public WELNOTIA.Filter.Dimension Dimension
         {
             get { return _dimension; }
             private set { this.Setproperty(ref _dimension, value); }
@@ -26,7 +26,7 @@ namespace WELNOTIA.App.ViewModel
             {
                 // Only tags belonging to this dimension are accepted; any other value, including
                 // null unless the tag list contains null, throws.
-                if (Dimesnsion.Tags.Contains(value))
+                if (Dimension.Tags.Contains(value))
                 {
                     var oldTag = _tag;
                     // The event fires only when Setproperty reports a change, so re-selecting the

@@ -256,7 +256,7 @@ namespace WELNOTIA.App.ViewModel
                 DimensionViewModel removedItem = null;
                 foreach (var item in FilterDimensions)
                 {
-                    if (item.Dimesnsion.ID == e.OldTag.SubDimension.ID)
+                    if (item.Dimension.ID == e.OldTag.SubDimension.ID)
                     {
                         removedItem = item;
                         break;

@@ -1134,10 +1134,10 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
                 xamlMember.Getter = (object target) => { return (global::System.Collections.ObjectModel.ObservableCollection<global::WELNOTIA.App.ViewModel.DimensionViewModel>)(((global::WELNOTIA.App.ViewModel.VodCategoryViewModel)target).FilterDimensions); } ;
                 xamlMember.SetIsReadOnly();
                 break;
-            case "WELNOTIA.App.ViewModel.DimensionViewModel.Dimesnsion":
+            case "WELNOTIA.App.ViewModel.DimensionViewModel.Dimension":
                 userType = (global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("WELNOTIA.App.ViewModel.DimensionViewModel");
-                xamlMember = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlMember(this, "Dimesnsion", "WELNOTIA.Filter.Dimension");
-                xamlMember.Getter = (object target) => { return (global::WELNOTIA.Filter.Dimension)(((global::WELNOTIA.App.ViewModel.DimensionViewModel)target).Dimesnsion); } ;
+                xamlMember = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlMember(this, "Dimension", "WELNOTIA.Filter.Dimension");
+                xamlMember.Getter = (object target) => { return (global::WELNOTIA.Filter.Dimension)(((global::WELNOTIA.App.ViewModel.DimensionViewModel)target).Dimension); } ;
                 xamlMember.SetIsReadOnly();
                 break;
             case "WELNOTIA.App.ViewModel.DimensionViewModel.SelectedTag":

@@ -1072,7 +1072,7 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
 
             case 93:   //  WELNOTIA.App.ViewModel.DimensionViewModel
                 userType = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("WELNOTIA.App.Common.BindableBase"));
-                userType.AddMemberName("Dimesnsion");
+                userType.AddMemberName("Dimension");
                 userType.AddMemberName("SelectedTag");
                 userType.SetIsLocalType();
                 xamlType = userType;
