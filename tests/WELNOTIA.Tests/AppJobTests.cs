@@ -310,7 +310,7 @@ namespace WELNOTIA.Tests
             Assert.Equal(3, vm.Recommends.Count);
             Assert.Equal(3, vm.SportEvents.SelectMany(g => g).Count());
             Assert.Equal(2, vm.GameEvents.SelectMany(g => g).Count());
-            Assert.Equal(new[] { "Hunan Local", "Riverside Local" }, vm.LocatlTV.Select(c => c.Title));
+            Assert.Equal(new[] { "Hunan Local", "Riverside Local" }, vm.LocalTV.Select(c => c.Title));
             Assert.Equal(3, vm.SatelliteTV.Count);
 
             var channel = (LiveChannel)await Context.Current.GetEPGChannel(800156);

@@ -52,7 +52,7 @@ namespace WELNOTIA.App.ViewModel
         public IEnumerable<IGrouping<DateTime, LiveEventViewModel>> GameEvents { get { return _gameEvents; } private set { Setproperty(ref _gameEvents, value); } }
         public IEnumerable<IGrouping<DateTime, LiveEventViewModel>> SportEvents { get { return _sportEvents; } private set { Setproperty(ref _sportEvents, value); } }
 
-        public ObservableCollection<LiveChannelViewModel> LocatlTV { get; private set; }
+        public ObservableCollection<LiveChannelViewModel> LocalTV { get; private set; }
         public ObservableCollection<LiveChannelViewModel> SatelliteTV { get; private set; }
 
         public bool IsLoading { get { return _isLoading; } private set { Setproperty(ref _isLoading, value); } }
@@ -100,7 +100,7 @@ namespace WELNOTIA.App.ViewModel
             SlideItems = new ObservableCollection<RecommendViewModel>();
             Recommends = new ObservableCollection<LiveRecommendViewModel>();
 
-            LocatlTV = new ObservableCollection<LiveChannelViewModel>();
+            LocalTV = new ObservableCollection<LiveChannelViewModel>();
             SatelliteTV = new ObservableCollection<LiveChannelViewModel>();
 
             Title = "直播";
@@ -163,9 +163,9 @@ namespace WELNOTIA.App.ViewModel
 
                     if (_category.LocalTV != null)
                     {
-                        LocatlTV.Clear();
+                        LocalTV.Clear();
                         foreach (var item in _category.LocalTV)
-                            LocatlTV.Add(new LiveChannelViewModel(item));
+                            LocalTV.Add(new LiveChannelViewModel(item));
                     }
                     if (_category.SatelliteTV != null)
                     {

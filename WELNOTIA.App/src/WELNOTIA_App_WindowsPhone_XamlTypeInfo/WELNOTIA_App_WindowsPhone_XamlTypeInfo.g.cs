@@ -597,10 +597,10 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
                 xamlMember.Getter = (object target) => { return (global::System.Collections.Generic.IEnumerable<global::System.Linq.IGrouping<global::System.DateTime, global::WELNOTIA.App.ViewModel.LiveEventViewModel>>)(((global::WELNOTIA.App.ViewModel.LiveCategoryViewModel)target).SportEvents); } ;
                 xamlMember.SetIsReadOnly();
                 break;
-            case "WELNOTIA.App.ViewModel.LiveCategoryViewModel.LocatlTV":
+            case "WELNOTIA.App.ViewModel.LiveCategoryViewModel.LocalTV":
                 userType = (global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("WELNOTIA.App.ViewModel.LiveCategoryViewModel");
-                xamlMember = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlMember(this, "LocatlTV", "System.Collections.ObjectModel.ObservableCollection`1<WELNOTIA.App.ViewModel.LiveChannelViewModel>");
-                xamlMember.Getter = (object target) => { return (global::System.Collections.ObjectModel.ObservableCollection<global::WELNOTIA.App.ViewModel.LiveChannelViewModel>)(((global::WELNOTIA.App.ViewModel.LiveCategoryViewModel)target).LocatlTV); } ;
+                xamlMember = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlMember(this, "LocalTV", "System.Collections.ObjectModel.ObservableCollection`1<WELNOTIA.App.ViewModel.LiveChannelViewModel>");
+                xamlMember.Getter = (object target) => { return (global::System.Collections.ObjectModel.ObservableCollection<global::WELNOTIA.App.ViewModel.LiveChannelViewModel>)(((global::WELNOTIA.App.ViewModel.LiveCategoryViewModel)target).LocalTV); } ;
                 xamlMember.SetIsReadOnly();
                 break;
             case "WELNOTIA.App.ViewModel.LiveChannelViewModel.Title":

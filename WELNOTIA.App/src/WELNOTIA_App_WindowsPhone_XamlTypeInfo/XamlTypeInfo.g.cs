@@ -630,7 +630,7 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
                 userType.AddMemberName("Recommends");
                 userType.AddMemberName("GameEvents");
                 userType.AddMemberName("SportEvents");
-                userType.AddMemberName("LocatlTV");
+                userType.AddMemberName("LocalTV");
                 userType.AddMemberName("SatelliteTV");
                 userType.AddMemberName("IsLoading");
                 userType.AddMemberName("Tips");
