@@ -47,7 +47,7 @@ namespace WELNOTIA.App.Controls
                              {
                                  var fm = Window.Current.Content as Frame;
                                  if (fm != null)
-                                     fm.Navigate((Type)linkTargetType);
+                                     fm.Navigate(linkTargetType);
                              }
                          })));
                 md.Commands.Add(new UICommand("朕知道了", command => { }));
@@ -82,7 +82,7 @@ namespace WELNOTIA.App.Controls
                          {
                              var fm = Window.Current.Content as Frame;
                              if (fm != null)
-                                 fm.Navigate((Type)linkTargetType);
+                                 fm.Navigate(linkTargetType);
                          }
                      })));
             md.Commands.Add(new UICommand("朕知道了", command => { }));

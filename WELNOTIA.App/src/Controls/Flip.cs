@@ -60,7 +60,7 @@ typeof(Flip), new PropertyMetadata(null, (d, e) =>
 
         public object Items
         {
-            get { return (object)GetValue(ItemsProperty); }
+            get { return GetValue(ItemsProperty); }
             set { SetValue(ItemsProperty, value); }
         }
 
