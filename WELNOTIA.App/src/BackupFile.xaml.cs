@@ -41,8 +41,7 @@ namespace WELNOTIA.App
             this.DoBtn.Visibility = Visibility.Collapsed;
             this.CancelBtn.Visibility = Visibility.Collapsed;
             this.RetryBtn.Visibility = Visibility.Collapsed;
-            bool result = await CheckeAndClean();
-            if (!result)
+            if (!await CheckeAndClean())
             {
                 this.DoBtn.Visibility = Visibility.Visible;
             }
@@ -140,8 +139,7 @@ namespace WELNOTIA.App
                 {
                     if (file != null)
                     {
-                        StorageFile storagefile = file as StorageFile;
-                        works.Add(storagefile.MoveAsync(backupFolder, storagefile.Name, NameCollisionOption.ReplaceExisting).AsTask());
+                        works.Add(file.MoveAsync(backupFolder, file.Name, NameCollisionOption.ReplaceExisting).AsTask());
                     }
                 }
                 // Blocks the UI thread until every move finishes; if any move faults, the

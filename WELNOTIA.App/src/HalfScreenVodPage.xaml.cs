@@ -383,10 +383,9 @@ namespace WELNOTIA.App
 
         private void ListPickerFlyout_ItemsPicked(ListPickerFlyout sender, ItemsPickedEventArgs args)
         {
-            var lpf = sender;
-            if (lpf != null && lpf.SelectedItem != null)
+            if (sender != null && sender.SelectedItem != null)
             {
-                var vvgvm = lpf.SelectedItem as VodVideoGroupViewModel;
+                var vvgvm = sender.SelectedItem as VodVideoGroupViewModel;
                 if (vvgvm != null && vvgvm.Videos != null && vvgvm.Videos.Count > 0)
                 {
                     VideoGridView.ScrollIntoView(vvgvm.Videos.First(),ScrollIntoViewAlignment.Leading);
@@ -474,8 +473,7 @@ namespace WELNOTIA.App
             _isResetPos = false;
             // The source is set before the network check. If the user is warned about mobile data,
             // AutoPlay is turned off so the media does not start on its own after opening.
-            var t = await CheckNetwork();
-            if (!t)
+            if (!await CheckNetwork())
             {
                 MediaElement.AutoPlay = false;
                 MediaElement.Stop();

@@ -66,13 +66,12 @@ namespace WELNOTIA.App
             var selectedItem = sender.SelectedItem as IGrouping<DateTime, LiveEventViewModel>;
             if (selectedItem != null)
             {
-                var liveEvent = selectedItem;
                 // An empty group has no first event to scroll to, so nothing moves.
-                if (liveEvent != null && liveEvent.Count() > 0)
+                if (selectedItem != null && selectedItem.Count() > 0)
                 {
                     // Leading alignment puts the group's first event at the top, just below its
                     // date header.
-                    this.SportEventListView.ScrollIntoView(liveEvent.First(), ScrollIntoViewAlignment.Leading);
+                    this.SportEventListView.ScrollIntoView(selectedItem.First(), ScrollIntoViewAlignment.Leading);
                 }
             }
         } 
@@ -90,10 +89,9 @@ namespace WELNOTIA.App
             var selectedItem = sender.SelectedItem as IGrouping<DateTime, LiveEventViewModel>;
             if (selectedItem != null)
             {
-                var liveEvent = selectedItem;
-                if (liveEvent != null && liveEvent.Count() > 0)
+                if (selectedItem != null && selectedItem.Count() > 0)
                 {
-                    this.GameEventListView.ScrollIntoView(liveEvent.First(), ScrollIntoViewAlignment.Leading);
+                    this.GameEventListView.ScrollIntoView(selectedItem.First(), ScrollIntoViewAlignment.Leading);
                 }
             }
         } 

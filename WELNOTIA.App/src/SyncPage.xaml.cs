@@ -108,7 +108,6 @@ namespace WELNOTIA.App
                 this.MainPivot.IsLocked = true;
                 this.RecentList.SelectionMode = ListViewSelectionMode.Multiple;
             }
-            var bar = this.BottomAppBar;
             // The bar switches even if the pivot index is neither 0 nor 1, in which case no list
             // is selectable.
             this.DeleteBtn.Visibility = Windows.UI.Xaml.Visibility.Visible;

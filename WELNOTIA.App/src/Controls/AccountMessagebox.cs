@@ -20,7 +20,6 @@ namespace WELNOTIA.App.Controls
             , string linkText, Type linkTargetType)
         {
             var md = new MessageDialog("Error:" + accountEx.ErrorCode + " " + accountEx.Message, title);
-            UICommandInvokedHandler retHandler = null;
             if (accountEx.ErrorCode == 1
                 && linkTargetType == null)
             {
@@ -40,7 +39,7 @@ namespace WELNOTIA.App.Controls
                 // The link command is added only when a target type is given, so a null target
                 // leaves just the dismiss command.
                 if (linkTargetType != null)
-                    md.Commands.Add(new UICommand(linkText, retHandler = new UICommandInvokedHandler(
+                    md.Commands.Add(new UICommand(linkText, new UICommandInvokedHandler(
                          command =>
                          {
                              if (linkTargetType != null)
@@ -73,9 +72,8 @@ namespace WELNOTIA.App.Controls
             , string linkText, Type linkTargetType)
         {
             var md = new MessageDialog("Error:" + -500 + " " + ex.Message, title);
-            UICommandInvokedHandler retHandler = null;
             if (linkTargetType != null)
-                md.Commands.Add(new UICommand(linkText, retHandler = new UICommandInvokedHandler(
+                md.Commands.Add(new UICommand(linkText, new UICommandInvokedHandler(
                      command =>
                      {
                          if (linkTargetType != null)
