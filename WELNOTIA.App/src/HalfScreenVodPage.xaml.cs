@@ -90,13 +90,13 @@ namespace WELNOTIA.App
                         //mref的参数对应id
                         //如果vid存在,sid也存在,那么vid是视频ID,sid是专辑ID
                         //如果vid存在,sid不存在,那么vid是专辑ID
-                        var v1 = sid != 0 ? sid : vid;
-                        var v2 = sid != 0 ? vid : 0;
+                        var albumId = sid != 0 ? sid : vid;
+                        var videoId = sid != 0 ? vid : 0;
 
-                        if (v2 == 0)
-                            vm.Initial(v1);
+                        if (videoId == 0)
+                            vm.Initial(albumId);
                         else
-                            vm.Initial(v1, v2);
+                            vm.Initial(albumId, videoId);
 
                         
                         break;
@@ -274,15 +274,15 @@ namespace WELNOTIA.App
         private async Task<bool> CheckNetwork()
         {
             //检查是否有网络存在
-            ConnectionProfile connections = NetworkInformation.GetInternetConnectionProfile();
+            ConnectionProfile profile = NetworkInformation.GetInternetConnectionProfile();
             // With no connection profile, playback is allowed to proceed and any failure is left
             // to MediaFailed.
-            if (connections == null)
+            if (profile == null)
             {
                 return true;
             }
             //检查是否是在使用流量
-            if (connections.IsWwanConnectionProfile &&
+            if (profile.IsWwanConnectionProfile &&
                  Frame.CurrentSourcePageType == GetType())
             {
                 MediaElement.Pause();
@@ -451,8 +451,8 @@ namespace WELNOTIA.App
         public async void SetSource()
         {
             
-            var vid = PlayInfoList.SelectedItem as PlayInfoViewModel;
-            if (vid == null)
+            var playInfo = PlayInfoList.SelectedItem as PlayInfoViewModel;
+            if (playInfo == null)
             {
                 MediaElement.Stop();
                 // With no source chosen, playback stops and the next source that is set resumes
@@ -460,7 +460,7 @@ namespace WELNOTIA.App
                 _isResetPos = true;
                 return;
             };
-            MediaElement.Source = vid.Location;
+            MediaElement.Source = playInfo.Location;
             if (_isResetPos)
             {
                 var video = PlayerContainer.DataContext as VodVideoViewModel;
@@ -531,11 +531,11 @@ namespace WELNOTIA.App
             if (PlayerHUDStats.CurrentState != VisibleState && PlayerHUDStats.CurrentState != null) return;
 
             //检查是否在计时10秒以内有过操作
-            var v = (DateTime.Now - _tapTime);
-            while (v.TotalSeconds < 10)
+            var elapsed = (DateTime.Now - _tapTime);
+            while (elapsed.TotalSeconds < 10)
             {
                 await Task.Delay(TimeSpan.FromSeconds(5));
-                v = (DateTime.Now - _tapTime);
+                elapsed = (DateTime.Now - _tapTime);
             }
             VisualStateManager.GoToState(this, HiddenState.Name, true);
         }

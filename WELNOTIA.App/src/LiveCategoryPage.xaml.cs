@@ -121,15 +121,15 @@ namespace WELNOTIA.App
 
         private void Slider_SizeChanged(object sender, SizeChangedEventArgs e)
         {
-            var grid = sender as Controls.Slider;
+            var slider = sender as Controls.Slider;
             // Keeps the slider at 16:9. Example: 480 wide gives 480 * 9 / 16 = 270 high.
-            var width = grid.ActualWidth * 9 / 16;
-            var offset = grid.ActualHeight - width;
+            var height = slider.ActualWidth * 9 / 16;
+            var offset = slider.ActualHeight - height;
             // Re-set Height only when it is off by more than 0.002, since setting it raises
             // SizeChanged again; an exact-match test could keep firing on rounding noise.
             if (offset > 0.002 || offset < -0.002)
             {
-                grid.Height = width;
+                slider.Height = height;
             }
         }
     }

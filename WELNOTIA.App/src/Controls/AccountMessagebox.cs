@@ -26,9 +26,9 @@ namespace WELNOTIA.App.Controls
                 // Navigates only when the root Frame already shows a page.
                 md.Commands.Add(new UICommand("重新登录", command =>
                     {
-                        var fm = Window.Current.Content as Frame;
-                        if (fm != null && fm.Content != null)
-                            fm.Navigate(typeof(LoginRegPage));
+                        var frame = Window.Current.Content as Frame;
+                        if (frame != null && frame.Content != null)
+                            frame.Navigate(typeof(LoginRegPage));
                     }));
                 //延迟2秒
                 await Task.Delay(2000);
@@ -44,9 +44,9 @@ namespace WELNOTIA.App.Controls
                          {
                              if (linkTargetType != null)
                              {
-                                 var fm = Window.Current.Content as Frame;
-                                 if (fm != null)
-                                     fm.Navigate(linkTargetType);
+                                 var frame = Window.Current.Content as Frame;
+                                 if (frame != null)
+                                     frame.Navigate(linkTargetType);
                              }
                          })));
                 md.Commands.Add(new UICommand("朕知道了", command => { }));
@@ -78,9 +78,9 @@ namespace WELNOTIA.App.Controls
                      {
                          if (linkTargetType != null)
                          {
-                             var fm = Window.Current.Content as Frame;
-                             if (fm != null)
-                                 fm.Navigate(linkTargetType);
+                             var frame = Window.Current.Content as Frame;
+                             if (frame != null)
+                                 frame.Navigate(linkTargetType);
                          }
                      })));
             md.Commands.Add(new UICommand("朕知道了", command => { }));

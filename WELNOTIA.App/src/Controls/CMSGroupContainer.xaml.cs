@@ -55,11 +55,11 @@ namespace WELNOTIA.App.Controls
         public static DependencyProperty IsHeaderClickEnableProperty =
             DependencyProperty.RegisterAttached("IsHeaderClickEnable", typeof(bool), typeof(CMSGroupContainer), new PropertyMetadata(true, (d, e) =>
             {
-                var itemsControl = d as CMSGroupContainer;
+                var container = d as CMSGroupContainer;
 
-                if (e.NewValue != e.OldValue || itemsControl != null)
+                if (e.NewValue != e.OldValue || container != null)
                 {
-                    itemsControl.SetHeaderStates((bool)e.NewValue);
+                    container.SetHeaderStates((bool)e.NewValue);
 
                 }
             }));
@@ -157,12 +157,12 @@ namespace WELNOTIA.App.Controls
         public static DependencyProperty ColumnNumberProperty =
             DependencyProperty.RegisterAttached("ColumnNumber", typeof(int), typeof(CMSGroupContainer), new PropertyMetadata(1, (d, e) =>
             {
-                var itemsControl = d as CMSGroupContainer;
+                var container = d as CMSGroupContainer;
                 // This runs whenever ColumnNumber is set and passes the new count on to the width
                 // calculation. The value is used as a divisor.
-                if (e.NewValue != e.OldValue || itemsControl != null)
+                if (e.NewValue != e.OldValue || container != null)
                 {
-                    itemsControl.SetItemWidthByColumn((int)e.NewValue);
+                    container.SetItemWidthByColumn((int)e.NewValue);
                 }
             }));
         public event ItemClickEventHandler ItemClick;

@@ -363,7 +363,7 @@ namespace WELNOTIA.App.Controls
                     _index--;
                 }
 
-                var o = enumerator.Current;
+                var item = enumerator.Current;
                 // A negative index arises from Previous stepping back from 0, or back from the -1
                 // set for new items (-2, which wraps to the first item); scanning to the end leaves
                 // i at the last position, so -1 wraps to the last item. For three items, Previous
@@ -383,17 +383,17 @@ namespace WELNOTIA.App.Controls
                             // the last index shows index 0 again.
                             enumerator.Reset();
                             enumerator.MoveNext();
-                            o = enumerator.Current;
+                            item = enumerator.Current;
                             _index = 0;
                         }
                     }
                     else
                     {
-                        o = enumerator.Current;
+                        item = enumerator.Current;
                         i++;
                     }
                 }
-                _nextPresenter.Content = o;
+                _nextPresenter.Content = item;
             }
         }
         #endregion
