@@ -32,7 +32,7 @@ namespace WELNOTIA.App
         /// <summary>
         /// The app data version that BackupFile sets once the old downloads are backed up.
         /// </summary>
-        private const uint BackupDataVersion = 1;
+        internal const uint BackupDataVersion = 1;
 
         #endregion
 

@@ -70,7 +70,7 @@ namespace WELNOTIA.App
                 {
                     // A version-setting failure is ignored so navigation home still happens after
                     // the data has been cleared.
-                    await ApplicationData.Current.SetVersionAsync(1, (request) =>
+                    await ApplicationData.Current.SetVersionAsync(App.BackupDataVersion, (request) =>
                     {
                     });
                 }
@@ -147,7 +147,7 @@ namespace WELNOTIA.App
                 // Retry is offered.
                 Task.WaitAll(works.ToArray(), CancellationToken.None);
                 await ApplicationData.Current.ClearAsync();
-                await ApplicationData.Current.SetVersionAsync(1, (request) =>
+                await ApplicationData.Current.SetVersionAsync(App.BackupDataVersion, (request) =>
                 {
                 });
                 this.textBlock.Text += "\n你的数据已经备份到视频库中.";
