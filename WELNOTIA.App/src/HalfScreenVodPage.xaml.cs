@@ -65,7 +65,7 @@ namespace WELNOTIA.App
             if (Uri.IsWellFormedUriString(e.Parameter.ToString(), UriKind.Absolute))
             {
                 //系统内部调用
-                var uri = new Uri(e.Parameter.ToString()); ;
+                var uri = new Uri(e.Parameter.ToString());
                 switch (uri.Scheme)
                 {
                     case "app":
@@ -459,7 +459,7 @@ namespace WELNOTIA.App
                 // from the video's saved position.
                 _isResetPos = true;
                 return;
-            };
+            }
             MediaElement.Source = playInfo.Location;
             if (_isResetPos)
             {

@@ -16,8 +16,8 @@ namespace WELNOTIA.App
             _navigationHelper = new NavigationHelper(this);
             // The page is kept while navigating away so the WebView keeps its own history.
             NavigationCacheMode = NavigationCacheMode.Required;
-            _navigationHelper.SaveState += _navigationHelper_SaveState; ;
-            _navigationHelper.LoadState += _navigationHelper_LoadState; ;
+            _navigationHelper.SaveState += _navigationHelper_SaveState;
+            _navigationHelper.LoadState += _navigationHelper_LoadState;
             // Hardware back walks the WebView history first and only leaves the page once the
             // WebView has no earlier entry.
             _navigationHelper.GoBackCommand = new RelayCommand(() =>
