@@ -653,14 +653,14 @@ namespace WELNOTIA.Device.WINRT
         /// <summary>
         /// 获取播放信息
         /// </summary>
-        /// <param name="vidoID">频道ID</param>
+        /// <param name="videoID">频道ID</param>
         /// <param name="vvid">视频播放VVID</param>
         /// <param name="userLevel">用户级别</param>
         /// <param name="cancellationToken">异步操作的取消通知</param>
         /// <returns></returns>
-        public async Task<PlayInfo[]> GetPlayInfo(int vidoID, Guid vvid, int userLevel, CancellationToken cancellationToken)
+        public async Task<PlayInfo[]> GetPlayInfo(int videoID, Guid vvid, int userLevel, CancellationToken cancellationToken)
         {
-            Uri uri = HttpUtility.BuildUri("http://play.api.welnotia.com/boxplay.api?auth={0}&platform={1}&type=winrt&gslbversion=2&id={2}&vvid={3}&userLevel={4}",_auth,_epgPlatform,vidoID,vvid,userLevel);
+            Uri uri = HttpUtility.BuildUri("http://play.api.welnotia.com/boxplay.api?auth={0}&platform={1}&type=winrt&gslbversion=2&id={2}&vvid={3}&userLevel={4}",_auth,_epgPlatform,videoID,vvid,userLevel);
 
             using (HttpClient client = new HttpClient())
             {
@@ -1095,7 +1095,7 @@ namespace WELNOTIA.Device.WINRT
         /// <param name="token">token</param>
         /// <param name="cancellationToken"></param>
         /// <returns></returns>
-        public async Task<UserPorfile> GetUserProfile(string username, string token, CancellationToken cancellationToken)
+        public async Task<UserProfile> GetUserProfile(string username, string token, CancellationToken cancellationToken)
         {
             Uri uri = HttpUtility.BuildUri(
                 "HTTPS://api.passport.welnotia.com/v3/query/userprofile.do?username={0}&token={1}&format=json", username,

@@ -140,9 +140,9 @@ namespace WELNOTIA.Device.WINRT
         /// </summary>
         /// <param name="jsonStr">服务器传回的获取个人信息字符串</param>
         /// <returns></returns>
-        public static UserPorfile GetUserProfile(string jsonStr)
+        public static UserProfile GetUserProfile(string jsonStr)
         {
-            UserPorfile data = new UserPorfile();
+            UserProfile data = new UserProfile();
 
             JsonObject jInfo = JsonObject.Parse(jsonStr);
 

@@ -112,9 +112,9 @@ namespace WELNOTIA
         /// <returns></returns>
         public async Task AddSyncItem(
                     int channelID,
-                    int vidoeID,
+                    int videoID,
                     string title,
-                    TimeSpan postion,
+                    TimeSpan position,
                     SyncType type,
                     CancellationToken cancellationToken = default(CancellationToken)
             )
@@ -126,8 +126,8 @@ namespace WELNOTIA
             var item = new Data.Entity.SyncItem()
             {
                 ChannelID = channelID,
-                VideoID = vidoeID,
-                Position = (int)postion.TotalSeconds,
+                VideoID = videoID,
+                Position = (int)position.TotalSeconds,
                 Title = title,
                 ModifyTime = UnixTimestamp.ToMilliseconds(DateTime.Now),
                 VideoType = 3,

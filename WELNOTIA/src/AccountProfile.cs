@@ -76,7 +76,7 @@ namespace WELNOTIA
         /// <summary>Initializes a new instance of the <see cref="AccountProfile" /> class.</summary>
         /// <param name="profile">The profile.</param>
         /// <param name="vipInfo">The vip information.</param>
-        public AccountProfile(UserPorfile profile, VIPStatusInfo vipInfo)
+        public AccountProfile(UserProfile profile, VIPStatusInfo vipInfo)
         {
             NickName = profile.Nickname;
             // new Uri throws when Portrait is null or not an absolute address, so a profile

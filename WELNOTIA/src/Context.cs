@@ -256,7 +256,7 @@ namespace WELNOTIA
             WELNOTIA.Data.Entity.SearchResult result = await Context.Current.NetDataProvider.Search(
                                 keyword: keyword,
                                 type: type == null ? -2 : type.TypeID,
-                                blockState: Context.Current.CurrentAccount.IsBlock ? 0 : 1,
+                                userLevel: Context.Current.CurrentAccount.IsBlock ? 0 : 1,
                                 cancellationToken: cancellationToken,
                                 argsArray: new[]
                                 {                                        

@@ -8,7 +8,7 @@ namespace WELNOTIA
 {
     public class LiveCategory : Category
     {
-        public Recommend[] Silders
+        public Recommend[] Sliders
         {
             get;
             private set;
@@ -100,9 +100,9 @@ namespace WELNOTIA
                     {
                         cmsRecommendGroups.Add(cmsRecommendGroup);
                         // Only the first group with template "t_slide_1" feeds the slideshow; the
-                        // break skips any later match. If none matches, Silders keeps its previous
+                        // break skips any later match. If none matches, Sliders keeps its previous
                         // value, which is null before the first load.
-                        this.Silders = new RecommendGroup(cmsRecommendGroup).Items;
+                        this.Sliders = new RecommendGroup(cmsRecommendGroup).Items;
                         break;
                     }
                 }
@@ -161,15 +161,15 @@ namespace WELNOTIA
         {
             // A single request asks for up to 100 channels (page 1); channels past that count are
             // not fetched.
-            var epgChannnel = await Context.Current.NetDataProvider.GetEPGChannelList(channelID, 100, 1, Context.Current.CurrentAccount.IsBlock ? 0 : 1, false, false, null, token);
+            var epgChannel = await Context.Current.NetDataProvider.GetEPGChannelList(channelID, 100, 1, Context.Current.CurrentAccount.IsBlock ? 0 : 1, false, false, null, token);
             // A null or empty response gives an empty array, never null, so callers can iterate
             // without checking.
-            if (epgChannnel != null && epgChannnel.Items != null && epgChannnel.Items.Length > 0)
+            if (epgChannel != null && epgChannel.Items != null && epgChannel.Items.Length > 0)
             {
-                var channelArray = new LiveChannel[epgChannnel.Items.Length];
-                for (var i = 0; i < epgChannnel.Items.Length; i++)
+                var channelArray = new LiveChannel[epgChannel.Items.Length];
+                for (var i = 0; i < epgChannel.Items.Length; i++)
                 {
-                    channelArray[i] = new LiveChannel(epgChannnel.Items[i]);
+                    channelArray[i] = new LiveChannel(epgChannel.Items[i]);
                 }
                 return channelArray;
             }

@@ -67,13 +67,13 @@ namespace WELNOTIA
 
             // A jump kind of 0 opens the in-app player with the cover ID; 1 opens Url in the
             // browser; any other value leaves TargetType at its default and Link null.
-            if (data.JumpKink == 0)
+            if (data.JumpKind == 0)
             {
                 this.TargetType = TargetType.Native;
                 this.Link = new Uri("app://host.example/v4/player/halfscreen?type=vod&vid=" + data.ID);
             }
 
-            if (data.JumpKink == 1)
+            if (data.JumpKind == 1)
             {
                 this.TargetType = TargetType.WebBrowser;
                 // Url is passed to the Uri constructor unchecked, so a null or malformed value
@@ -170,7 +170,7 @@ namespace WELNOTIA
                 {
                     // Covers with any other jump kind are dropped here because the Recommend
                     // constructor would leave them without a target or link.
-                    if (item.JumpKink == 0 || item.JumpKink == 1)
+                    if (item.JumpKind == 0 || item.JumpKind == 1)
                     {
                         items.Add(new Recommend(item));
                     }

@@ -53,7 +53,7 @@ namespace WELNOTIA
         /// <summary>
         /// 是否为电视剧/综艺/动漫之类 (episodes named by number).
         /// </summary>
-        public bool IsNubmer { get; private set; }
+        public bool IsNumber { get; private set; }
 
         internal VodVideoCollection(WELNOTIA.Data.Entity.EPGVideos data)
         {
@@ -61,7 +61,7 @@ namespace WELNOTIA
             if (data != null)
             {
                 this.MaxTitleLength = data.MaxTitleLength;
-                this.IsNubmer = data.IsNumber;
+                this.IsNumber = data.IsNumber;
                 if (data.Items != null)
                 {
                     foreach (var item in data.Items)

@@ -63,7 +63,7 @@ namespace WELNOTIA.Tests
         [InlineData(VIPStatus.普通VIP, true)]
         public void AccountProfileCountsEveryStatusButNotVipAsVip(VIPStatus status, bool isVip)
         {
-            var profile = new UserPorfile { Nickname = "n", Portrait = "http://img.welnotia.com/face.png", Level = 3, Grade = "g", Experience = 10, CreateTime = "2015-05-08 15:10:00" };
+            var profile = new UserProfile { Nickname = "n", Portrait = "http://img.welnotia.com/face.png", Level = 3, Grade = "g", Experience = 10, CreateTime = "2015-05-08 15:10:00" };
 
             var accountProfile = new AccountProfile(profile, new VIPStatusInfo { Status = status });
 

@@ -130,10 +130,10 @@ namespace WELNOTIA.App.ViewModel
                         _category = await Category.BuildCategory(_location) as LiveCategory;
 
                     await _category.Load();
-                    if (_category.Silders != null)
+                    if (_category.Sliders != null)
                     {
                         SlideItems.Clear();
-                        foreach (var item in _category.Silders)
+                        foreach (var item in _category.Sliders)
                             SlideItems.Add(new RecommendViewModel(item, 0.5625));
                     }
 

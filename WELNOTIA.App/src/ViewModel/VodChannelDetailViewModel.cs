@@ -341,13 +341,13 @@ namespace WELNOTIA.App.ViewModel
             // episodes are numbered; longer titles use a list.
             if (videoCollection.MaxTitleLength < 4)
                 IsGrid = true;
-            else if (videoCollection.MaxTitleLength < 8 && videoCollection.IsNubmer)
+            else if (videoCollection.MaxTitleLength < 8 && videoCollection.IsNumber)
                 IsGrid = true;
             else
                 IsGrid = false;
 
             //序号，按照序号20一组，没有分组的话，一个列表直接显示
-            if (videoCollection.IsNubmer)
+            if (videoCollection.IsNumber)
             {
                 IsGroup = true;
 

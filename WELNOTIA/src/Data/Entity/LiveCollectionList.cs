@@ -10,14 +10,14 @@ namespace WELNOTIA.Data.Entity
         /// 子节点
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute("collection")]
-        public LiveCollectiion[] Items { get; set; }
+        public LiveCollection[] Items { get; set; }
     }
 
     /// <summary>
     /// 聚合信息
     /// </summary>
     [System.Xml.Serialization.XmlRootAttribute("collection")]
-    public class LiveCollectiion
+    public class LiveCollection
     {
         /// <summary>
         /// 聚合ID

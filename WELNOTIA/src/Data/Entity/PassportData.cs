@@ -31,10 +31,7 @@ namespace WELNOTIA.Data.Entity
         public string Username { get; set; }
     }
 
-    /// <summary>
-    /// The class name is spelled this way; renaming it breaks every reference to the type.
-    /// </summary>
-    public class UserPorfile : PassportData
+    public class UserProfile : PassportData
     {
         public string Username { get; set; }
         public string Portrait { get; set; }

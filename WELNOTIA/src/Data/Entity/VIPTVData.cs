@@ -2,9 +2,6 @@ using System;
 
 namespace WELNOTIA.Data.Entity
 {
-    /// <summary>
-    /// JumpKink keeps its spelling; only the "jumpkind" element name ties it to the XML.
-    /// </summary>
     [System.Xml.Serialization.XmlRootAttribute("c")]
     public class VIPCover
     {
@@ -18,7 +15,7 @@ namespace WELNOTIA.Data.Entity
         /// 跳转类型？？
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute("jumpkind")]
-        public int JumpKink { get; set; }
+        public int JumpKind { get; set; }
 
         /// <summary>
         /// 地址
