@@ -451,13 +451,13 @@ namespace WELNOTIA.Device.WINRT
         /// <summary>
         /// 搜索
         /// </summary>
-        /// <param name="keyworld">关键字</param>
+        /// <param name="keyword">关键字</param>
         /// <param name="channelTypeID">频道类型ID</param>
         /// <param name="userLevel">用户级别</param>
         /// <param name="cancellationToken">异步操作的取消通知</param>
         /// <param name="scopeType">搜索范围</param>
         /// <returns></returns>
-        public async Task<SearchResult> Search(string keyworld, int channelTypeID, int userLevel,
+        public async Task<SearchResult> Search(string keyword, int channelTypeID, int userLevel,
             CancellationToken cancellationToken, params SearchScopeArg[] scopeType)
         {
             Uri uri = HttpUtility.BuildUri(
@@ -470,7 +470,7 @@ namespace WELNOTIA.Device.WINRT
             jobj.Add("appver", Windows.Data.Json.JsonValue.CreateStringValue(_appVersion));
             jobj.Add("auth", Windows.Data.Json.JsonValue.CreateStringValue(_auth));
             jobj.Add("hasVirtual", Windows.Data.Json.JsonValue.CreateBooleanValue(false));
-            jobj.Add("kw", Windows.Data.Json.JsonValue.CreateStringValue(keyworld));
+            jobj.Add("kw", Windows.Data.Json.JsonValue.CreateStringValue(keyword));
             jobj.Add("showNav", Windows.Data.Json.JsonValue.CreateBooleanValue(true));
             jobj.Add("type", Windows.Data.Json.JsonValue.CreateNumberValue(channelTypeID));
             jobj.Add("userLevel", Windows.Data.Json.JsonValue.CreateNumberValue(userLevel));
@@ -679,10 +679,10 @@ namespace WELNOTIA.Device.WINRT
                                 {
                                     using (GZipStream gzip = new GZipStream(ms, CompressionMode.Decompress))
                                     {
-                                        return PlayInfoParsing.GetReuslt(gzip);
+                                        return PlayInfoParsing.GetResult(gzip);
                                     }
                                 }
-                                return PlayInfoParsing.GetReuslt(ms);
+                                return PlayInfoParsing.GetResult(ms);
                             }
                         }
                         catch (Exception ex)
@@ -1085,7 +1085,7 @@ namespace WELNOTIA.Device.WINRT
         /// <returns></returns>
         public TokenInfo GetTokenInfoByThirdPartyReturnUri(Uri returnUri)
         {
-            return PassportParsing.GetTokenInfoFromThirdParityLoginUri(returnUri);
+            return PassportParsing.GetTokenInfoFromThirdPartyLoginUri(returnUri);
         }
 
         /// <summary>
@@ -1460,13 +1460,13 @@ namespace WELNOTIA.Device.WINRT
         /// <summary>
         /// 删除项
         /// </summary>
-        /// <param name="uername">用户名</param>
+        /// <param name="username">用户名</param>
         /// <param name="token">token</param>
         /// <param name="channelID">频道ID</param>
         /// <param name="syncType">项的类型</param>
         /// <param name="cancellationToken">异步操作的取消通知</param>
         /// <returns></returns>
-        public async Task DeleteSyncItem(string uername, string token, int[] channelID, SyncType syncType, CancellationToken cancellationToken)
+        public async Task DeleteSyncItem(string username, string token, int[] channelID, SyncType syncType, CancellationToken cancellationToken)
         {
             string type = null;
             if (syncType == SyncType.Favorite)
@@ -1477,7 +1477,7 @@ namespace WELNOTIA.Device.WINRT
             {
                 type = "Recent";
             }
-            Uri uri = HttpUtility.BuildUri("http://sync.welnotia.com/v4/{0}/{1}?from={2}&version={3}", uername, type, _appPlt, _appVersion);
+            Uri uri = HttpUtility.BuildUri("http://sync.welnotia.com/v4/{0}/{1}?from={2}&version={3}", username, type, _appPlt, _appVersion);
            
             string json = string.Empty;
             if(channelID.Length==0)

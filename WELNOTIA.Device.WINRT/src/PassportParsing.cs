@@ -64,7 +64,7 @@ namespace WELNOTIA.Device.WINRT
         /// </summary>
         /// <param name="returnUri"></param>
         /// <returns></returns>
-        public static TokenInfo GetTokenInfoFromThirdParityLoginUri(Uri returnUri)
+        public static TokenInfo GetTokenInfoFromThirdPartyLoginUri(Uri returnUri)
         {
             TokenInfo tInfo = new TokenInfo();
             // Stays -1 unless the query carries an "errorCode" pair.

@@ -15,7 +15,7 @@ namespace WELNOTIA.Device.WINRT
     /// </summary>
     public static class PlayInfoParsing
     {
-        public static Data.Entity.PlayInfo[] GetReuslt(Stream stream)
+        public static Data.Entity.PlayInfo[] GetResult(Stream stream)
         {
             XElement root = XDocument.Load(stream).Root;
             var list = new List<Data.Entity.PlayInfo>();

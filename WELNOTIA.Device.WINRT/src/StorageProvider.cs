@@ -19,10 +19,10 @@ namespace WELNOTIA.Device.WINRT
     {
         const string ACCOUNT_FILENAME = @"Account.data";
         const string SEARCHRECORD_FILENAME = @"SearchRecord.data";
-        const string FAVORTIE_FILENAME = @"favorite.data";
+        const string FAVORITE_FILENAME = @"favorite.data";
         const string RECENT_FILENAME = @"recent.data";
         const string CATEGORY_FILENAME = @"categories.data";		
-		const string VPI_FILENAME = @"viptv.data";
+		const string VIP_FILENAME = @"viptv.data";
 		
 		public async Task SaveAccount(AccountData data)
         {
@@ -186,7 +186,7 @@ namespace WELNOTIA.Device.WINRT
             // Only Favorite selects the favourites file. Every other SyncType value reads from the
             // recent-items file.
             if (type == SyncType.Favorite)
-                filename = FAVORTIE_FILENAME;
+                filename = FAVORITE_FILENAME;
             else
                 filename = RECENT_FILENAME;
             var file = await ApplicationData.Current.LocalCacheFolder.CreateFileAsync(filename, CreationCollisionOption.OpenIfExists);
@@ -239,7 +239,7 @@ namespace WELNOTIA.Device.WINRT
             // This uses the same mapping as GetSyncItem: Favorite writes the favourites file and
             // anything else writes the recent file.
             if (type == SyncType.Favorite)
-                filename = FAVORTIE_FILENAME;
+                filename = FAVORITE_FILENAME;
             else
                 filename = RECENT_FILENAME;
             
@@ -389,7 +389,7 @@ namespace WELNOTIA.Device.WINRT
 
             // Premium channel data also goes to TemporaryFolder, which makes it a cache that
             // GetVIPTV may find empty.
-            var file = await ApplicationData.Current.TemporaryFolder.CreateFileAsync(VPI_FILENAME, CreationCollisionOption.ReplaceExisting);
+            var file = await ApplicationData.Current.TemporaryFolder.CreateFileAsync(VIP_FILENAME, CreationCollisionOption.ReplaceExisting);
             var transaction = await file.OpenTransactedWriteAsync();
             try
             {
@@ -410,7 +410,7 @@ namespace WELNOTIA.Device.WINRT
         }
         public async Task<VIPTVData> GetVIPTV()
         {
-            var file = await ApplicationData.Current.TemporaryFolder.CreateFileAsync(VPI_FILENAME, CreationCollisionOption.OpenIfExists);
+            var file = await ApplicationData.Current.TemporaryFolder.CreateFileAsync(VIP_FILENAME, CreationCollisionOption.OpenIfExists);
             var stream = await file.OpenStreamForReadAsync();
                 try
                 {

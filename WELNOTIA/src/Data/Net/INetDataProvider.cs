@@ -35,6 +35,6 @@ namespace WELNOTIA.Data.Net
         Task<CookieInfo> GetCookie(string username, string token, CancellationToken cancellationToken);
         Task<WELNOTIA.Data.Entity.SyncItem[]> GetSyncItem(string username, string token, SyncType syncType, CancellationToken cancellationToken);
         Task PostSyncItem(string username, string token, WELNOTIA.Data.Entity.SyncItem[] items, SyncType syncType, CancellationToken cancellationToken);
-        Task DeleteSyncItem(string uername, string token, int[] channelID, SyncType syncType, CancellationToken cancellationToken);
+        Task DeleteSyncItem(string username, string token, int[] channelID, SyncType syncType, CancellationToken cancellationToken);
     }
 }
