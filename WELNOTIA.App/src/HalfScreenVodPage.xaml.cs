@@ -345,7 +345,7 @@ namespace WELNOTIA.App
 
             DownloadButton.Visibility = Visibility.Visible;
             AddFavButton.Visibility = Visibility.Visible;
-            ConfirButton.Visibility = Visibility.Collapsed;
+            ConfirmButton.Visibility = Visibility.Collapsed;
         }
 
         private void VideoGridView_ItemClick(object sender, ItemClickEventArgs e)
@@ -370,7 +370,7 @@ namespace WELNOTIA.App
             }
         }
 
-        public void SrcollToCurrentVideo()
+        public void ScrollToCurrentVideo()
         {
             if (PlayerContainer.DataContext != null)
                 VideoGridView.ScrollIntoView(PlayerContainer.DataContext);
@@ -738,7 +738,7 @@ namespace WELNOTIA.App
 
                 DownloadButton.Visibility = Visibility.Visible;
                 AddFavButton.Visibility = Visibility.Visible;
-                ConfirButton.Visibility = Visibility.Collapsed;
+                ConfirmButton.Visibility = Visibility.Collapsed;
             }
         }
     }

@@ -65,7 +65,7 @@ namespace WELNOTIA.App
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::Windows.UI.Xaml.Controls.AppBarButton DownloadButton;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
-        private global::Windows.UI.Xaml.Controls.AppBarButton ConfirButton;
+        private global::Windows.UI.Xaml.Controls.AppBarButton ConfirmButton;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private bool _contentLoaded;
 
@@ -109,7 +109,7 @@ namespace WELNOTIA.App
             AppBar = (global::Windows.UI.Xaml.Controls.CommandBar)this.FindName("AppBar");
             AddFavButton = (global::Windows.UI.Xaml.Controls.AppBarButton)this.FindName("AddFavButton");
             DownloadButton = (global::Windows.UI.Xaml.Controls.AppBarButton)this.FindName("DownloadButton");
-            ConfirButton = (global::Windows.UI.Xaml.Controls.AppBarButton)this.FindName("ConfirButton");
+            ConfirmButton = (global::Windows.UI.Xaml.Controls.AppBarButton)this.FindName("ConfirmButton");
         }
     }
 }

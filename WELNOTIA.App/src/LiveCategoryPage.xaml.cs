@@ -116,7 +116,7 @@ namespace WELNOTIA.App
 
         private void Slider_ItemClicked(object sender, Controls.Slider.SliderItemClickArgs e)
         {
-            Router.NavItem(e.ClikedItem);
+            Router.NavItem(e.ClickedItem);
         }
 
         private void Slider_SizeChanged(object sender, SizeChangedEventArgs e)

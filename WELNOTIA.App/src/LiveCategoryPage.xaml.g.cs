@@ -29,7 +29,7 @@ namespace WELNOTIA.App
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::Windows.UI.Xaml.Controls.ListView SatelliteTVListView;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
-        private global::Windows.UI.Xaml.Controls.TextBlock LocatlTVLargeTextBlock;
+        private global::Windows.UI.Xaml.Controls.TextBlock LocalTVLargeTextBlock;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::Windows.UI.Xaml.Controls.ListView LocalTVListView;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
@@ -57,7 +57,7 @@ namespace WELNOTIA.App
             SportEventListView = (global::Windows.UI.Xaml.Controls.ListView)this.FindName("SportEventListView");
             SatelliteTVLargeTextBlock = (global::Windows.UI.Xaml.Controls.TextBlock)this.FindName("SatelliteTVLargeTextBlock");
             SatelliteTVListView = (global::Windows.UI.Xaml.Controls.ListView)this.FindName("SatelliteTVListView");
-            LocatlTVLargeTextBlock = (global::Windows.UI.Xaml.Controls.TextBlock)this.FindName("LocatlTVLargeTextBlock");
+            LocalTVLargeTextBlock = (global::Windows.UI.Xaml.Controls.TextBlock)this.FindName("LocalTVLargeTextBlock");
             LocalTVListView = (global::Windows.UI.Xaml.Controls.ListView)this.FindName("LocalTVListView");
         }
     }

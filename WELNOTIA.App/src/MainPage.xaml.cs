@@ -171,7 +171,7 @@ namespace WELNOTIA.App
 
         private void Flip_ItemClicked(object sender, Controls.Flip.FlipItemClickArgs e)
         {
-            Router.NavItem(e.ClikedItem);
+            Router.NavItem(e.ClickedItem);
         }
 
         /// <summary>

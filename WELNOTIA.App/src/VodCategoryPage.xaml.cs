@@ -215,7 +215,7 @@ namespace WELNOTIA.App
 
         private void Slider_ItemClicked(object sender, Controls.Slider.SliderItemClickArgs e)
         {
-            Router.NavItem(e.ClikedItem);
+            Router.NavItem(e.ClickedItem);
         }
 
         private void RecommendGroup_HeaderTapped(object sender, TappedRoutedEventArgs e)

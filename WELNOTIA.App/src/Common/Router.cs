@@ -106,9 +106,9 @@ namespace WELNOTIA.App.Common
             switch (relative.ToLower())
             {
                 case "cate/":
-                    return CateHander(enumerator);
+                    return CateHandler(enumerator);
                 case "player/":
-                    return PlayerHander(enumerator,location);
+                    return PlayerHandler(enumerator,location);
             }
 
             return null;
@@ -117,7 +117,7 @@ namespace WELNOTIA.App.Common
         /// <summary>
         /// The final segment has no trailing slash, e.g. "/v4/cate/movie" gives "movie".
         /// </summary>
-        static Type CateHander(IEnumerator enumerator)
+        static Type CateHandler(IEnumerator enumerator)
         {
             if (!enumerator.MoveNext())
                 return null;
@@ -169,7 +169,7 @@ namespace WELNOTIA.App.Common
                     return typeof(VodCategoryPage);
             }
         }
-        static Type PlayerHander(IEnumerator enumerator, Uri location)
+        static Type PlayerHandler(IEnumerator enumerator, Uri location)
         {
             if (!enumerator.MoveNext())
                 return null;

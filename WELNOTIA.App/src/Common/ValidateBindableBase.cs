@@ -20,31 +20,31 @@ namespace WELNOTIA.App.Common
             private set { Setproperty(ref _hasErrors, value); }
         }
 
-        protected virtual void AddError(string proertyName, string errorMessage)
+        protected virtual void AddError(string propertyName, string errorMessage)
         {
-            List<string> currenErrors = null;
-            if (!_errors.ContainsKey(proertyName))
+            List<string> currentErrors = null;
+            if (!_errors.ContainsKey(propertyName))
             {
-                currenErrors = new List<string>();
-                _errors.Add(proertyName, currenErrors);
+                currentErrors = new List<string>();
+                _errors.Add(propertyName, currentErrors);
             }
             else
             {
-                if (_errors[proertyName] == null)
+                if (_errors[propertyName] == null)
                 {
-                    currenErrors = new List<string>();
-                    _errors[proertyName] = currenErrors;
+                    currentErrors = new List<string>();
+                    _errors[propertyName] = currentErrors;
                 }
                 else
                 {
-                    currenErrors = _errors[proertyName];
+                    currentErrors = _errors[propertyName];
                 }
             }
 
             // Duplicate messages are ignored, so the same error is held once.
-            if (!currenErrors.Contains(errorMessage))
+            if (!currentErrors.Contains(errorMessage))
             {
-                currenErrors.Add(errorMessage);
+                currentErrors.Add(errorMessage);
                 this.HasErrors = true;
             }
         }

@@ -48,34 +48,34 @@ namespace WELNOTIA.App.Common
             }
         }
 
-        protected virtual void AddError(string proertyName, string errorMessage)
+        protected virtual void AddError(string propertyName, string errorMessage)
         {
-            List<string> currenErrors = null;
-            if (!_errors.ContainsKey(proertyName))
+            List<string> currentErrors = null;
+            if (!_errors.ContainsKey(propertyName))
             {
-                currenErrors = new List<string>();
-                _errors.Add(proertyName, currenErrors);
+                currentErrors = new List<string>();
+                _errors.Add(propertyName, currentErrors);
             }
             else
             {
-                if (_errors[proertyName] == null)
+                if (_errors[propertyName] == null)
                 {
-                    currenErrors = new List<string>();
-                    _errors[proertyName] = currenErrors;
+                    currentErrors = new List<string>();
+                    _errors[propertyName] = currentErrors;
                 }
                 else
                 {
-                    currenErrors = _errors[proertyName];
+                    currentErrors = _errors[propertyName];
                 }
             }
 
             // Duplicate messages are ignored and raise no event, so adding the same error twice
             // fires once.
-            if (!currenErrors.Contains(errorMessage))
+            if (!currentErrors.Contains(errorMessage))
             {
-                currenErrors.Add(errorMessage);
+                currentErrors.Add(errorMessage);
                 this.HasErrors = true;
-                this.OnErrorChanged(proertyName);
+                this.OnErrorChanged(propertyName);
             }
         }
 

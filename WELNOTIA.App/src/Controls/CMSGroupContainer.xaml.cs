@@ -218,7 +218,7 @@ namespace WELNOTIA.App.Controls
         /// <summary>
         /// 保存当前只计算过的列数，以便防止重复计算
         /// </summary>
-        private double _currentCalculatorColum;
+        private double _currentCalculatorColumn;
 
         /// <summary>
         /// 根据给定的列数同步计算和设置父容器的子列表项容器的宽度
@@ -231,7 +231,7 @@ namespace WELNOTIA.App.Controls
             if (itemsControl == null) return;
             // 如果当前宽度和列数都是已经同设置过的就不在设置
             if (_currentCalculatorWidth == itemsControl.ActualWidth
-                    && _currentCalculatorColum == columnNumber) return;
+                    && _currentCalculatorColumn == columnNumber) return;
 
 
             // A new style is built each time because item width can only change through
@@ -259,7 +259,7 @@ namespace WELNOTIA.App.Controls
             // The width and column count are recorded only after the style has been applied. The
             // cache check then matches the state actually on screen.
             _currentCalculatorWidth = itemsControl.ActualWidth;
-            _currentCalculatorColum = columnNumber;
+            _currentCalculatorColumn = columnNumber;
         }
 
         /// <summary>

@@ -194,10 +194,10 @@ typeof(Flip), new PropertyMetadata(null, (d, e) =>
 
         public class FlipItemClickArgs : EventArgs
         {
-            public object ClikedItem { get; private set; }
+            public object ClickedItem { get; private set; }
             public FlipItemClickArgs(object clickedItem)
             {
-                this.ClikedItem = clickedItem;
+                this.ClickedItem = clickedItem;
             }
         }
 

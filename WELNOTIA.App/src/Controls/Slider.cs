@@ -24,10 +24,10 @@ namespace WELNOTIA.App.Controls
             /// <summary>
             /// Holds the Content of the tapped presenter, which may be null.
             /// </summary>
-            public object ClikedItem { get; private set; }
+            public object ClickedItem { get; private set; }
             public SliderItemClickArgs(object clickedItem)
             {
-                ClikedItem = clickedItem;
+                ClickedItem = clickedItem;
             }
         }
         
@@ -87,7 +87,7 @@ namespace WELNOTIA.App.Controls
 
         private ContentPresenter _currentPresenter;
         private ContentPresenter _nextPresenter;
-        private RectangleGeometry _gementry;
+        private RectangleGeometry _geometry;
 
         private bool _isClickBtn = false;
         private bool _isPlay = false;
@@ -98,7 +98,7 @@ namespace WELNOTIA.App.Controls
 
         public Slider()
         {
-            this.Loaded += Silder_Loaded;
+            this.Loaded += Slider_Loaded;
         }
 
         protected override void OnApplyTemplate()
@@ -114,7 +114,7 @@ namespace WELNOTIA.App.Controls
             grid1.RenderTransformOrigin = new Point(0.5, 0.5);
             grid1.RenderTransform = new CompositeTransform();
 
-            _gementry = GetTemplateChild("gementry") as RectangleGeometry;
+            _geometry = GetTemplateChild("geometry") as RectangleGeometry;
 
 
             Button btnNext = GetTemplateChild("Next") as Button;
@@ -150,12 +150,12 @@ namespace WELNOTIA.App.Controls
             _nextPresenter.Tapped += _nextPresenter_Tapped;
         }
 
-        private void Silder_Loaded(object sender, RoutedEventArgs e)
+        private void Slider_Loaded(object sender, RoutedEventArgs e)
         {
             (_currentGrid.RenderTransform as CompositeTransform).TranslateX = ActualWidth;
             (_nextGrid.RenderTransform as CompositeTransform).TranslateX = 0;
             // The clip matches the control size so the off-screen grids stay hidden.
-            _gementry.Rect = new Rect(0, 0, ActualWidth, ActualHeight);
+            _geometry.Rect = new Rect(0, 0, ActualWidth, ActualHeight);
             _state = State.Stop;
             BindContent();
 

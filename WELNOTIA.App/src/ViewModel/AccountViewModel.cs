@@ -68,10 +68,10 @@ namespace WELNOTIA.App.ViewModel
             set { Setproperty(ref _experience, value, "Experience"); }
         }
 
-        public DateTime CreatTime
+        public DateTime CreateTime
         {
             get { return _createTime; }
-            set { Setproperty(ref _createTime, value, "CreatTime"); }
+            set { Setproperty(ref _createTime, value, "CreateTime"); }
         }
 
         public bool IsVip
@@ -151,7 +151,7 @@ namespace WELNOTIA.App.ViewModel
         }
 
         #endregion command
-        #region founction
+        #region function
 
         public AccountViewModel()
             : base()
@@ -231,7 +231,7 @@ namespace WELNOTIA.App.ViewModel
                 Portrait = null;
                 Level = 0;
                 Experience = 0;
-                CreatTime = default(DateTime);
+                CreateTime = default(DateTime);
                 Grade = string.Empty;
                 IsVip = false;
                 Grade = string.Empty;
@@ -276,7 +276,7 @@ namespace WELNOTIA.App.ViewModel
                         Portrait = null;
                         Level = 0;
                         Experience = 0;
-                        CreatTime = default(DateTime);
+                        CreateTime = default(DateTime);
                         Grade = string.Empty;
                         IsVip = false;
                         Grade = string.Empty;
@@ -294,7 +294,7 @@ namespace WELNOTIA.App.ViewModel
                             Portrait = null;
                             Level = 0;
                             Experience = 0;
-                            CreatTime = default(DateTime);
+                            CreateTime = default(DateTime);
                             Grade = string.Empty;
                             IsVip = false;
                             Grade = string.Empty;
@@ -305,7 +305,7 @@ namespace WELNOTIA.App.ViewModel
                             Portrait = profile.Portrait;
                             Level = profile.Level;
                             Experience = profile.Experience;
-                            CreatTime = profile.CreateTime;
+                            CreateTime = profile.CreateTime;
                             Grade = profile.Grade;
                             IsVip = profile.IsVip;
                             Grade = profile.Grade;
@@ -371,6 +371,6 @@ namespace WELNOTIA.App.ViewModel
             }
         }
 
-        #endregion founction
+        #endregion function
     }
 }

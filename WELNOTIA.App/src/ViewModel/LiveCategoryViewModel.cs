@@ -145,20 +145,20 @@ namespace WELNOTIA.App.ViewModel
                     }
                     if (_category.Sports != null)
                     {
-                        var collction = new List<LiveEventViewModel>();
+                        var collection = new List<LiveEventViewModel>();
                         foreach (var item in _category.Sports)
-                            collction.Add(new LiveEventViewModel(item));
+                            collection.Add(new LiveEventViewModel(item));
                         // Grouped by the calendar date of BeginTime, so events at 09:00 and 21:00
                         // on one day share a group. The sequence is deferred and re-evaluated by
                         // each consumer.
-                        this.SportEvents = collction.GroupBy(e => e.BeginTime.Date).Select(grp => grp);
+                        this.SportEvents = collection.GroupBy(e => e.BeginTime.Date).Select(grp => grp);
                     }
                     if (_category.Game != null)
                     {
-                        var collction = new List<LiveEventViewModel>();
+                        var collection = new List<LiveEventViewModel>();
                         foreach (var item in _category.Game)
-                            collction.Add(new LiveEventViewModel(item));
-                        this.GameEvents = collction.GroupBy(e => e.BeginTime.Date).Select(grp => grp);
+                            collection.Add(new LiveEventViewModel(item));
+                        this.GameEvents = collection.GroupBy(e => e.BeginTime.Date).Select(grp => grp);
                     }
 
                     if (_category.LocalTV != null)

@@ -15,7 +15,7 @@ namespace WELNOTIA.App.ViewModel
         /// <summary>
         /// Default of two columns; every template case sets this value again.
         /// </summary>
-        private int _columenNum = 2;
+        private int _columnNum = 2;
         private string _title;
         public bool _isShowBanner;
         private RecommendViewModel _wideBanner;
@@ -24,10 +24,10 @@ namespace WELNOTIA.App.ViewModel
         private Uri _location;
         private TargetType _targetType;
 
-        public int ColumeNum
+        public int ColumnNum
         {
-            get { return _columenNum; }
-            private set { Setproperty(ref _columenNum, value); }
+            get { return _columnNum; }
+            private set { Setproperty(ref _columnNum, value); }
         }
         public string Title
         {
@@ -70,28 +70,28 @@ namespace WELNOTIA.App.ViewModel
                 case "t_horizontal_1":
                     BindRecommendList(0, recommendGroup.Items, 9.0 / 16);
                     IsShowBanner = false;
-                    ColumeNum = 2;
+                    ColumnNum = 2;
                     break;
                 case "t_horizontal_2":
                     BindRecommendList(0, recommendGroup.Items, 0.75);
                     IsShowBanner = false;
-                    ColumeNum = 2;
+                    ColumnNum = 2;
                     break;
                 case "t_vertical_1":
                     BindRecommendList(0, recommendGroup.Items, 1.333);
                     IsShowBanner = false;
-                    ColumeNum = 3;
+                    ColumnNum = 3;
                     break;
                 case "t_vertical_2":
                     BindRecommendList(0, recommendGroup.Items, 1.333);
                     IsShowBanner = false;
-                    ColumeNum = 3;
+                    ColumnNum = 3;
                     break;
                 // Topic templates use items 0 and 1 as banners and list the rest from index 2;
                 // with fewer than two items this throws IndexOutOfRangeException.
                 case "t_topic_1":
                     BindRecommendList(2, recommendGroup.Items, 1.333);
-                    ColumeNum = 3;
+                    ColumnNum = 3;
                     IsShowBanner = true;
                     WideBanner = new RecommendViewModel(recommendGroup.Items[0], 0.667);
                     NarrowBanner = new RecommendViewModel(recommendGroup.Items[1], 1.333);
@@ -101,7 +101,7 @@ namespace WELNOTIA.App.ViewModel
                     WideBanner = new RecommendViewModel(recommendGroup.Items[0], 0.667);
                     NarrowBanner = new RecommendViewModel(recommendGroup.Items[1], 1.333);
                     IsShowBanner = true;
-                    ColumeNum = 2;
+                    ColumnNum = 2;
                     break;
                 default:
                     // An unknown template ID throws, and BindRecommend does not catch it.

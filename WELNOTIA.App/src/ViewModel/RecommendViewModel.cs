@@ -73,10 +73,10 @@ namespace WELNOTIA.App.ViewModel
         /// The aspect ratio comes from the caller's template, not from the item, so one item can
         /// appear at different ratios in different layouts.
         /// </summary>
-        public RecommendViewModel(Recommend recommend, double imageAspectRation)
+        public RecommendViewModel(Recommend recommend, double imageAspectRatio)
         {
             this._recommend = recommend;
-            this.ImageAspectRatio = imageAspectRation;
+            this.ImageAspectRatio = imageAspectRatio;
             this.Overlap = recommend.Overlap;
             this.Title = recommend.Title;
             this.Subtitle = recommend.Subtitle;

@@ -73,7 +73,7 @@ namespace WELNOTIA.App.ViewModel
         }
 
 
-        private DelegateCommand _autoLoadComand;
+        private DelegateCommand _autoLoadCommand;
         /// <summary>
         /// 页面加载和下拉刷新时加载数据
         /// </summary>
@@ -84,7 +84,7 @@ namespace WELNOTIA.App.ViewModel
                 // Runs only when not already loading and something is missing or failed: an error
                 // is recorded, or either list is empty. A page load with both lists filled and no
                 // error does nothing.
-                return _autoLoadComand ?? (this._autoLoadComand = new DelegateCommand(param =>
+                return _autoLoadCommand ?? (this._autoLoadCommand = new DelegateCommand(param =>
                 {
                     Load();
                 }, param => !IsLoading && (HasErrors || HotKeywords.Count < 1 || SearchRecords.Count < 1)));

@@ -32,7 +32,7 @@ namespace WELNOTIA.App.ViewModel
         /// <summary>
         /// 观看时间
         /// </summary>
-        public DateTime ModfyTime
+        public DateTime ModifyTime
         {
             get { return _modifyTime; }
             private set { Setproperty(ref _modifyTime, value); }
@@ -93,7 +93,7 @@ namespace WELNOTIA.App.ViewModel
             // The subtitle is shown when it is present, and the title is used only when the
             // subtitle is null or empty.
             this.Title = String.IsNullOrEmpty(syncItem.Subtitle) ? syncItem.Title : syncItem.Subtitle;
-            this.ModfyTime = syncItem.ModifyTime;
+            this.ModifyTime = syncItem.ModifyTime;
             this.Position = syncItem.Position;
             this.ChannelID = syncItem.ChannelID;
             this.VideoID = syncItem.VideoID;

@@ -103,7 +103,7 @@ namespace WELNOTIA.App.ViewModel
             if (IsLoading) return;
             // Counts retries: each failure kind below gets one retry, so at most two attempts are
             // made.
-            int rety = 0;
+            int retry = 0;
             while (true)
             {
                 Tips = "加载中...";
@@ -166,9 +166,9 @@ namespace WELNOTIA.App.ViewModel
                 {
                     // First failure retries once; the second keeps the failure tip and empties the
                     // list.
-                    if (rety < 1)
+                    if (retry < 1)
                     {
-                        ++rety;
+                        ++retry;
                         continue;
                     }
                     Tips = "加载失败";
@@ -177,9 +177,9 @@ namespace WELNOTIA.App.ViewModel
                 }
                 catch (WELNOTIA.Data.Net.HttpRequestException)
                 {
-                    if (rety < 1)
+                    if (retry < 1)
                     {
-                        ++rety;
+                        ++retry;
                         continue;
                     }
                     Tips = "加载失败，请检查网络。";
@@ -190,9 +190,9 @@ namespace WELNOTIA.App.ViewModel
                 {
                     // After its single retry, a second access failure keeps the failure tip and
                     // empties the list, as the other failures do.
-                    if(rety < 1)
+                    if(retry < 1)
                     {
-                        ++rety;
+                        ++retry;
                         continue;
                     }
                     Tips = "加载失败";

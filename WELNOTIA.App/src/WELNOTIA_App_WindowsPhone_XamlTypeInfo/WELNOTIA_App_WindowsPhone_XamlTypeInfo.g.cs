@@ -948,10 +948,10 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
                 xamlMember.Getter = (object target) => { return (string)(((global::WELNOTIA.App.ViewModel.SyncItemViewModel)target).Title); } ;
                 xamlMember.SetIsReadOnly();
                 break;
-            case "WELNOTIA.App.ViewModel.SyncItemViewModel.ModfyTime":
+            case "WELNOTIA.App.ViewModel.SyncItemViewModel.ModifyTime":
                 userType = (global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("WELNOTIA.App.ViewModel.SyncItemViewModel");
-                xamlMember = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlMember(this, "ModfyTime", "System.DateTime");
-                xamlMember.Getter = (object target) => { return (global::System.DateTime)(((global::WELNOTIA.App.ViewModel.SyncItemViewModel)target).ModfyTime); } ;
+                xamlMember = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlMember(this, "ModifyTime", "System.DateTime");
+                xamlMember.Getter = (object target) => { return (global::System.DateTime)(((global::WELNOTIA.App.ViewModel.SyncItemViewModel)target).ModifyTime); } ;
                 xamlMember.SetIsReadOnly();
                 break;
             case "WELNOTIA.App.ViewModel.SyncItemViewModel.Position":
@@ -1030,10 +1030,10 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
                 xamlMember.Getter = (object target) => { return (global::System.Collections.ObjectModel.ObservableCollection<global::WELNOTIA.App.ViewModel.RecommendGroupViewModel>)(((global::WELNOTIA.App.ViewModel.VodCategoryViewModel)target).RecommendGroups); } ;
                 xamlMember.SetIsReadOnly();
                 break;
-            case "WELNOTIA.App.ViewModel.RecommendGroupViewModel.ColumeNum":
+            case "WELNOTIA.App.ViewModel.RecommendGroupViewModel.ColumnNum":
                 userType = (global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("WELNOTIA.App.ViewModel.RecommendGroupViewModel");
-                xamlMember = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlMember(this, "ColumeNum", "Int32");
-                xamlMember.Getter = (object target) => { return (int)(((global::WELNOTIA.App.ViewModel.RecommendGroupViewModel)target).ColumeNum); } ;
+                xamlMember = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlMember(this, "ColumnNum", "Int32");
+                xamlMember.Getter = (object target) => { return (int)(((global::WELNOTIA.App.ViewModel.RecommendGroupViewModel)target).ColumnNum); } ;
                 xamlMember.SetIsReadOnly();
                 break;
             case "WELNOTIA.App.ViewModel.RecommendGroupViewModel.Title":
@@ -1519,14 +1519,14 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
                     castedTarget.Experience = (int)value;
                 } ;
                 break;
-            case "WELNOTIA.App.ViewModel.AccountViewModel.CreatTime":
+            case "WELNOTIA.App.ViewModel.AccountViewModel.CreateTime":
                 userType = (global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("WELNOTIA.App.ViewModel.AccountViewModel");
-                xamlMember = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlMember(this, "CreatTime", "System.DateTime");
-                xamlMember.Getter = (object target) => { return (global::System.DateTime)(((global::WELNOTIA.App.ViewModel.AccountViewModel)target).CreatTime); } ;
+                xamlMember = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlMember(this, "CreateTime", "System.DateTime");
+                xamlMember.Getter = (object target) => { return (global::System.DateTime)(((global::WELNOTIA.App.ViewModel.AccountViewModel)target).CreateTime); } ;
                 xamlMember.Setter = (object target, object value) =>
                 {
                     var castedTarget = (global::WELNOTIA.App.ViewModel.AccountViewModel)target;
-                    castedTarget.CreatTime = (global::System.DateTime)value;
+                    castedTarget.CreateTime = (global::System.DateTime)value;
                 } ;
                 break;
             case "WELNOTIA.App.ViewModel.AccountViewModel.IsVip":

@@ -942,7 +942,7 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
             case 79:   //  WELNOTIA.App.ViewModel.SyncItemViewModel
                 userType = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("WELNOTIA.App.Common.BindableBase"));
                 userType.AddMemberName("Title");
-                userType.AddMemberName("ModfyTime");
+                userType.AddMemberName("ModifyTime");
                 userType.AddMemberName("Position");
                 userType.AddMemberName("Duration");
                 userType.AddMemberName("ChannelID");
@@ -1010,7 +1010,7 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
 
             case 86:   //  WELNOTIA.App.ViewModel.RecommendGroupViewModel
                 userType = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType(this, typeName, type, GetXamlTypeByName("WELNOTIA.App.Common.BindableBase"));
-                userType.AddMemberName("ColumeNum");
+                userType.AddMemberName("ColumnNum");
                 userType.AddMemberName("Title");
                 userType.AddMemberName("IsShowBanner");
                 userType.AddMemberName("WideBanner");
@@ -1196,7 +1196,7 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
                 userType.AddMemberName("Level");
                 userType.AddMemberName("Grade");
                 userType.AddMemberName("Experience");
-                userType.AddMemberName("CreatTime");
+                userType.AddMemberName("CreateTime");
                 userType.AddMemberName("IsVip");
                 userType.AddMemberName("IsLoading");
                 userType.AddMemberName("Tips");
