@@ -323,8 +323,6 @@ namespace WELNOTIA
                 });
 
                 this.CurrentAccount = new Account(tokenInfo.Username, tokenInfo.Token, cookieInfo.Cookie);
-
-                this.IsAccountChanging = false;
             }
             finally
             {

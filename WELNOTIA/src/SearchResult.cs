@@ -72,7 +72,7 @@ namespace WELNOTIA
         /// </summary>
         internal SearchScope(PE.SearchResult.Scope data)
         {
-            this.isPositiveFilm = data.ScopeType == 0 ? true : false;
+            this.isPositiveFilm = data.ScopeType == 0;
             this.Count = data.Count;
             var channels = new List<VodChannel>();
             if (data.Channels != null)

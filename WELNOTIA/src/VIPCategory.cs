@@ -31,7 +31,7 @@ namespace WELNOTIA
             {
                 // The covers group, when present, always comes first. The tab groups follow it in
                 // order.
-                if (vipData.Covers != null && vipData.Covers != null)
+                if (vipData.Covers != null)
                     recommendGroupList.Add(new RecommendGroup(vipData.Covers));
                 if (vipData.Tabs != null && vipData.Tabs.Items != null)
                     foreach (var item in vipData.Tabs.Items)
@@ -73,7 +73,7 @@ namespace WELNOTIA
 
             if (vipData != null)
             {
-                if (vipData.Covers != null && vipData.Covers != null)
+                if (vipData.Covers != null)
                     recommendGroupList.Add(new RecommendGroup(vipData.Covers));
                 if (vipData.Tabs != null && vipData.Tabs.Items != null)
                     foreach (var item in vipData.Tabs.Items)
