@@ -135,7 +135,7 @@ namespace WELNOTIA.Device.WINRT
                     else
                     {
                         throw new HttpRequestException(message.StatusCode,message.RequestMessage.ToString(),
-                           message.ToString()); ;
+                           message.ToString());
                     }
                 }
             }       
@@ -245,7 +245,7 @@ namespace WELNOTIA.Device.WINRT
                     }
 
                     throw new HttpRequestException(message.StatusCode, message.RequestMessage.ToString(),
-                        message.ToString()); ;
+                        message.ToString());
                 }
             }
         }
@@ -335,7 +335,7 @@ namespace WELNOTIA.Device.WINRT
                     else
                     {
                         throw new HttpRequestException(message.StatusCode, message.RequestMessage.ToString(),
-                            message.ToString()); ;
+                            message.ToString());
                     }
                 }
             }
@@ -387,7 +387,7 @@ namespace WELNOTIA.Device.WINRT
                         }
                     }
                     throw new HttpRequestException(message.StatusCode, message.RequestMessage.ToString(),
-                                message.ToString()); ;                 
+                                message.ToString());                 
               
                 }
             }
@@ -536,7 +536,7 @@ namespace WELNOTIA.Device.WINRT
                     else
                     {
                         throw new HttpRequestException(message.StatusCode, message.RequestMessage.ToString(),
-                            message.ToString()); ;
+                            message.ToString());
                     }
                 }
             }
@@ -645,7 +645,7 @@ namespace WELNOTIA.Device.WINRT
                           
                     }
                     throw new HttpRequestException(message.StatusCode,message.RequestMessage.ToString(),
-                        message.ToString()); ;  
+                        message.ToString());  
                 }
             }
         }
