@@ -734,7 +734,6 @@ namespace WELNOTIA.App
                 }
                 MainPivot.IsLocked = false;
                 VideoGridView.SelectionMode = ListViewSelectionMode.None;
-                MainPivot.IsLocked = false;
 
                 DownloadButton.Visibility = Visibility.Visible;
                 AddFavButton.Visibility = Visibility.Visible;

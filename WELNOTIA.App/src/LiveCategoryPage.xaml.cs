@@ -67,7 +67,7 @@ namespace WELNOTIA.App
             if (selectedItem != null)
             {
                 // An empty group has no first event to scroll to, so nothing moves.
-                if (selectedItem != null && selectedItem.Count() > 0)
+                if (selectedItem.Count() > 0)
                 {
                     // Leading alignment puts the group's first event at the top, just below its
                     // date header.
@@ -89,7 +89,7 @@ namespace WELNOTIA.App
             var selectedItem = sender.SelectedItem as IGrouping<DateTime, LiveEventViewModel>;
             if (selectedItem != null)
             {
-                if (selectedItem != null && selectedItem.Count() > 0)
+                if (selectedItem.Count() > 0)
                 {
                     this.GameEventListView.ScrollIntoView(selectedItem.First(), ScrollIntoViewAlignment.Leading);
                 }

@@ -164,7 +164,7 @@ namespace WELNOTIA.App.Common
                 case "charts":
                     return typeof(VodCategoryPage);
                 case "music":
-                    return typeof(VodCategoryPage); ;
+                    return typeof(VodCategoryPage);
                 default:
                     return typeof(VodCategoryPage);
             }

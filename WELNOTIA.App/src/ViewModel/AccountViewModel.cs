@@ -234,7 +234,6 @@ namespace WELNOTIA.App.ViewModel
                 CreateTime = default(DateTime);
                 Grade = string.Empty;
                 IsVip = false;
-                Grade = string.Empty;
             }
             catch
             {
@@ -279,7 +278,6 @@ namespace WELNOTIA.App.ViewModel
                         CreateTime = default(DateTime);
                         Grade = string.Empty;
                         IsVip = false;
-                        Grade = string.Empty;
                     }
                     else
                     {
@@ -297,7 +295,6 @@ namespace WELNOTIA.App.ViewModel
                             CreateTime = default(DateTime);
                             Grade = string.Empty;
                             IsVip = false;
-                            Grade = string.Empty;
                         }
                         else
                         {
@@ -308,7 +305,6 @@ namespace WELNOTIA.App.ViewModel
                             CreateTime = profile.CreateTime;
                             Grade = profile.Grade;
                             IsVip = profile.IsVip;
-                            Grade = profile.Grade;
 
                             IsLoading = false;
                             Tips = string.Empty;

@@ -151,14 +151,14 @@ namespace WELNOTIA.App.ViewModel
                         // Grouped by the calendar date of BeginTime, so events at 09:00 and 21:00
                         // on one day share a group. The sequence is deferred and re-evaluated by
                         // each consumer.
-                        this.SportEvents = collection.GroupBy(e => e.BeginTime.Date).Select(grp => grp);
+                        this.SportEvents = collection.GroupBy(e => e.BeginTime.Date);
                     }
                     if (_category.Game != null)
                     {
                         var collection = new List<LiveEventViewModel>();
                         foreach (var item in _category.Game)
                             collection.Add(new LiveEventViewModel(item));
-                        this.GameEvents = collection.GroupBy(e => e.BeginTime.Date).Select(grp => grp);
+                        this.GameEvents = collection.GroupBy(e => e.BeginTime.Date);
                     }
 
                     if (_category.LocalTV != null)

@@ -102,7 +102,7 @@ namespace WELNOTIA.App.ViewModel
                     _navCommand = new DelegateCommand(param =>
                     {
                         // Tapping an item without a link does nothing.
-                        if (_recommend.Link != null && _recommend.Link != null)
+                        if (_recommend.Link != null)
                         {
                             Router.Nav((Windows.UI.Xaml.Window.Current.Content as Frame), _recommend.Link, _recommend.TargetType, _recommend.Link.ToString());
                         }

@@ -393,8 +393,7 @@ namespace WELNOTIA.App.ViewModel
                 IsGroup = true;
 
                 //显示为时间
-                var byYear = Videos.GroupBy(e => e.Date.Year)
-                    .Select(grp => grp);
+                var byYear = Videos.GroupBy(e => e.Date.Year);
 
                 foreach (var datas in byYear)
                 {
