@@ -41,7 +41,7 @@ namespace WELNOTIA.App
             this.DoBtn.Visibility = Visibility.Collapsed;
             this.CancelBtn.Visibility = Visibility.Collapsed;
             this.RetryBtn.Visibility = Visibility.Collapsed;
-            if (!await CheckeAndClean())
+            if (!await CheckAndClean())
             {
                 this.DoBtn.Visibility = Visibility.Visible;
             }
@@ -85,7 +85,7 @@ namespace WELNOTIA.App
             catch { }
         }
 
-        private async Task<bool> CheckeAndClean()
+        private async Task<bool> CheckAndClean()
         {
             this.ProgressRing.IsActive = true;
             this.textBlock.Text = "正在准备...";

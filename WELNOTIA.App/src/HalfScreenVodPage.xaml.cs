@@ -507,13 +507,13 @@ namespace WELNOTIA.App
                 e.Handled = true;
                 return;
             }
-            if (PlayerHUDStats.CurrentState == HiddenState)
+            if (PlayerHUDStates.CurrentState == HiddenState)
             {
                 _tapTime = DateTime.Now;
                 VisualStateManager.GoToState(this, VisibleState.Name, true);
                 AutoHidden();
             }
-            else if (PlayerHUDStats.CurrentState == VisibleState || PlayerHUDStats.CurrentState == null) //如果可视，则隐藏(默认状态为Null)
+            else if (PlayerHUDStates.CurrentState == VisibleState || PlayerHUDStates.CurrentState == null) //如果可视，则隐藏(默认状态为Null)
             {
                 VisualStateManager.GoToState(this, HiddenState.Name, true);
             }
@@ -528,7 +528,7 @@ namespace WELNOTIA.App
             // The loop checks every 5 s and hides the HUD once 10 s have passed since the last
             // touch. Each touch resets _tapTime, so the HUD hides 10 to 15 s after the last
             // interaction.
-            if (PlayerHUDStats.CurrentState != VisibleState && PlayerHUDStats.CurrentState != null) return;
+            if (PlayerHUDStates.CurrentState != VisibleState && PlayerHUDStates.CurrentState != null) return;
 
             //检查是否在计时10秒以内有过操作
             var elapsed = (DateTime.Now - _tapTime);

@@ -17,7 +17,7 @@ namespace WELNOTIA.App
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::Windows.UI.Xaml.VisualState FullScreenState;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
-        private global::Windows.UI.Xaml.VisualStateGroup PlayerHUDStats;
+        private global::Windows.UI.Xaml.VisualStateGroup PlayerHUDStates;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
         private global::Windows.UI.Xaml.VisualState VisibleState;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
@@ -85,7 +85,7 @@ namespace WELNOTIA.App
             PlayerStates = (global::Windows.UI.Xaml.VisualStateGroup)this.FindName("PlayerStates");
             NormalState = (global::Windows.UI.Xaml.VisualState)this.FindName("NormalState");
             FullScreenState = (global::Windows.UI.Xaml.VisualState)this.FindName("FullScreenState");
-            PlayerHUDStats = (global::Windows.UI.Xaml.VisualStateGroup)this.FindName("PlayerHUDStats");
+            PlayerHUDStates = (global::Windows.UI.Xaml.VisualStateGroup)this.FindName("PlayerHUDStates");
             VisibleState = (global::Windows.UI.Xaml.VisualState)this.FindName("VisibleState");
             HiddenState = (global::Windows.UI.Xaml.VisualState)this.FindName("HiddenState");
             PlayerContainer = (global::Windows.UI.Xaml.Controls.Grid)this.FindName("PlayerContainer");

@@ -96,7 +96,7 @@ namespace WELNOTIA.Device.WINRT
             // "F0" renders a year of 2014 as "2014", and a missing year as "0".
             result.Year = jo.GetNamedNumber("year", 0).ToString("F0");
             result.Type = (int)jo.GetNamedNumber("type", -2);
-            result.Catelog = jo.GetNamedString("catalog", string.Empty);
+            result.Catalog = jo.GetNamedString("catalog", string.Empty);
             // "F1" renders 7 as "7.0" and a missing score as "0.0", using the current culture's
             // decimal separator.
             result.Score = jo.GetNamedNumber("score", 0).ToString("F1");

@@ -20,7 +20,7 @@ namespace WELNOTIA
 
         public TimeSpan Duration { get; private set; }
 
-        public string Discription { get; private set; }
+        public string Description { get; private set; }
 
         internal VodChannel(WELNOTIA.Data.Entity.EPGChannel data) : base(data)
         {
@@ -32,15 +32,15 @@ namespace WELNOTIA
             this.Score = data.Mark;
             // Length arrives in whole seconds; 5400 becomes a span of 1 hour 30 minutes.
             this.Duration = TimeSpan.FromSeconds(data.DurationSecond);
-            this.Discription = data.Content;
+            this.Description = data.Content;
         }
 
         /// <summary>
-        /// Search results carry no synopsis, so Discription stays null for entries built here.
+        /// Search results carry no synopsis, so Description stays null for entries built here.
         /// </summary>
         internal VodChannel(WELNOTIA.Data.Entity.SearchResult.Channel data) : base(data)
         {
-            this.Category = data.Catelog;
+            this.Category = data.Catalog;
             this.Director = data.Director;
             this.Actor = data.Actor;
             this.Year = data.Year;

@@ -64,11 +64,11 @@ namespace WELNOTIA.App.ViewModel
                         {
                             // The toast is given the window content as a Frame, which is null when
                             // the root content is not a Frame.
-                            Controls.TostFlyout.ShowTostFlyout(Window.Current.Content as Frame, "", " 直播已结束");
+                            Controls.ToastFlyout.ShowToastFlyout(Window.Current.Content as Frame, "", " 直播已结束");
                         }
                         else if (this._status == LiveEvent.LiveEventState.Pending)
                         {
-                            Controls.TostFlyout.ShowTostFlyout(Window.Current.Content as Frame, "", " 直播还未开始");
+                            Controls.ToastFlyout.ShowToastFlyout(Window.Current.Content as Frame, "", " 直播还未开始");
                         }
                     });
                 }

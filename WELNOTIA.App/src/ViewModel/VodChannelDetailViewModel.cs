@@ -36,11 +36,11 @@ namespace WELNOTIA.App.ViewModel
             private set { this.Setproperty(ref _title, value); }
         }
 
-        string _discription;
-        public string Discription
+        string _description;
+        public string Description
         {
-            get { return _discription; }
-            private set { this.Setproperty(ref _discription, value); }
+            get { return _description; }
+            private set { this.Setproperty(ref _description, value); }
         }
 
         string _director;
@@ -319,7 +319,7 @@ namespace WELNOTIA.App.ViewModel
         void BindData(VodChannel channel, VodVideoCollection videoCollection)
         {
             Title = channel.Title;
-            Discription = channel.Discription;
+            Description = channel.Description;
             Director = channel.Director;
             Actor = channel.Actor;
             Year = channel.Year;
@@ -491,7 +491,7 @@ namespace WELNOTIA.App.ViewModel
                 if (!String.IsNullOrEmpty(Title))
                 {
                     await Context.Current.CurrentAccount.AddSyncItem(_channelID, 0, Title, default(TimeSpan), SyncType.VodChannel);
-                    Controls.TostFlyout.ShowTostFlyout("WELNOTIA", "收藏已经添加");
+                    Controls.ToastFlyout.ShowToastFlyout("WELNOTIA", "收藏已经添加");
                 }
             }
             catch (UnHandleDataException)
@@ -502,7 +502,7 @@ namespace WELNOTIA.App.ViewModel
                     goto LOAD;
                 }
                 // The error toast is shown only after the single retry has also failed.
-                Controls.TostFlyout.ShowTostFlyout("WELNOTIA", "收藏出错了");
+                Controls.ToastFlyout.ShowToastFlyout("WELNOTIA", "收藏出错了");
             }
             catch (HttpRequestException)
             {
@@ -511,7 +511,7 @@ namespace WELNOTIA.App.ViewModel
                     ++loadCount;
                     goto LOAD;
                 }
-                Controls.TostFlyout.ShowTostFlyout("WELNOTIA", "收藏出错了");
+                Controls.ToastFlyout.ShowToastFlyout("WELNOTIA", "收藏出错了");
             }
             catch (UnauthorizedAccessException)
             {
@@ -520,7 +520,7 @@ namespace WELNOTIA.App.ViewModel
                     ++loadCount;
                     goto LOAD;
                 }
-                Controls.TostFlyout.ShowTostFlyout("WELNOTIA", "收藏出错了");
+                Controls.ToastFlyout.ShowToastFlyout("WELNOTIA", "收藏出错了");
             }
             finally
             {

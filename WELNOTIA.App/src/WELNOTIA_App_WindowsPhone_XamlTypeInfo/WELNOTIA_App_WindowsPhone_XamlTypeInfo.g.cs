@@ -76,10 +76,10 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
                 xamlMember.Getter = (object target) => { return (string)(((global::WELNOTIA.App.ViewModel.VodChannelDetailViewModel)target).Title); } ;
                 xamlMember.SetIsReadOnly();
                 break;
-            case "WELNOTIA.App.ViewModel.VodChannelDetailViewModel.Discription":
+            case "WELNOTIA.App.ViewModel.VodChannelDetailViewModel.Description":
                 userType = (global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("WELNOTIA.App.ViewModel.VodChannelDetailViewModel");
-                xamlMember = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlMember(this, "Discription", "String");
-                xamlMember.Getter = (object target) => { return (string)(((global::WELNOTIA.App.ViewModel.VodChannelDetailViewModel)target).Discription); } ;
+                xamlMember = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlMember(this, "Description", "String");
+                xamlMember.Getter = (object target) => { return (string)(((global::WELNOTIA.App.ViewModel.VodChannelDetailViewModel)target).Description); } ;
                 xamlMember.SetIsReadOnly();
                 break;
             case "WELNOTIA.App.ViewModel.VodChannelDetailViewModel.Director":

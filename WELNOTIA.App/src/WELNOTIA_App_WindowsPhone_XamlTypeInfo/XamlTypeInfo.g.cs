@@ -387,7 +387,7 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
                 userType.AddMemberName("IsLoading");
                 userType.AddMemberName("Tips");
                 userType.AddMemberName("Title");
-                userType.AddMemberName("Discription");
+                userType.AddMemberName("Description");
                 userType.AddMemberName("Director");
                 userType.AddMemberName("Actor");
                 userType.AddMemberName("Year");

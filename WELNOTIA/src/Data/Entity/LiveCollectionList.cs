@@ -41,7 +41,7 @@ namespace WELNOTIA.Data.Entity
         /// 描述
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute("discription")]
-        public string Discription { get; set; }
+        public string Description { get; set; }
 
         /// <summary>
         /// 服务器时间
@@ -126,7 +126,7 @@ namespace WELNOTIA.Data.Entity
         /// 栏目
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute("catalogs")]
-        public LiveCatelogs Catalogs { get; set; }
+        public LiveCatalogs Catalogs { get; set; }
 
         /// <summary>
         /// 源
@@ -138,7 +138,7 @@ namespace WELNOTIA.Data.Entity
         /// 栏目列表
         /// </summary>
         [System.Xml.Serialization.XmlRootAttribute("catalogs")]
-        public class LiveCatelogs
+        public class LiveCatalogs
         {
             /// <summary>
             /// 栏目

@@ -63,7 +63,7 @@ namespace WELNOTIA.Data.Entity
         {
             public int ID { get; set; }
             public int Type { get; set; }
-            public string Catelog { get; set; }
+            public string Catalog { get; set; }
             public string Score { get; set; }
             public int DurationSeconds { get; set; }
             public bool IsVip { get; set; }

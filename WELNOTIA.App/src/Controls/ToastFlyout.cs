@@ -7,13 +7,13 @@ namespace WELNOTIA.App.Controls
     /// <summary>
     /// Shows short toast messages through the Coding4Fun ToastPrompt.
     /// </summary>
-    public static class TostFlyout
+    public static class ToastFlyout
     { 
-        private static Flyout _tostFlyout;
+        private static Flyout _toastFlyout;
         /// <summary>
         /// A new ToastPrompt is created on every call, so rapid calls each show their own toast.
         /// </summary>
-        public static void ShowTostFlyout(string title, string content)
+        public static void ShowToastFlyout(string title, string content)
         {
             ToastPrompt toast = new ToastPrompt();
             toast.Message = content;
@@ -24,9 +24,9 @@ namespace WELNOTIA.App.Controls
         /// <summary>
         /// The frame is not needed to place a toast; the call is the same as without it.
         /// </summary>
-        public static void ShowTostFlyout(Frame frame, string title, string content)
+        public static void ShowToastFlyout(Frame frame, string title, string content)
         {
-            ShowTostFlyout(title, content);
+            ShowToastFlyout(title, content);
         }
 
         private static TextBlock _titleTextBlock = null;
