@@ -129,11 +129,11 @@ namespace WELNOTIA
             List<LiveEvent> liveEvents = new List<LiveEvent>();
             if (liveCollectionList != null && liveCollectionList.Items != null)
             {
-                foreach (var liveCollectiion in liveCollectionList.Items)
+                foreach (var liveCollection in liveCollectionList.Items)
                 {
-                    if (liveCollectiion != null && liveCollectiion.SectionsList != null)
+                    if (liveCollection != null && liveCollection.SectionsList != null)
                     {
-                        foreach (var sections in liveCollectiion.SectionsList)
+                        foreach (var sections in liveCollection.SectionsList)
                         {
                             if (sections != null && sections.Items != null)
                             {
