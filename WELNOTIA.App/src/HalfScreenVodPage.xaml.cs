@@ -336,7 +336,7 @@ namespace WELNOTIA.App
             await md.ShowAsync();
         }
 
-        private void ConfirButton_Click(object sender, RoutedEventArgs e)
+        private void ConfirmButton_Click(object sender, RoutedEventArgs e)
         {
             if (VideoGridView.SelectionMode == ListViewSelectionMode.None)
                 return;

@@ -243,14 +243,14 @@ namespace WELNOTIA.Tests
         {
             await StandIn.SignOut();
             string mail = "r" + Guid.NewGuid().ToString("N").Substring(0, 10) + "@example.com";
-            var byMail = new LoginRegViewModel { RegAccount = mail, RegPassword = "secret1", RegConfrimPassword = "secret1" };
+            var byMail = new LoginRegViewModel { RegAccount = mail, RegPassword = "secret1", RegConfirmPassword = "secret1" };
             byMail.RegCommand.Execute(null);
             await StandIn.Until(() => Context.Current.CurrentAccount.Username == mail && !byMail.IsLoading, "the registration by mail");
             Assert.Equal(string.Empty, byMail.Tips);
 
             await StandIn.SignOut();
             string phone = "139" + new Random().Next(10000000, 99999999);
-            var byPhone = new LoginRegViewModel { IsEmailAccount = false, RegAccount = phone, RegPassword = "secret2", RegConfrimPassword = "secret2" };
+            var byPhone = new LoginRegViewModel { IsEmailAccount = false, RegAccount = phone, RegPassword = "secret2", RegConfirmPassword = "secret2" };
             byPhone.RegCommand.Execute(null);
             await StandIn.Until(() => Context.Current.CurrentAccount.Username == phone && !byPhone.IsLoading, "the registration by phone");
             Assert.True(Context.Current.CurrentAccount.IsOnline);

@@ -92,17 +92,17 @@ namespace WELNOTIA.Tests
         public async Task RegistrationRefusesAnEmptyFieldAMismatchedConfirmationAndABadMail()
         {
             await StandIn.SignOut();
-            var vm = new LoginRegViewModel { RegAccount = "", RegPassword = "secret1", RegConfrimPassword = "secret1" };
+            var vm = new LoginRegViewModel { RegAccount = "", RegPassword = "secret1", RegConfirmPassword = "secret1" };
             vm.RegCommand.Execute(null);
             Assert.Equal("账号/密码不能为空", vm.Tips);
 
             vm.RegAccount = "newcomer@example.com";
-            vm.RegConfrimPassword = "secret2";
+            vm.RegConfirmPassword = "secret2";
             vm.RegCommand.Execute(null);
             Assert.Equal("确认密码与密码不同", vm.Tips);
 
             vm.RegAccount = "newcomer.example.com";
-            vm.RegConfrimPassword = "secret1";
+            vm.RegConfirmPassword = "secret1";
             vm.RegCommand.Execute(null);
             Assert.Equal("请输入正确的邮箱", vm.Tips);
             Assert.False(Context.Current.CurrentAccount.IsOnline);

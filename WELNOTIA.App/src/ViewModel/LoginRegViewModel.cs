@@ -25,7 +25,7 @@ namespace WELNOTIA.App.ViewModel
         bool _isEmailAccount;
         string _regAccount;
         string _regPassword;
-        string _regConfrimPassword;
+        string _regConfirmPassword;
         bool _isLoading;
         string _tips;
 
@@ -43,7 +43,7 @@ namespace WELNOTIA.App.ViewModel
 
         public string RegAccount { get { return _regAccount; } set { Setproperty(ref _regAccount, value); } }
         public string RegPassword { get { return _regPassword; } set { Setproperty(ref _regPassword, value); } }
-        public string RegConfrimPassword { get { return _regConfrimPassword; } set { Setproperty(ref _regConfrimPassword, value); } }
+        public string RegConfirmPassword { get { return _regConfirmPassword; } set { Setproperty(ref _regConfirmPassword, value); } }
 
         public bool IsLoading
         {
@@ -155,7 +155,7 @@ namespace WELNOTIA.App.ViewModel
                             }
                             // Compared after the empty check, so a blank confirmation against a
                             // filled password reports a mismatch rather than empty input.
-                            if (RegPassword != RegConfrimPassword)
+                            if (RegPassword != RegConfirmPassword)
                             {
                                 Tips = "确认密码与密码不同";
                                 IsLoading = false;

@@ -778,14 +778,14 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
                     castedTarget.RegPassword = (string)value;
                 } ;
                 break;
-            case "WELNOTIA.App.ViewModel.LoginRegViewModel.RegConfrimPassword":
+            case "WELNOTIA.App.ViewModel.LoginRegViewModel.RegConfirmPassword":
                 userType = (global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlUserType)GetXamlTypeByName("WELNOTIA.App.ViewModel.LoginRegViewModel");
-                xamlMember = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlMember(this, "RegConfrimPassword", "String");
-                xamlMember.Getter = (object target) => { return (string)(((global::WELNOTIA.App.ViewModel.LoginRegViewModel)target).RegConfrimPassword); } ;
+                xamlMember = new global::WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo.XamlMember(this, "RegConfirmPassword", "String");
+                xamlMember.Getter = (object target) => { return (string)(((global::WELNOTIA.App.ViewModel.LoginRegViewModel)target).RegConfirmPassword); } ;
                 xamlMember.Setter = (object target, object value) =>
                 {
                     var castedTarget = (global::WELNOTIA.App.ViewModel.LoginRegViewModel)target;
-                    castedTarget.RegConfrimPassword = (string)value;
+                    castedTarget.RegConfirmPassword = (string)value;
                 } ;
                 break;
             case "WELNOTIA.App.ViewModel.LoginRegViewModel.IsLoading":

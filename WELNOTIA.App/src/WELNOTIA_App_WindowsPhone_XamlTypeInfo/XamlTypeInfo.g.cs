@@ -800,7 +800,7 @@ namespace WELNOTIA.App.WELNOTIA_App_WindowsPhone_XamlTypeInfo
                 userType.AddMemberName("IsEmailAccount");
                 userType.AddMemberName("RegAccount");
                 userType.AddMemberName("RegPassword");
-                userType.AddMemberName("RegConfrimPassword");
+                userType.AddMemberName("RegConfirmPassword");
                 userType.AddMemberName("IsLoading");
                 userType.AddMemberName("Tips");
                 userType.AddMemberName("LoginCommand");
