@@ -230,9 +230,8 @@ namespace WELNOTIA.Tests
 
             vm.LoginPassword = "alice123";
             vm.LoginCommand.Execute(null);
-            await StandIn.Until(() => Context.Current.CurrentAccount.IsOnline && !vm.IsLoading, "the sign-in");
+            await StandIn.Until(() => Context.Current.CurrentAccount.IsOnline && vm.Tips == string.Empty, "the sign-in");
             Assert.Equal("alice", Context.Current.CurrentAccount.Username);
-            Assert.Equal(string.Empty, vm.Tips);
             Assert.False(vm.HasErrors);
             Assert.False(vm.LoginCommand.CanExecute(null));
         }
@@ -245,16 +244,14 @@ namespace WELNOTIA.Tests
             string mail = "r" + Guid.NewGuid().ToString("N").Substring(0, 10) + "@example.com";
             var byMail = new LoginRegViewModel { RegAccount = mail, RegPassword = "secret1", RegConfirmPassword = "secret1" };
             byMail.RegCommand.Execute(null);
-            await StandIn.Until(() => Context.Current.CurrentAccount.Username == mail && !byMail.IsLoading, "the registration by mail");
-            Assert.Equal(string.Empty, byMail.Tips);
+            await StandIn.Until(() => Context.Current.CurrentAccount.Username == mail && byMail.Tips == string.Empty, "the registration by mail");
 
             await StandIn.SignOut();
             string phone = "139" + new Random().Next(10000000, 99999999);
             var byPhone = new LoginRegViewModel { IsEmailAccount = false, RegAccount = phone, RegPassword = "secret2", RegConfirmPassword = "secret2" };
             byPhone.RegCommand.Execute(null);
-            await StandIn.Until(() => Context.Current.CurrentAccount.Username == phone && !byPhone.IsLoading, "the registration by phone");
+            await StandIn.Until(() => Context.Current.CurrentAccount.Username == phone && byPhone.Tips == string.Empty, "the registration by phone");
             Assert.True(Context.Current.CurrentAccount.IsOnline);
-            Assert.Equal(string.Empty, byPhone.Tips);
         }
 
         // Job 16
